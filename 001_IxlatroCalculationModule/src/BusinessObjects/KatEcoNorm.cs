@@ -24,6 +24,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [UAImportPriority(13)]
     public class KatEcoNorm : XPObject
     {
+        public const string Sn_StCHelM = "СтЧелМ", Sn_StCHelCh = "СтЧелЧ";
         string code;
         [XafDisplayName("Код")]
         [RuleRequiredField(DefaultContexts.Save)]

@@ -51,7 +51,10 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
             [XafDisplayName("Индексация по статьям затрат")]
             TypeMethod_AC,
             [XafDisplayName("Бухгалтерский учет")]
-            TypeMethod_BU
+            TypeMethod_BU,
+            [XafDisplayName("Управленческий учёт")]
+            TypeMethod_UU,
+            TypeMethod_None = TypeMethod_UU, TypeMethod_Standart = TypeMethod_UU, TypeMethod_VU = TypeMethod_UU
         }
 
         /// <summary>
@@ -70,7 +73,8 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
             [XafDisplayName("ОПР")]
             TypeEstimate_OvrE,
             [XafDisplayName("ОХР")]
-            TypeEstimate_GenE
+            TypeEstimate_GenE,
+            TypeEstimate_PropCost = TypeEstimate_OvrE, TypeEstimate_CE = TypeEstimate_OvrE
         }
 
         public enum Enu_TypeCosting

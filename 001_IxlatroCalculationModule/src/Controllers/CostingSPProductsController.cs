@@ -38,7 +38,6 @@ using DevExpress.XtraPrintingLinks;
 
 using System.ComponentModel.Design;
 
-using Ixlatro.Calculation.Module.Functions;
 
 namespace Ixlatro.Calculation.Module.Controllers
 {

@@ -7,6 +7,7 @@ using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.ExpressApp.Actions;
+using Ixlatro.Calculation.Module.BusinessObjects;
 
 namespace Ixlatro.Calculation.Module.Controllers
 {

@@ -12,5 +12,6 @@ namespace Ixlatro.Calculation.Module.Controllers {
         TypeCostingLoad_Costing,
         [XafDisplayName("Внешний источник"), ImageName("State_Validation_Valid")]
         TypeCostingLoad_XML,
+        TypeCostingLoad_SP = TypeCostingLoad_Costing,
 	}
 }

@@ -65,9 +65,9 @@ namespace Ixlatro.Calculation.Module.Controllers
 
             // The popup gets its own object space, so the prExport row and its prSpExport rows are
             // separate from the list view's unsaved changes.
-            IObjectSpace objectSpace = Application.CreateObjectSpace(typeof(Ixlatro.Calculation.Module.BusinessObjects.prExport));
+            IObjectSpace objectSpace = Application.CreateObjectSpace(typeof(Ixlatro.Calculation.Module.Controllers.prExport));
 
-            Ixlatro.Calculation.Module.BusinessObjects.prExport prExport = objectSpace.CreateObject<Ixlatro.Calculation.Module.BusinessObjects.prExport>();
+            Ixlatro.Calculation.Module.Controllers.prExport prExport = objectSpace.CreateObject<Ixlatro.Calculation.Module.Controllers.prExport>();
 
             prExport.curObjectOid = curObject_Oid;
             prExport.curObjectName = curObject.Name;
@@ -80,7 +80,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                 // whether it lands under Catalogs or Documents.
                 if ((((persistentType.FindAttribute<XafDisplayNameAttribute>() != null) || (persistentType.FindAttribute<DevExpress.Xpo.DisplayNameAttribute>() != null)) & (persistentType.IsPersistent) & !(persistentType.FindAttribute<DomainComponentAttribute>() != null)) & (persistentType.FindAttribute<UAExportKind>() != null))
                 {
-                    prSpExport prSpExport = objectSpace.CreateObject<Ixlatro.Calculation.Module.BusinessObjects.prSpExport>();
+                    prSpExport prSpExport = objectSpace.CreateObject<Ixlatro.Calculation.Module.Controllers.prSpExport>();
                     prSpExport.Name = persistentType.Name;
                     prSpExport.HCaption = persistentType.FindAttribute<XafDisplayNameAttribute>().DisplayName;
                     prSpExport.KindObject = persistentType.FindAttribute<UAExportKind>().ExportKind;
@@ -107,7 +107,7 @@ namespace Ixlatro.Calculation.Module.Controllers
             objectSpace.CommitChanges();
               
 
-            string viewId = Application.GetDetailViewId(typeof(Ixlatro.Calculation.Module.BusinessObjects.prExport));
+            string viewId = Application.GetDetailViewId(typeof(Ixlatro.Calculation.Module.Controllers.prExport));
             DevExpress.ExpressApp.DetailView dw = Application.CreateDetailView(objectSpace, viewId, true, prExport);
             dw.ViewEditMode = ViewEditMode.Edit;
             e.View = dw;

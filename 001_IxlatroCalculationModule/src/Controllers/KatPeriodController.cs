@@ -1,6 +1,7 @@
 using System;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
 using Ixlatro.Calculation.Module.BusinessObjects;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;

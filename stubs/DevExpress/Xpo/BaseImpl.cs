@@ -1,0 +1,21 @@
+// Stand-in for DevExpress.Persistent.BaseImpl: BaseObject and FileData.
+using DevExpress.Xpo;
+
+namespace DevExpress.Persistent.BaseImpl
+{
+    public class BaseObject : PersistentBase
+    {
+        public BaseObject(Session session) : base(session)
+        {
+        }
+    }
+
+    public class FileData : BaseObject
+    {
+        public FileData(Session session) : base(session)
+        {
+        }
+
+        public string FileName { get; set; }
+    }
+}
