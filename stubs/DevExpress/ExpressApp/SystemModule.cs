@@ -1,18 +1,39 @@
-// Stand-in for DevExpress.ExpressApp.SystemModule: the system controllers the module hooks into, and AboutInfo.
+// Stand-in for DevExpress.ExpressApp.SystemModule: the system controllers (New, Delete, Save, open, navigation, window caption) and AboutInfo.
 using System;
+using System.Linq;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.DC;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule
 {
-    /// <summary>Adds the accept/cancel buttons to a popup window.</summary>
+    /// <summary>Marks a window as a dialog: the window shows it with OK and Cancel.</summary>
     public class DialogController : WindowController
     {
     }
 
-    /// <summary>Runs the New action; ObjectCreated fires once the new object exists.</summary>
+    /// <summary>New: creates an object of the view's type in the view's object space (in a nested list, in the master's collection), raises ObjectCreated, then shows it in a detail view.</summary>
     public class NewObjectViewController : ViewController
     {
+        public NewObjectViewController()
+        {
+            NewObjectAction = new SimpleAction(null) { Id = "New", Caption = "Создать" };
+            NewObjectAction.Execute += NewObjectAction_Execute;
+            Actions.Add(NewObjectAction);
+        }
+
+        public SimpleAction NewObjectAction { get; }
+
         public event EventHandler<ObjectCreatedEventArgs> ObjectCreated;
+
+        private void NewObjectAction_Execute(object sender, SimpleActionExecuteEventArgs e)
+        {
+            Type objectType = View.ObjectTypeInfo.Type;
+            object obj = ObjectSpaceHelper.CreateObject(ObjectSpace, objectType);
+            (View as ListView)?.CollectionSource.Add(obj);
+            ObjectCreated?.Invoke(this, new ObjectCreatedEventArgs(obj, ObjectSpace));
+            e.ShowViewParameters.CreatedView = Application.CreateDetailView(ObjectSpace, Application.GetDetailViewId(objectType), View.IsRoot, obj);
+        }
     }
 
     public class ObjectCreatedEventArgs : EventArgs
@@ -28,18 +49,137 @@ namespace DevExpress.ExpressApp.SystemModule
         public IObjectSpace ObjectSpace { get; }
     }
 
-    /// <summary>Fills the navigation with items; ItemsInitialized fires once they exist.</summary>
-    public class ShowNavigationItemController : WindowController
+    /// <summary>Delete: deletes the current object; a root view commits at once.</summary>
+    public class DeleteObjectsViewController : ViewController
     {
-        public SingleChoiceAction ShowNavigationItemAction { get; } = new SingleChoiceAction(null);
+        public DeleteObjectsViewController()
+        {
+            DeleteAction = new SimpleAction(null) { Id = "Delete", Caption = "Удалить" };
+            DeleteAction.Execute += DeleteAction_Execute;
+            Actions.Add(DeleteAction);
+        }
 
-        public event EventHandler<EventArgs> ItemsInitialized;
+        public SimpleAction DeleteAction { get; }
+
+        private void DeleteAction_Execute(object sender, SimpleActionExecuteEventArgs e)
+        {
+            if (e.CurrentObject == null)
+                return;
+            ObjectSpace.Delete(e.CurrentObject);
+            if (View.IsRoot)
+                ObjectSpace.CommitChanges();
+            if (View is ListView)
+                View.CurrentObject = null;
+        }
     }
 
-    /// <summary>Sets the window caption; CustomizeWindowCaption lets controllers change it first.</summary>
+    /// <summary>Save: commits the detail view's object space.</summary>
+    public class ModificationsController : ViewController
+    {
+        public ModificationsController()
+        {
+            TargetViewType = ViewType.DetailView;
+            SaveAction = new SimpleAction(null) { Id = "Save", Caption = "Сохранить" };
+            SaveAction.Execute += (sender, e) => ObjectSpace.CommitChanges();
+            Actions.Add(SaveAction);
+        }
+
+        public SimpleAction SaveAction { get; }
+    }
+
+    /// <summary>Opens the list's current object in a detail view (nested when the list is nested).</summary>
+    public class ListViewProcessCurrentObjectController : ViewController
+    {
+        public ListViewProcessCurrentObjectController()
+        {
+            TargetViewType = ViewType.ListView;
+            ProcessCurrentObjectAction = new SimpleAction(null) { Id = "ListViewShowObject", Caption = "Открыть" };
+            ProcessCurrentObjectAction.Execute += ProcessCurrentObjectAction_Execute;
+            Actions.Add(ProcessCurrentObjectAction);
+        }
+
+        public SimpleAction ProcessCurrentObjectAction { get; }
+
+        private void ProcessCurrentObjectAction_Execute(object sender, SimpleActionExecuteEventArgs e)
+        {
+            if (e.CurrentObject != null)
+                e.ShowViewParameters.CreatedView = Application.CreateDetailView(ObjectSpace, Application.GetDetailViewId(e.CurrentObject.GetType()), View.IsRoot, e.CurrentObject);
+        }
+    }
+
+    /// <summary>
+    /// Fills the navigation: one group per [NavigationItem] group ("Default" for [DefaultClassOptions]
+    /// classes without one), one item per class; then raises ItemsInitialized. An item opens its
+    /// class's list in the main window.
+    /// </summary>
+    public class ShowNavigationItemController : WindowController
+    {
+        public ShowNavigationItemController()
+        {
+            TargetWindowType = WindowType.Main;
+            ShowNavigationItemAction = new SingleChoiceAction(null) { Id = "ShowNavigationItem", Caption = "Навигация" };
+            ShowNavigationItemAction.Execute += ShowNavigationItemAction_Execute;
+            Actions.Add(ShowNavigationItemAction);
+        }
+
+        public SingleChoiceAction ShowNavigationItemAction { get; }
+
+        public event EventHandler<EventArgs> ItemsInitialized;
+
+        protected override void OnActivated()
+        {
+            base.OnActivated();
+            ShowNavigationItemAction.Items.Clear();
+            foreach (ITypeInfo typeInfo in XafTypesInfo.Instance.RegisteredTypes)
+            {
+                string group = typeInfo.FindAttribute<NavigationItemAttribute>()?.Group;
+                if (group == null && typeInfo.FindAttribute<DefaultClassOptionsAttribute>() == null)
+                    continue;
+                group = group ?? "Default";
+                ChoiceActionItem groupItem = ShowNavigationItemAction.Items.FirstOrDefault(i => i.Id == group);
+                if (groupItem == null)
+                    ShowNavigationItemAction.Items.Add(groupItem = new ChoiceActionItem(group, group, null));
+                groupItem.Items.Add(new ChoiceActionItem(Application.FindListViewId(typeInfo.Type), typeInfo.Caption, typeInfo.Type)
+                    { ImageName = typeInfo.FindAttribute<ImageNameAttribute>()?.ImageName });
+            }
+            ItemsInitialized?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void ShowNavigationItemAction_Execute(object sender, SingleChoiceActionExecuteEventArgs e)
+        {
+            if (e.SelectedChoiceActionItem?.Data is Type objectType)
+                Frame.SetView(Application.CreateListView(Application.CreateObjectSpace(objectType), objectType, true));
+        }
+    }
+
+    /// <summary>Sets the window caption (application title, then the view's caption) each time the view changes; CustomizeWindowCaption lets controllers change it first.</summary>
     public class WindowTemplateController : WindowController
     {
         public event EventHandler<CustomizeWindowCaptionEventArgs> CustomizeWindowCaption;
+
+        protected override void OnActivated()
+        {
+            base.OnActivated();
+            Frame.ViewChanged += Frame_ViewChanged;
+        }
+
+        protected override void OnDeactivated()
+        {
+            Frame.ViewChanged -= Frame_ViewChanged;
+            base.OnDeactivated();
+        }
+
+        private void Frame_ViewChanged(object sender, EventArgs e)
+        {
+            UpdateWindowCaption();
+        }
+
+        public void UpdateWindowCaption()
+        {
+            var caption = new WindowCaption { FirstPart = Application.Title, SecondPart = Frame.View?.Caption };
+            CustomizeWindowCaption?.Invoke(this, new CustomizeWindowCaptionEventArgs(caption));
+            ((Window)Frame).Caption = caption.Text;
+        }
     }
 
     public class CustomizeWindowCaptionEventArgs : EventArgs
@@ -57,6 +197,9 @@ namespace DevExpress.ExpressApp.SystemModule
         public string FirstPart { get; set; }
 
         public string SecondPart { get; set; }
+
+        /// <summary>The parts that are set, joined with " - ".</summary>
+        public string Text => string.Join(" - ", new[] { FirstPart, SecondPart }.Where(p => !string.IsNullOrEmpty(p)));
     }
 
     /// <summary>The product information of the running application.</summary>
@@ -66,11 +209,20 @@ namespace DevExpress.ExpressApp.SystemModule
 
         public string LogoImageName { get; set; }
 
-        public string Version => throw new NotImplementedException();
+        public string ProductName { get; private set; }
+
+        public string Company { get; private set; }
+
+        public string Description { get; private set; }
+
+        public string Version { get; private set; }
 
         public void Init(XafApplication application)
         {
-            throw new NotImplementedException();
+            ProductName = application.Title;
+            Company = application.Company;
+            Description = application.Description;
+            Version = application.Version.ToString();
         }
     }
 }

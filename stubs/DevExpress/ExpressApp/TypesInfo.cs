@@ -1,13 +1,19 @@
 // Stand-in for the DevExpress.ExpressApp type metadata: XafTypesInfo, ITypesInfo, ITypeInfo and the DC attributes.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using DevExpress.ExpressApp.DC;
+using DevExpress.Persistent.Base;
+using DevExpress.Xpo;
 
 namespace DevExpress.ExpressApp
 {
     public static class XafTypesInfo
     {
-        public static ITypesInfo Instance => throw new NotImplementedException();
+        /// <summary>The types the application's modules export; filled by XafApplication.Setup.</summary>
+        public static ITypesInfo Instance { get; } = new TypesInfo();
     }
 }
 
@@ -15,20 +21,151 @@ namespace DevExpress.ExpressApp.DC
 {
     public interface ITypesInfo
     {
+        /// <summary>The registered business classes stored through XPO.</summary>
         IEnumerable<ITypeInfo> PersistentTypes { get; }
 
+        /// <summary>Every registered business class, in the order the modules gave them.</summary>
+        IEnumerable<ITypeInfo> RegisteredTypes { get; }
+
         ITypeInfo FindTypeInfo(string typeName);
+
+        ITypeInfo FindTypeInfo(Type type);
+
+        void RegisterEntity(Type type);
     }
 
     public interface ITypeInfo
     {
         string Name { get; }
 
+        string FullName { get; }
+
         Type Type { get; }
 
         bool IsPersistent { get; }
 
+        /// <summary>The class caption: [XafDisplayName], else the class name.</summary>
+        string Caption { get; }
+
         T FindAttribute<T>() where T : Attribute;
+    }
+
+    internal class TypesInfo : ITypesInfo
+    {
+        private readonly List<ITypeInfo> registered = new List<ITypeInfo>();
+        private readonly Dictionary<Type, TypeInfo> infos = new Dictionary<Type, TypeInfo>();
+
+        public IEnumerable<ITypeInfo> PersistentTypes
+        {
+            get { lock (infos) return registered.Where(t => t.IsPersistent).ToList(); }
+        }
+
+        public IEnumerable<ITypeInfo> RegisteredTypes
+        {
+            get { lock (infos) return registered.ToList(); }
+        }
+
+        public ITypeInfo FindTypeInfo(string typeName)
+        {
+            lock (infos)
+                return registered.FirstOrDefault(t => t.FullName == typeName) ?? infos.Values.FirstOrDefault(t => t.FullName == typeName);
+        }
+
+        public ITypeInfo FindTypeInfo(Type type)
+        {
+            if (type == null)
+                return null;
+            lock (infos)
+            {
+                if (!infos.TryGetValue(type, out TypeInfo info))
+                    infos[type] = info = new TypeInfo(type);
+                return info;
+            }
+        }
+
+        public void RegisterEntity(Type type)
+        {
+            ITypeInfo info = FindTypeInfo(type);
+            lock (infos)
+                if (!registered.Contains(info))
+                    registered.Add(info);
+        }
+    }
+
+    internal class TypeInfo : ITypeInfo
+    {
+        public TypeInfo(Type type)
+        {
+            Type = type;
+        }
+
+        public Type Type { get; }
+
+        public string Name => Type.Name;
+
+        public string FullName => Type.FullName;
+
+        public bool IsPersistent => typeof(PersistentBase).IsAssignableFrom(Type);
+
+        public string Caption => FindAttribute<XafDisplayNameAttribute>()?.DisplayName ?? Type.Name;
+
+        public T FindAttribute<T>() where T : Attribute
+        {
+            return (T)Attribute.GetCustomAttribute(Type, typeof(T), true);
+        }
+    }
+
+    /// <summary>Reads members and captions of business objects by reflection, as views and rules need them.</summary>
+    public static class MemberHelper
+    {
+        /// <summary>The public properties shown in views, in declaration order (base class members last).</summary>
+        public static IEnumerable<PropertyInfo> GetVisibleProperties(Type type, bool inDetailView)
+        {
+            foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (property.GetIndexParameters().Length > 0 || property.DeclaringType.Namespace == typeof(PersistentBase).Namespace)
+                    continue;
+                var browsable = (System.ComponentModel.BrowsableAttribute)Attribute.GetCustomAttribute(property, typeof(System.ComponentModel.BrowsableAttribute));
+                if (browsable != null && !browsable.Browsable)
+                    continue;
+                if (inDetailView ? ((VisibleInDetailViewAttribute)Attribute.GetCustomAttribute(property, typeof(VisibleInDetailViewAttribute)))?.Value == false
+                                 : ((VisibleInListViewAttribute)Attribute.GetCustomAttribute(property, typeof(VisibleInListViewAttribute)))?.Value == false)
+                    continue;
+                yield return property;
+            }
+        }
+
+        public static string GetCaption(MemberInfo member)
+        {
+            return ((XafDisplayNameAttribute)Attribute.GetCustomAttribute(member, typeof(XafDisplayNameAttribute)))?.DisplayName ?? member.Name;
+        }
+
+        /// <summary>The value at a dotted path such as "KatMCUsl.Name"; null when a step is null.</summary>
+        public static object GetValue(object obj, string path)
+        {
+            foreach (string name in path.Split('.'))
+            {
+                if (obj == null)
+                    return null;
+                obj = obj.GetType().GetProperty(name)?.GetValue(obj);
+            }
+            return obj;
+        }
+
+        /// <summary>The object's caption: [ObjectCaptionFormat] ("{0:NoDoc} от {0:dDoc}"), else [XafDefaultProperty], else ToString.</summary>
+        public static string GetObjectCaption(object obj)
+        {
+            if (obj == null)
+                return "";
+            Type type = obj.GetType();
+            var format = (ObjectCaptionFormatAttribute)Attribute.GetCustomAttribute(type, typeof(ObjectCaptionFormatAttribute), true);
+            if (format != null)
+                return Regex.Replace(format.Format, @"\{0:([^}]+)\}", m => Convert.ToString(GetValue(obj, m.Groups[1].Value)));
+            var defaultProperty = (XafDefaultPropertyAttribute)Attribute.GetCustomAttribute(type, typeof(XafDefaultPropertyAttribute), true);
+            if (defaultProperty != null)
+                return Convert.ToString(GetValue(obj, defaultProperty.Name));
+            return obj.ToString();
+        }
     }
 
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface)]

@@ -1,46 +1,175 @@
-// Stand-in for the DevExpress.ExpressApp views and frames: View, DetailView, ListView, Frame, ShowViewParameters.
+// Stand-in for the DevExpress.ExpressApp views and frames: View, DetailView, ListView, Frame, Window, ShowViewParameters.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using DevExpress.Data;
 using DevExpress.Data.Filtering;
+using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
 
 namespace DevExpress.ExpressApp
 {
+    /// <summary>What a frame shows: objects of one type from one object space. Ids follow "Class_DetailView", "Class_ListView", "Class_Collection_ListView".</summary>
     public abstract class View
     {
-        public object CurrentObject { get; set; }
+        private object currentObject;
 
-        public IObjectSpace ObjectSpace { get; internal set; }
+        protected View(XafApplication application, string id, IObjectSpace objectSpace, Type objectType, bool isRoot)
+        {
+            Application = application;
+            Id = id;
+            ObjectSpace = objectSpace;
+            ObjectTypeInfo = XafTypesInfo.Instance.FindTypeInfo(objectType);
+            IsRoot = isRoot;
+            Caption = ObjectTypeInfo?.Caption;
+        }
 
-        public ITypeInfo ObjectTypeInfo { get; internal set; }
+        public XafApplication Application { get; }
+
+        public string Id { get; }
+
+        public string Caption { get; set; }
+
+        /// <summary>False for a view nested in another view's frame, or opened from a nested list.</summary>
+        public bool IsRoot { get; }
+
+        public object CurrentObject
+        {
+            get { return currentObject; }
+            set
+            {
+                if (currentObject == value)
+                    return;
+                currentObject = value;
+                CurrentObjectChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public IObjectSpace ObjectSpace { get; }
+
+        public ITypeInfo ObjectTypeInfo { get; }
+
+        public event EventHandler CurrentObjectChanged;
+
+        /// <summary>Creates what the view holds (nested frames); the frame calls this once the view's controllers are active.</summary>
+        internal virtual void CreateControls()
+        {
+        }
+
+        internal virtual void CloseControls()
+        {
+        }
     }
 
     public abstract class ObjectView : View
     {
-    }
-
-    public class DetailView : ObjectView
-    {
-        public ViewEditMode ViewEditMode { get; set; }
-
-        public ViewItem FindItem(string id)
+        protected ObjectView(XafApplication application, string id, IObjectSpace objectSpace, Type objectType, bool isRoot)
+            : base(application, id, objectSpace, objectType, isRoot)
         {
-            throw new NotImplementedException();
         }
     }
 
-    public class ListView : ObjectView
+    /// <summary>One object with an item per visible property; collection properties are nested list views.</summary>
+    public class DetailView : ObjectView
     {
-        public CollectionSourceBase CollectionSource { get; internal set; }
+        public DetailView(XafApplication application, string id, IObjectSpace objectSpace, object obj, bool isRoot)
+            : base(application, id, objectSpace, obj.GetType(), isRoot)
+        {
+            CurrentObject = obj;
+            foreach (PropertyInfo property in MemberHelper.GetVisibleProperties(obj.GetType(), true))
+                Items.Add(ListPropertyEditor.GetElementType(property.PropertyType) != null ? new ListPropertyEditor(property) : new PropertyEditor(property));
+        }
 
-        public IModelListView Model { get; internal set; }
+        public ViewEditMode ViewEditMode { get; set; } = ViewEditMode.Edit;
+
+        public IList<ViewItem> Items { get; } = new List<ViewItem>();
+
+        public ViewItem FindItem(string id)
+        {
+            return Items.FirstOrDefault(i => i.Id == id);
+        }
+
+        internal override void CreateControls()
+        {
+            foreach (ListPropertyEditor editor in Items.OfType<ListPropertyEditor>())
+                if (editor.Frame == null)
+                    editor.Frame = Application.CreateNestedFrame(editor, Application.CreateNestedListView(this, editor));
+        }
+
+        internal override void CloseControls()
+        {
+            foreach (ListPropertyEditor editor in Items.OfType<ListPropertyEditor>())
+            {
+                editor.Frame?.SetView(null);
+                editor.Frame = null;
+            }
+        }
     }
 
+    /// <summary>The objects of a collection source; CurrentObject is the selected one.</summary>
+    public class ListView : ObjectView
+    {
+        public ListView(XafApplication application, string id, CollectionSourceBase collectionSource, bool isRoot)
+            : base(application, id, collectionSource.ObjectSpace, collectionSource.ObjectType, isRoot)
+        {
+            CollectionSource = collectionSource;
+        }
+
+        public CollectionSourceBase CollectionSource { get; }
+
+        /// <summary>The list's model node; the application sets it from its model, or from the type's columns when it has none.</summary>
+        public IModelListView Model { get; set; }
+    }
+
+    /// <summary>
+    /// The objects a list view shows: every object of the type in the object space (root lists), or
+    /// the collection property of a master object (nested lists); filtered by every Criteria value.
+    /// </summary>
     public class CollectionSourceBase
     {
+        public CollectionSourceBase(IObjectSpace objectSpace, Type objectType)
+        {
+            ObjectSpace = objectSpace;
+            ObjectType = objectType;
+        }
+
+        public CollectionSourceBase(IObjectSpace objectSpace, object masterObject, PropertyInfo collectionProperty)
+            : this(objectSpace, ListPropertyEditor.GetElementType(collectionProperty.PropertyType))
+        {
+            MasterObject = masterObject;
+            CollectionProperty = collectionProperty;
+        }
+
+        public IObjectSpace ObjectSpace { get; }
+
+        public Type ObjectType { get; }
+
+        public object MasterObject { get; }
+
+        public PropertyInfo CollectionProperty { get; }
+
         public CriteriaDictionary Criteria { get; } = new CriteriaDictionary();
+
+        /// <summary>The objects as they are now (read again on every call).</summary>
+        public IList List
+        {
+            get
+            {
+                IEnumerable all = MasterObject != null ? (IEnumerable)CollectionProperty.GetValue(MasterObject) : ObjectSpaceHelper.GetObjects(ObjectSpace, ObjectType);
+                return all.Cast<object>().Where(o => Criteria.Values.All(c => ObjectSpaceHelper.Fit(c, o))).ToList();
+            }
+        }
+
+        /// <summary>Adds a new object to a nested list's master collection.</summary>
+        public void Add(object obj)
+        {
+            if (MasterObject != null)
+                ((IList)CollectionProperty.GetValue(MasterObject)).Add(obj);
+        }
     }
 
     /// <summary>Named criteria that together filter a collection source.</summary>
@@ -50,12 +179,14 @@ namespace DevExpress.ExpressApp
 
     public enum ViewType
     {
+        Any,
         DetailView,
         ListView
     }
 
     public enum Nesting
     {
+        Any,
         Root,
         Nested
     }
@@ -63,10 +194,113 @@ namespace DevExpress.ExpressApp
     /// <summary>A window or nested frame that holds a view and its controllers.</summary>
     public class Frame
     {
+        internal Frame(XafApplication application, IEnumerable<Controller> controllers)
+        {
+            Application = application;
+            Controllers = controllers.ToList();
+            foreach (Controller controller in Controllers)
+            {
+                controller.Application = application;
+                controller.SetFrame(this);
+            }
+            foreach (Controller controller in Controllers)
+                controller.UpdateActive();
+        }
+
+        public XafApplication Application { get; }
+
+        public View View { get; private set; }
+
+        public IList<Controller> Controllers { get; }
+
+        public IEnumerable<ActionBase> Actions => Controllers.SelectMany(c => c.Actions);
+
+        public event EventHandler ViewChanged;
+
         public T GetController<T>() where T : Controller
         {
-            throw new NotImplementedException();
+            return Controllers.OfType<T>().FirstOrDefault();
         }
+
+        /// <summary>Deactivates the old view's controllers, then activates the ones that fit the new view and creates its controls.</summary>
+        public void SetView(View view)
+        {
+            if (View != null)
+            {
+                View.CurrentObjectChanged -= View_CurrentObjectChanged;
+                foreach (ViewController controller in Controllers.OfType<ViewController>())
+                    controller.Deactivate();
+                View.CloseControls();
+            }
+            View = view;
+            foreach (Controller controller in Controllers)
+                controller.UpdateActive();
+            if (view != null)
+            {
+                view.CreateControls();
+                foreach (Controller controller in Controllers)
+                    controller.ViewControlsCreated();
+                view.CurrentObjectChanged += View_CurrentObjectChanged;
+            }
+            UpdateActions();
+            ViewChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Sets each action's Active and Enabled from its controller, its Target* settings and the appearance rules.</summary>
+        public void UpdateActions()
+        {
+            foreach (ActionBase action in Actions)
+                action.UpdateState(this);
+        }
+
+        private void View_CurrentObjectChanged(object sender, EventArgs e)
+        {
+            UpdateActions();
+        }
+    }
+
+    /// <summary>A top-level frame: the main window, or a window opened for a view (modal or not).</summary>
+    public class Window : Frame
+    {
+        private string caption;
+
+        internal Window(XafApplication application, bool isMain, IEnumerable<Controller> controllers) : base(application, controllers)
+        {
+            IsMain = isMain;
+        }
+
+        public bool IsMain { get; }
+
+        public string Caption
+        {
+            get { return caption; }
+            set
+            {
+                caption = value;
+                CaptionChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public event EventHandler CaptionChanged;
+
+        /// <summary>Removes the view and deactivates every controller.</summary>
+        public void Close()
+        {
+            SetView(null);
+            foreach (Controller controller in Controllers)
+                controller.Deactivate();
+        }
+    }
+
+    /// <summary>The frame of a list nested in a detail view's collection item.</summary>
+    public class NestedFrame : Frame
+    {
+        internal NestedFrame(XafApplication application, ViewItem viewItem, IEnumerable<Controller> controllers) : base(application, controllers)
+        {
+            ViewItem = viewItem;
+        }
+
+        public ViewItem ViewItem { get; }
     }
 
     /// <summary>What an action asks the host to show once it has run.</summary>
@@ -81,7 +315,37 @@ namespace DevExpress.ExpressApp
 
     public enum TargetWindow
     {
+        Default,
+        NewWindow,
         NewModalWindow
+    }
+
+    /// <summary>The list-view model used while the application has no model: one column per visible property.</summary>
+    internal class ListViewModel : IModelListView
+    {
+        public ListViewModel(Type objectType)
+        {
+            foreach (PropertyInfo property in MemberHelper.GetVisibleProperties(objectType, false))
+                if (ListPropertyEditor.GetElementType(property.PropertyType) == null)
+                    Columns.Add(new ColumnModel { PropertyName = property.Name });
+        }
+
+        public ColumnsModel Columns { get; } = new ColumnsModel();
+
+        IModelColumns IModelListView.Columns => Columns;
+    }
+
+    internal class ColumnsModel : List<IModelColumn>, IModelColumns
+    {
+    }
+
+    internal class ColumnModel : IModelColumn
+    {
+        public string PropertyName { get; set; }
+
+        public int SortIndex { get; set; } = -1;
+
+        public ColumnSortOrder SortOrder { get; set; }
     }
 }
 
@@ -95,12 +359,50 @@ namespace DevExpress.ExpressApp.Editors
 
     public enum ViewItemVisibility
     {
+        Show,
         Hide
     }
 
-    /// <summary>One item (property editor) of a detail view.</summary>
+    /// <summary>One item of a detail view.</summary>
     public class ViewItem
     {
+        public ViewItem(string id, string caption)
+        {
+            Id = id;
+            Caption = caption;
+        }
+
+        public string Id { get; }
+
         public string Caption { get; set; }
+    }
+
+    /// <summary>The item that edits one property of the view's object.</summary>
+    public class PropertyEditor : ViewItem
+    {
+        public PropertyEditor(PropertyInfo property) : base(property.Name, MemberHelper.GetCaption(property))
+        {
+            Property = property;
+        }
+
+        public PropertyInfo Property { get; }
+    }
+
+    /// <summary>The item of a collection property: a nested frame with the collection's list view.</summary>
+    public class ListPropertyEditor : PropertyEditor
+    {
+        public ListPropertyEditor(PropertyInfo property) : base(property)
+        {
+        }
+
+        public NestedFrame Frame { get; internal set; }
+
+        public ListView ListView => Frame?.View as ListView;
+
+        /// <summary>T of a collection property typed XPCollection&lt;T&gt;, BindingList&lt;T&gt; or another IList&lt;T&gt;; null for other types.</summary>
+        internal static Type GetElementType(Type type)
+        {
+            return type.IsGenericType && type.GetGenericArguments().Length == 1 && typeof(IList).IsAssignableFrom(type) ? type.GetGenericArguments()[0] : null;
+        }
     }
 }
