@@ -12,10 +12,16 @@ namespace DevExpress.Persistent.BaseImpl
 
     public class FileData : BaseObject
     {
+        private string fileName;
+
         public FileData(Session session) : base(session)
         {
         }
 
-        public string FileName { get; set; }
+        public string FileName
+        {
+            get { return fileName; }
+            set { SetPropertyValue("FileName", ref fileName, value); }
+        }
     }
 }

@@ -1,27 +1,52 @@
 // Stand-in for the DevExpress.Xpo persistent classes: the common base, XPObject, and the XPO mapping attributes.
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using DevExpress.Xpo.Metadata;
 
 namespace DevExpress.Xpo
 {
     /// <summary>Common base of XPObject and BaseObject: life cycle, change notification, associations.</summary>
-    public abstract class PersistentBase
+    public abstract class PersistentBase : INotifyPropertyChanged
     {
+        private Dictionary<string, ISessionCollection> collections;
+
         protected PersistentBase()
         {
         }
 
+        /// <summary>An object made here (not loaded from the store) is new in the session and gets AfterConstruction.</summary>
         protected PersistentBase(Session session)
         {
             Session = session;
+            if (session != null && !session.IsObjectsLoading)
+            {
+                session.RegisterNew(this);
+                AfterConstruction();
+            }
         }
+
+        public event PropertyChangedEventHandler PropertyChanged;
 
         public Session Session { get; }
 
-        public bool IsLoading => throw new NotImplementedException();
+        /// <summary>The store key: 0 until the first Save or commit.</summary>
+        internal int Key { get; set; }
 
-        public bool IsSaving => throw new NotImplementedException();
+        internal bool IsLoadingFlag { get; set; }
 
-        public bool IsDeleted => throw new NotImplementedException();
+        internal bool IsSavingFlag { get; set; }
+
+        internal bool IsDeletedFlag { get; set; }
+
+        /// <summary>True while the session sets the stored values into the object.</summary>
+        public bool IsLoading => IsLoadingFlag;
+
+        /// <summary>True while the object is committed (OnSaving and the write).</summary>
+        public bool IsSaving => IsSavingFlag;
+
+        public bool IsDeleted => IsDeletedFlag;
 
         /// <summary>Runs once for a new object, never for one loaded from the store.</summary>
         public virtual void AfterConstruction()
@@ -33,24 +58,54 @@ namespace DevExpress.Xpo
         {
         }
 
+        internal void CallOnSaving()
+        {
+            OnSaving();
+        }
+
         protected virtual void OnChanged(string propertyName, object oldValue, object newValue)
         {
-            throw new NotImplementedException();
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            if (!IsLoading)
+                Session?.RaiseObjectChanged(this, propertyName, oldValue, newValue);
         }
 
+        /// <summary>Sets the field and raises OnChanged only when the value changes.</summary>
         protected void SetPropertyValue<T>(string propertyName, ref T propertyValueHolder, T newValue)
         {
-            throw new NotImplementedException();
+            if (EqualityComparer<T>.Default.Equals(propertyValueHolder, newValue))
+                return;
+            T oldValue = propertyValueHolder;
+            propertyValueHolder = newValue;
+            if (!IsLoading)
+                Session?.OnPropertyChanged(this, propertyName, oldValue, newValue);
+            OnChanged(propertyName, oldValue, newValue);
         }
 
+        /// <summary>The objects whose [Association] reference of the same name points here.</summary>
         protected XPCollection<T> GetCollection<T>(string propertyName)
         {
-            throw new NotImplementedException();
+            if (collections == null)
+                collections = new Dictionary<string, ISessionCollection>();
+            if (!collections.TryGetValue(propertyName, out ISessionCollection collection))
+            {
+                string association = ClassMeta.Get(GetType()).AssociationOf(propertyName);
+                collection = new XPCollection<T>(this, ClassMeta.Get(typeof(T)).ReferenceOf(association));
+                collections[propertyName] = collection;
+            }
+            return (XPCollection<T>)collection;
         }
 
+        internal ISessionCollection FindLoadedCollection(string association)
+        {
+            PropertyInfo property = ClassMeta.Get(GetType()).CollectionOf(association);
+            return property != null && collections != null && collections.TryGetValue(property.Name, out ISessionCollection collection) ? collection : null;
+        }
+
+        /// <summary>Marks the object to be written at the next commit.</summary>
         public void Save()
         {
-            throw new NotImplementedException();
+            Session?.Save(this);
         }
     }
 
@@ -65,7 +120,7 @@ namespace DevExpress.Xpo
         }
 
         /// <summary>The integer key, given on the first save.</summary>
-        public int Oid => throw new NotImplementedException();
+        public int Oid => Key;
     }
 
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]

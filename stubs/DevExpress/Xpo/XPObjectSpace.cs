@@ -1,55 +1,128 @@
-// Stand-in for DevExpress.ExpressApp.Xpo.XPObjectSpace: the object space over an XPO session.
+// Stand-in for DevExpress.ExpressApp.Xpo.XPObjectSpace: the object space over one XPO unit of work.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 
 namespace DevExpress.ExpressApp.Xpo
 {
+    /// <summary>
+    /// Objects of one unit of work. The host hooks Committing (cancelable, before the commit), Committed,
+    /// ObjectDeleting (cancelable, before Delete, with the objects) and ObjectChanged (a property of an object of this space changed).
+    /// </summary>
     public class XPObjectSpace : IObjectSpace
     {
-        public Session Session => throw new NotImplementedException();
+        public XPObjectSpace(UnitOfWork unitOfWork)
+        {
+            Session = unitOfWork;
+            unitOfWork.ObjectSpace = this;
+            unitOfWork.ObjectChanged += (obj, name, oldValue, newValue) =>
+                ObjectChanged?.Invoke(this, new ObjectChangedEventArgs(obj, name, oldValue, newValue));
+        }
 
-        public bool IsModified => throw new NotImplementedException();
+        public event EventHandler<CancelEventArgs> Committing;
 
+        public event EventHandler Committed;
+
+        public event EventHandler<ObjectsDeletingEventArgs> ObjectDeleting;
+
+        public event EventHandler<ObjectChangedEventArgs> ObjectChanged;
+
+        public Session Session { get; }
+
+        public bool IsModified => Session.HasChanges;
+
+        /// <summary>The space of a persistent object's session, or the space an IObjectSpaceLink object was given.</summary>
         public static IObjectSpace FindObjectSpaceByObject(object obj)
         {
-            throw new NotImplementedException();
+            if (obj is PersistentBase persistent)
+                return persistent.Session?.ObjectSpace as IObjectSpace;
+            return (obj as IObjectSpaceLink)?.ObjectSpace;
         }
 
+        /// <summary>A persistent class is made new in the session; any other class is just constructed.</summary>
         public T CreateObject<T>()
         {
-            throw new NotImplementedException();
+            if (typeof(PersistentBase).IsAssignableFrom(typeof(T)))
+                return (T)Activator.CreateInstance(typeof(T), Session);
+            T obj = Activator.CreateInstance<T>();
+            if (obj is IObjectSpaceLink link)
+                link.ObjectSpace = this;
+            return obj;
         }
 
+        /// <summary>Stored objects only, as Session.FindObject.</summary>
         public T FindObject<T>(CriteriaOperator criteria)
         {
-            throw new NotImplementedException();
+            return Session.FindObject<T>(criteria);
         }
 
         public IList<T> GetObjects<T>()
         {
-            throw new NotImplementedException();
+            return GetObjects<T>(null);
         }
 
+        /// <summary>The stored objects and this space's new ones that meet the criteria.</summary>
         public IList<T> GetObjects<T>(CriteriaOperator criteria)
         {
-            throw new NotImplementedException();
+            return new XPCollection<T>(PersistentCriteriaEvaluationBehavior.InTransaction, Session, criteria);
         }
 
+        /// <summary>Deletes one object or every object of a collection.</summary>
         public void Delete(object obj)
         {
-            throw new NotImplementedException();
+            List<object> objects = obj is IEnumerable list && !(obj is string) ? list.Cast<object>().ToList() : new List<object> { obj };
+            var args = new ObjectsDeletingEventArgs(objects);
+            ObjectDeleting?.Invoke(this, args);
+            if (args.Cancel)
+                return;
+            foreach (PersistentBase persistent in objects.OfType<PersistentBase>())
+                Session.Delete(persistent);
         }
 
         public void CommitChanges()
         {
-            throw new NotImplementedException();
+            var args = new CancelEventArgs();
+            Committing?.Invoke(this, args);
+            if (args.Cancel)
+                return;
+            Session.Commit();
+            Committed?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>Drops the uncommitted changes and reloads the committed state.</summary>
         public void Refresh()
         {
-            throw new NotImplementedException();
+            Session.DropChanges();
         }
+    }
+
+    public class ObjectsDeletingEventArgs : CancelEventArgs
+    {
+        public ObjectsDeletingEventArgs(IList objects)
+        {
+            Objects = objects;
+        }
+
+        public IList Objects { get; }
+    }
+
+    public class ObjectChangedEventArgs : EventArgs
+    {
+        public ObjectChangedEventArgs(object obj, string propertyName, object oldValue, object newValue)
+        {
+            Object = obj;
+            PropertyName = propertyName;
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+
+        public object Object { get; }
+        public string PropertyName { get; }
+        public object OldValue { get; }
+        public object NewValue { get; }
     }
 }
