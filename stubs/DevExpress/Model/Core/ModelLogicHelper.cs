@@ -1,4 +1,4 @@
-// Stands in for the tree walks the framework's model logic classes share (parents, the application's views and classes, inherited option values).
+// Part of the model-core stand-in: the tree walks its logic classes share (parents, the application's views and classes, option values).
 using System;
 using System.Linq;
 
@@ -27,6 +27,13 @@ namespace DevExpress.ExpressApp.Model.Core {
         }
 
         public static IModelClass GetModelClass(ModelNode node) { return node.GetValue<IModelClass>("ModelClass"); }
+
+        // A view's option that defaults to its class's value.
+        public static T FromModelClass<T>(object view, string name) {
+            ModelNode modelClass = (ModelNode)GetModelClass(Node(view));
+            if(modelClass == null) throw new InvalidOperationException("The view '" + Node(view).Id + "' has no ModelClass.");
+            return modelClass.GetValue<T>(name);
+        }
 
         // The class's own member of that name, else the one its base classes declare.
         public static IModelMember FindMember(IModelClass modelClass, string name) {

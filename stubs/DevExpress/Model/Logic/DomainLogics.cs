@@ -87,7 +87,7 @@ namespace DevExpress.ExpressApp.Model.DomainLogics {
 
     public static class ModelListViewLogic {
         // A list view is editable as its class's list views are by default, and loads data as the application's options say.
-        public static bool Get_AllowEdit(IModelListView view) { return Node(GetModelClass(Node(view))).GetValue<bool>("DefaultListViewAllowEdit"); }
+        public static bool Get_AllowEdit(IModelListView view) { return FromModelClass<bool>(view, "DefaultListViewAllowEdit"); }
         public static CollectionSourceDataAccessMode Get_DataAccessMode(IModelListView view) { return FromApplicationOptions<CollectionSourceDataAccessMode>(view, "DataAccessMode"); }
         public static bool Get_UseServerMode(IModelListView view) { return FromApplicationOptions<bool>(view, "UseServerMode"); }
         public static bool Get_FilterEnabled(IModelListView view) { throw new NotImplementedException(); }

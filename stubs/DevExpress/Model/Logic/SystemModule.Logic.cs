@@ -18,13 +18,13 @@ namespace DevExpress.ExpressApp.SystemModule {
         public static bool Get_DefaultListViewShowAutoFilterRow(IModelClassShowAutoFilterRow modelClass) { throw new NotImplementedException(); }
     }
     public static class NewItemRowPositionDomainLogic {
-        public static NewItemRowPosition Get_NewItemRowPosition(IModelListViewNewItemRow view) { return Node(GetModelClass(Node(view))).GetValue<NewItemRowPosition>("DefaultListViewNewItemRowPosition"); }
+        public static NewItemRowPosition Get_NewItemRowPosition(IModelListViewNewItemRow view) { return FromModelClass<NewItemRowPosition>(view, "DefaultListViewNewItemRowPosition"); }
     }
     public static class ShowAutoFilterRowDomainLogic {
-        public static bool Get_ShowAutoFilterRow(IModelListViewShowAutoFilterRow view) { return Node(GetModelClass(Node(view))).GetValue<bool>("DefaultListViewShowAutoFilterRow"); }
+        public static bool Get_ShowAutoFilterRow(IModelListViewShowAutoFilterRow view) { return FromModelClass<bool>(view, "DefaultListViewShowAutoFilterRow"); }
     }
     public static class ShowFindPanelDomainLogic {
-        public static bool Get_ShowFindPanel(IModelListViewShowFindPanel view) { return Node(GetModelClass(Node(view))).GetValue<bool>("DefaultListViewShowFindPanel"); }
+        public static bool Get_ShowFindPanel(IModelListViewShowFindPanel view) { return FromModelClass<bool>(view, "DefaultListViewShowFindPanel"); }
     }
 
     // A link names the action of the same id in ActionDesign/Actions.
