@@ -19,3 +19,11 @@ namespace DevExpress.Persistent.Base.ReportsV2 { internal static class ModelStub
 namespace DevExpress.XtraBars { internal static class ModelStubNamespace { } }
 namespace DevExpress.XtraBars.Docking { internal static class ModelStubNamespace { } }
 namespace DevExpress.XtraBars.Docking.Helpers { internal static class ModelStubNamespace { } }
+
+namespace DevExpress.ExpressApp.Model.NodeGenerators
+{
+    /// <summary>Only makes the namespace exist: 001 imports it and uses nothing from it.</summary>
+    internal static class ImportedBy001
+    {
+    }
+}
