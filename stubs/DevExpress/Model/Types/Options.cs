@@ -9,7 +9,7 @@ namespace DevExpress.Data.Filtering {
 namespace DevExpress.ExpressApp {
     public enum CollectionSourceDataAccessMode { Client }
     public enum MasterDetailMode { ListViewOnly }
-    public enum NewItemRowPosition { }
+    public enum NewItemRowPosition { None }
     public enum UIType { Default }
 }
 
@@ -56,7 +56,7 @@ namespace DevExpress.ExpressApp.FileAttachments.Win {
 }
 
 namespace DevExpress.ExpressApp.Layout {
-    public enum FlowDirection { Vertical }
+    public enum FlowDirection { Vertical, Horizontal }
     public enum XafSizeConstraintsType { }
 }
 
