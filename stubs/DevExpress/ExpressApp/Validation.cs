@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.DC;
+using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 
 namespace DevExpress.Persistent.Validation
@@ -141,6 +142,31 @@ namespace DevExpress.Persistent.Validation
         private static bool IsDeleted(object obj)
         {
             return obj is PersistentBase persistent && (persistent.IsDeleted || persistent.Session.IsObjectToDelete(persistent));
+        }
+    }
+}
+
+namespace DevExpress.ExpressApp
+{
+    /// <summary>
+    /// Checks the Save rules when an XPO object space commits (on the objects changed in it since its
+    /// last commit) and the Delete rules when it deletes; a broken rule throws ValidationException.
+    /// </summary>
+    internal static class ValidationHook
+    {
+        public static void Attach(IObjectSpace objectSpace)
+        {
+            if (!(objectSpace is Xpo.XPObjectSpace xpObjectSpace))
+                return;
+            var changed = new HashSet<object>();
+            xpObjectSpace.ObjectChanged += (sender, e) => changed.Add(e.Object);
+            xpObjectSpace.Committing += (sender, e) => Validator.ValidateSave(objectSpace, changed.ToList());
+            xpObjectSpace.Committed += (sender, e) => changed.Clear();
+            xpObjectSpace.ObjectDeleting += (sender, e) =>
+            {
+                foreach (object obj in e.Objects)
+                    Validator.ValidateDelete(obj);
+            };
         }
     }
 }

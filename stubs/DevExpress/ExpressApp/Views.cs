@@ -283,12 +283,12 @@ namespace DevExpress.ExpressApp
 
         public event EventHandler CaptionChanged;
 
-        /// <summary>Removes the view and deactivates every controller.</summary>
+        /// <summary>Deactivates every controller; View stays readable.</summary>
         public void Close()
         {
-            SetView(null);
             foreach (Controller controller in Controllers)
                 controller.Deactivate();
+            View?.CloseControls();
         }
     }
 

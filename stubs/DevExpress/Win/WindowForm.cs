@@ -64,7 +64,7 @@ namespace DevExpress.ExpressApp.Win.Templates
 
         private Control CreateNavigation()
         {
-            var tree = new TreeView { Dock = DockStyle.Left, Width = 250 };
+            var tree = new TreeView { Dock = DockStyle.Left, Width = 250, Font = Font };
             SingleChoiceAction navigation = window.GetController<ShowNavigationItemController>().ShowNavigationItemAction;
             foreach (ChoiceActionItem group in navigation.Items.Where(i => i.Active.ResultValue))
             {

@@ -1,0 +1,212 @@
+using System;
+using System.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.ConditionalAppearance;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.SystemModule;
+using DevExpress.ExpressApp.Win;
+using DevExpress.Persistent.Validation;
+using DevExpress.Utils;
+using Ixlatro.Calculation.Module.BusinessObjects;
+using Ixlatro.Calculation.Module.BusinessObjects.Sys;
+using Ixlatro.Calculation.Module.Controllers;
+using Ixlatro.Calculation.Win;
+using Xunit;
+
+// The host's test hooks (popup answers, messages) and the default font are static.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Ixlatro.Calculation.Tests
+{
+    /// <summary>The jobs that run from the program's start, through the application class as Program makes it (J25, J28, J34, J35, J38, J39, J41-J45).</summary>
+    public class StartJobsTests : IDisposable
+    {
+        private readonly IxlatroCalculationWindowsFormsApplication app = new IxlatroCalculationWindowsFormsApplication();
+
+        public StartJobsTests()
+        {
+            ShowViewStrategyBase.PopupAnswer = view => true;
+            AppearanceObject.DefaultFont = null;
+            app.Setup();
+        }
+
+        public void Dispose()
+        {
+            ShowViewStrategyBase.PopupAnswer = null;
+        }
+
+        private Window OpenList<T>(out IObjectSpace os)
+        {
+            os = app.CreateObjectSpace(typeof(T));
+            return app.CreateWindow(false, null, app.CreateListView(os, typeof(T), true));
+        }
+
+        private View LastShownView => app.ShowViewStrategy.Windows.Last().View;
+
+        private T CreateAndCommit<T>(Action<T> init)
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(T));
+            T obj = os.CreateObject<T>();
+            init(obj);
+            os.CommitChanges();
+            return obj;
+        }
+
+        [Fact]
+        public void J25_NewCostingIsNumberedAndGetsItsArticleLines()
+        {
+            CreateAndCommit<KatArtCalc>(a => { a.Code = "0100"; a.Name = "Материалы"; });
+            CreateAndCommit<KatArtCalc>(a => { a.Code = "0200"; a.Name = "Оплата труда"; });
+            CreateAndCommit<Costing>(c => c.NoDoc = "0041.ИСЗ");
+
+            OpenList<Costing>(out _).GetController<NewObjectViewController>().NewObjectAction.DoExecute();
+
+            var costing = (Costing)LastShownView.CurrentObject;
+            Assert.IsType<DetailView>(LastShownView);
+            Assert.Equal("0042", costing.NoDoc);
+            Assert.Equal(new[] { "0100", "0200" }, costing.CostingSPCollection.Select(l => l.SpCode).OrderBy(c => c));
+        }
+
+        [Fact]
+        public void J28_StatusLocksTheDocumentAndRulesRefuseASave()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(Costing));
+            var costing = os.CreateObject<Costing>();
+            costing.NoDoc = "0001";
+            costing.EnuStatus = KatGlobalEnum.Enu_Status.Status_Open;
+            Window window = app.CreateWindow(false, null, app.CreateDetailView(os, costing));
+            var view = (DetailView)window.View;
+
+            Assert.False(AppearanceRules.GetItemState(view, costing, "NoDoc").Enabled);
+            Assert.True(AppearanceRules.GetItemState(view, costing, "EnuStatus").Enabled);
+            costing.EnuStatus = KatGlobalEnum.Enu_Status.Status_Temp;
+            Assert.True(AppearanceRules.GetItemState(view, costing, "NoDoc").Enabled);
+
+            window.GetController<ModificationsController>().SaveAction.DoExecute();
+            var twin = os.CreateObject<Costing>();
+            twin.NoDoc = "0001";
+            Assert.Throws<ValidationException>(() => os.CommitChanges());
+            twin.NoDoc = "";
+            Assert.Throws<ValidationException>(() => os.CommitChanges());
+        }
+
+        [Fact]
+        public void J34_NewEstimateGetsTheStandardLinesOfItsType()
+        {
+            OpenList<Estimate>(out _).GetController<NewObjectViewController>().NewObjectAction.DoExecute();
+
+            var estimate = (Estimate)LastShownView.CurrentObject;
+            Assert.Equal(KatGlobalEnum.Enu_TypeEstimate.TypeEstimate_OvrE, estimate.EnuTypeEstimate);
+            Assert.Equal(10, estimate.EstimateSPCollection.Count);
+            Assert.Contains(estimate.EstimateSPCollection, l => l.SpCode == "0800.10");
+        }
+
+        [Fact]
+        public void J35_NewItemIsTheMainItem()
+        {
+            OpenList<KatMCUsl>(out _).GetController<NewObjectViewController>().NewObjectAction.DoExecute();
+
+            Assert.True(((KatMCUsl)LastShownView.CurrentObject).IsMain);
+        }
+
+        [Fact]
+        public void J38_ReferencedPeriodIsNotDeleted()
+        {
+            var used = CreateAndCommit<KatPeriod>(p => p.Name = "2026");
+            var unused = CreateAndCommit<KatPeriod>(p => p.Name = "2027");
+            IObjectSpace costingSpace = app.CreateObjectSpace(typeof(Costing));
+            var costing = costingSpace.CreateObject<Costing>();
+            costing.NoDoc = "0001";
+            costing.KatPeriod = costingSpace.FindObject<KatPeriod>(CriteriaOperator.Parse("Oid == ?", used.Oid));
+            costingSpace.CommitChanges();
+            Window window = OpenList<KatPeriod>(out IObjectSpace os);
+            SimpleAction delete = window.GetController<DeleteObjectsViewController>().DeleteAction;
+
+            window.View.CurrentObject = os.FindObject<KatPeriod>(CriteriaOperator.Parse("Oid == ?", used.Oid));
+            var refused = Assert.Throws<ValidationException>(() => delete.DoExecute());
+            window.View.CurrentObject = os.FindObject<KatPeriod>(CriteriaOperator.Parse("Oid == ?", unused.Oid));
+            delete.DoExecute();
+
+            Assert.Equal(MemberHelper.GetObjectCaption(used) + " не может быть удален. Используется в других объектах.", refused.Messages.Single());
+            Assert.Equal(new[] { "2026" }, app.CreateObjectSpace(typeof(KatPeriod)).GetObjects<KatPeriod>().Select(p => p.Name));
+        }
+
+        [Fact]
+        public void J39_JournalOfAFunctionIsShownInAModalWindow()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(Costing));
+            var costing = os.CreateObject<Costing>();
+            costing.NoDoc = "0001";
+            os.CommitChanges();
+            Window window = app.CreateWindow(false, null, app.CreateDetailView(os, costing));
+
+            window.Actions.OfType<SingleChoiceAction>().Single(a => a.Id == "CostingAction").DoExecute("function_d3f23");
+
+            Window journal = app.ShowViewStrategy.Windows.Last();
+            var list = (ListAppUniJournal)journal.View.CurrentObject;
+            Assert.Equal(ViewEditMode.View, ((DetailView)journal.View).ViewEditMode);
+            Assert.NotNull(journal.GetController<DialogController>());
+            Assert.Equal("Заполнение заключения [D3.F23]", list.BiList.Single().Message);
+        }
+
+        [Fact]
+        public void J41_UsersFontIsAppliedAtStart()
+        {
+            Assert.Equal(10f, AppearanceObject.DefaultFont.Size);
+        }
+
+        [Fact]
+        public void J42_SettingRowShowsItsCaptionAndOnlyItsValueField()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(UserSettings));
+            DetailView settings = app.CreateDetailView(os, os.FindObject<UserSettings>(CriteriaOperator.Parse("MnemonicCode == 'Setting.AppSettings.Font'")));
+            app.CreateWindow(false, null, settings);
+            NestedFrame rows = ((ListPropertyEditor)settings.FindItem("UserSettingsSPCollection")).Frame;
+
+            rows.View.CurrentObject = os.FindObject<UserSettingsSP>(CriteriaOperator.Parse("MnemonicCode == 'Setting.AppSettings.Font.FontSize'"));
+            rows.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+
+            var row = (DetailView)LastShownView;
+            string[] values = { "wString", "wInteger", "wDate", "wDecimal", "wBool" };
+            Assert.All(values, id => Assert.Equal("Размер шрифта", row.FindItem(id).Caption));
+            Assert.Equal(new[] { "wInteger" }, values.Where(id => AppearanceRules.GetItemState(row, row.CurrentObject, id).Visible));
+        }
+
+        [Fact]
+        public void J43_SignInAndSignOutAreJournalledWhileTheSettingIsOn()
+        {
+            app.LogOff();
+            IObjectSpace os = app.CreateObjectSpace(typeof(UserSettingsSP));
+            os.FindObject<UserSettingsSP>(CriteriaOperator.Parse("MnemonicCode == 'Setting.Journal.JournalInOut'")).wBool = false;
+            os.CommitChanges();
+            app.LogOff();
+
+            var rows = app.CreateObjectSpace(typeof(SysUserActivity)).GetObjects<SysUserActivity>();
+            Assert.Equal(new[] { "LoggedOn", "LoggedOff" }, rows.Select(r => r.Operation));
+            Assert.All(rows, r => Assert.False(string.IsNullOrEmpty(r.UserName) || string.IsNullOrEmpty(r.IPAddress) || string.IsNullOrEmpty(r.Workstation)));
+        }
+
+        [Fact]
+        public void J44_MainWindowCaptionShowsTheVersion()
+        {
+            Window main = app.CreateWindow(true, null, null);
+
+            Assert.Equal("Ixlatro.Calculation (1.0.0.0)", main.Caption);
+            Assert.Equal("Ixlatro.Calculation.Module.Images.CustomLogo", AboutInfo.Instance.LogoImageName);
+        }
+
+        [Fact]
+        public void J45_DefaultAndHiddenGroupsAreHidden()
+        {
+            Window main = app.CreateWindow(true, null, null);
+
+            var groups = main.GetController<ShowNavigationItemController>().ShowNavigationItemAction.Items;
+            Assert.Equal(new[] { "Документы", "Справочники", "Настройки" }, groups.Where(g => g.Active.ResultValue).Select(g => g.Id));
+            Assert.Contains(groups.Single(g => g.Id == "Default").Items, i => i.Id == "SysUserActivity_ListView");
+            Assert.False(groups.Single(g => g.Id == "Hidden").Active.ResultValue);
+        }
+    }
+}
