@@ -113,6 +113,16 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
+        public void J38_ArticlesCannotBeCreatedOrDeleted()
+        {
+            Window window = OpenList<KatArtCalc>(out _);
+
+            Assert.False(window.GetController<NewObjectViewController>().NewObjectAction.Available);
+            Assert.False(window.GetController<DeleteObjectsViewController>().DeleteAction.Available);
+            Assert.True(OpenList<KatPeriod>(out _).GetController<NewObjectViewController>().NewObjectAction.Available);
+        }
+
+        [Fact]
         public void J38_ReferencedPeriodIsNotDeleted()
         {
             var used = CreateAndCommit<KatPeriod>(p => p.Name = "2026");
