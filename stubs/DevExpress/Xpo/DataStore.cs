@@ -26,7 +26,8 @@ namespace DevExpress.Xpo.DB
     /// <summary>Committed records by key; keys are unique across all classes and given in creation order.</summary>
     public class InMemoryDataStore
     {
-        private readonly SortedDictionary<int, StoredRecord> records = new SortedDictionary<int, StoredRecord>();
+        private readonly Dictionary<int, StoredRecord> records = new Dictionary<int, StoredRecord>();
+        private readonly Dictionary<Type, SortedSet<int>> keysByType = new Dictionary<Type, SortedSet<int>>();
         private int lastKey;
 
         internal int NextKey()
@@ -35,14 +36,16 @@ namespace DevExpress.Xpo.DB
                 return ++lastKey;
         }
 
+        /// <summary>The keys of the records of this class and its subclasses, in key order.</summary>
         internal List<int> KeysOf(Type type)
         {
             lock (records)
             {
                 var keys = new List<int>();
-                foreach (KeyValuePair<int, StoredRecord> pair in records)
-                    if (type.IsAssignableFrom(pair.Value.Type))
-                        keys.Add(pair.Key);
+                foreach (KeyValuePair<Type, SortedSet<int>> pair in keysByType)
+                    if (type.IsAssignableFrom(pair.Key))
+                        keys.AddRange(pair.Value);
+                keys.Sort();
                 return keys;
             }
         }
@@ -59,9 +62,18 @@ namespace DevExpress.Xpo.DB
             lock (records)
             {
                 foreach (KeyValuePair<int, StoredRecord> write in writes)
+                {
                     records[write.Key] = write.Value;
+                    if (!keysByType.TryGetValue(write.Value.Type, out SortedSet<int> keys))
+                        keysByType[write.Value.Type] = keys = new SortedSet<int>();
+                    keys.Add(write.Key);
+                }
                 foreach (int key in removals)
-                    records.Remove(key);
+                    if (records.TryGetValue(key, out StoredRecord record))
+                    {
+                        records.Remove(key);
+                        keysByType[record.Type].Remove(key);
+                    }
             }
         }
     }

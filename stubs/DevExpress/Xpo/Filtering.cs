@@ -207,15 +207,22 @@ namespace DevExpress.Data.Filtering
             return current;
         }
 
+        private static readonly Dictionary<(Type, string), PropertyInfo> properties = new Dictionary<(Type, string), PropertyInfo>();
+
         private static PropertyInfo FindProperty(Type type, string name)
         {
-            for (Type t = type; t != null; t = t.BaseType)
+            lock (properties)
             {
-                PropertyInfo property = t.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (property != null && property.GetIndexParameters().Length == 0)
-                    return property;
+                if (properties.TryGetValue((type, name), out PropertyInfo found))
+                    return found;
+                for (Type t = type; t != null && found == null; t = t.BaseType)
+                {
+                    PropertyInfo property = t.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                    if (property != null && property.GetIndexParameters().Length == 0)
+                        found = property;
+                }
+                return properties[(type, name)] = found;
             }
-            return null;
         }
 
         /// <summary>

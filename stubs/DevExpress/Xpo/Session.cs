@@ -25,6 +25,7 @@ namespace DevExpress.Xpo
         private readonly List<PersistentBase> newObjects = new List<PersistentBase>();
         private readonly List<PersistentBase> changedObjects = new List<PersistentBase>();
         private readonly List<PersistentBase> deletedObjects = new List<PersistentBase>();
+        private readonly HashSet<PersistentBase> pendingObjects = new HashSet<PersistentBase>();
         private readonly List<WeakReference> collections = new List<WeakReference>();
         private int loading;
 
@@ -54,7 +55,7 @@ namespace DevExpress.Xpo
 
         public object FindObject(Type classType, CriteriaOperator criteria)
         {
-            return Query(classType, criteria, false).FirstOrDefault();
+            return Select(classType, criteria, false).FirstOrDefault();
         }
 
         public void CommitTransaction()
@@ -78,22 +79,26 @@ namespace DevExpress.Xpo
             newObjects.Clear();
             changedObjects.Clear();
             deletedObjects.Clear();
+            pendingObjects.Clear();
         }
 
         internal List<PersistentBase> Query(Type type, CriteriaOperator criteria, bool inTransaction)
         {
-            var result = new List<PersistentBase>();
+            return Select(type, criteria, inTransaction).ToList();
+        }
+
+        private IEnumerable<PersistentBase> Select(Type type, CriteriaOperator criteria, bool inTransaction)
+        {
             foreach (int key in store.KeysOf(type))
             {
                 PersistentBase obj = GetObjectByKeyCore(key);
                 if (obj != null && !obj.IsDeleted && (criteria == null || criteria.Fit(obj)))
-                    result.Add(obj);
+                    yield return obj;
             }
             if (inTransaction)
                 foreach (PersistentBase obj in newObjects.ToArray())
                     if (type.IsInstanceOfType(obj) && !obj.IsDeleted && (criteria == null || criteria.Fit(obj)))
-                        result.Add(obj);
-            return result;
+                        yield return obj;
         }
 
         /// <summary>The objects whose reference member points at owner: stored ones and this session's new ones.</summary>
@@ -160,6 +165,7 @@ namespace DevExpress.Xpo
         internal void RegisterNew(PersistentBase obj)
         {
             newObjects.Add(obj);
+            pendingObjects.Add(obj);
         }
 
         internal void RegisterCollection(object collection)
@@ -185,7 +191,7 @@ namespace DevExpress.Xpo
 
         internal void Save(PersistentBase obj)
         {
-            if (newObjects.Contains(obj))
+            if (obj.Key == 0 && pendingObjects.Contains(obj))
                 EnsureKey(obj);
             else
                 MarkChanged(obj);
@@ -193,9 +199,12 @@ namespace DevExpress.Xpo
 
         private void MarkChanged(PersistentBase obj)
         {
-            if (!obj.IsDeleted && !newObjects.Contains(obj) && !changedObjects.Contains(obj)
+            if (!obj.IsDeleted && !pendingObjects.Contains(obj)
                 && identityMap.TryGetValue(obj.Key, out PersistentBase known) && ReferenceEquals(known, obj))
+            {
                 changedObjects.Add(obj);
+                pendingObjects.Add(obj);
+            }
         }
 
         /// <summary>Called when a property of an object of this session changes (not while loading).</summary>
@@ -230,6 +239,8 @@ namespace DevExpress.Xpo
             changedObjects.Remove(obj);
             if (!newObjects.Remove(obj))
                 deletedObjects.Add(obj);
+            else
+                pendingObjects.Remove(obj);
         }
 
         /// <summary>
@@ -251,7 +262,7 @@ namespace DevExpress.Xpo
                     {
                         obj.IsSavingFlag = true;
                         saving.Add(obj);
-                        if (newObjects.Contains(obj))
+                        if (!obj.IsDeleted)
                             EnsureKey(obj);
                     }
                     foreach (PersistentBase obj in pending)
@@ -275,6 +286,7 @@ namespace DevExpress.Xpo
             newObjects.Clear();
             changedObjects.Clear();
             deletedObjects.Clear();
+            pendingObjects.Clear();
         }
 
         private static StoredRecord Snapshot(PersistentBase obj)
@@ -301,6 +313,7 @@ namespace DevExpress.Xpo
             newObjects.Clear();
             changedObjects.Clear();
             deletedObjects.Clear();
+            pendingObjects.Clear();
             foreach (KeyValuePair<int, PersistentBase> pair in identityMap.ToList())
             {
                 StoredRecord record = store.Get(pair.Key);
