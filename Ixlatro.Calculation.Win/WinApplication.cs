@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
@@ -45,7 +46,8 @@ namespace Ixlatro.Calculation.Win {
             activity.Operation = operation;
             activity.UserName = Environment.UserName;
             activity.Date = DateTime.Now;
-            activity.IPAddress = Dns.GetHostAddresses(Dns.GetHostName()).FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork)?.ToString();
+            activity.IPAddress = NetworkInterface.GetAllNetworkInterfaces().SelectMany(n => n.GetIPProperties().UnicastAddresses).Select(a => a.Address)
+                .Where(a => a.AddressFamily == AddressFamily.InterNetwork).OrderBy(IPAddress.IsLoopback).FirstOrDefault()?.ToString();
             activity.Workstation = Environment.MachineName;
             objectSpace.CommitChanges();
         }

@@ -91,6 +91,7 @@ namespace DevExpress.Persistent.Validation
         {
             var messages = new List<string>();
             List<object> saved = objects.Where(o => !IsDeleted(o)).ToList();
+            var stored = new Dictionary<Type, List<object>>();
             foreach (object obj in saved)
             {
                 Type type = obj.GetType();
@@ -105,9 +106,13 @@ namespace DevExpress.Persistent.Validation
                 }
                 foreach (var unique in type.GetCustomAttributes<RuleCombinationOfPropertiesIsUniqueAttribute>(true).Where(r => r.TargetContexts == DefaultContexts.Save))
                 {
+                    // A combination with no value set is not checked.
                     string[] names = unique.TargetProperties.Split(',', ';').Select(n => n.Trim()).ToArray();
-                    IEnumerable<object> others = ObjectSpaceHelper.GetObjects(objectSpace, type).Cast<object>().Union(saved.Where(type.IsInstanceOfType));
-                    if (others.Any(o => o != obj && !IsDeleted(o) && names.All(n => Equals(MemberHelper.GetValue(o, n), MemberHelper.GetValue(obj, n)))))
+                    if (names.All(n => string.IsNullOrEmpty(Convert.ToString(MemberHelper.GetValue(obj, n)))))
+                        continue;
+                    if (!stored.ContainsKey(type))
+                        stored[type] = ObjectSpaceHelper.GetObjects(objectSpace, type).Cast<object>().Union(saved.Where(type.IsInstanceOfType)).ToList();
+                    if (stored[type].Any(o => o != obj && !IsDeleted(o) && names.All(n => Equals(MemberHelper.GetValue(o, n), MemberHelper.GetValue(obj, n)))))
                         messages.Add(MemberHelper.GetCaption(type) + " " + MemberHelper.GetObjectCaption(obj) + ": сочетание значений (" + string.Join(", ", names.Select(n => MemberHelper.GetCaption(type.GetProperty(n)))) + ") должно быть уникальным.");
                 }
             }
@@ -131,7 +136,7 @@ namespace DevExpress.Persistent.Validation
                     ? (IEnumerable)Activator.CreateInstance(typeof(XPCollection<>).MakeGenericType(rule.LooksFor), PersistentCriteriaEvaluationBehavior.InTransaction, session, null)
                     : (IEnumerable)Activator.CreateInstance(typeof(XPCollection<>).MakeGenericType(rule.LooksFor), new UnitOfWork(session.DataLayer));
                 bool referenced = referrers.Cast<object>().Any(r => !IsDeleted(r) && (inTransaction ? MemberHelper.GetValue(r, rule.ReferencePropertyName) == obj
-                    : MemberHelper.GetValue(r, rule.ReferencePropertyName) is XPObject stored && obj is XPObject target && stored.Oid == target.Oid));
+                    : MemberHelper.GetValue(r, rule.ReferencePropertyName) is XPObject stored && obj is XPObject target && stored.GetType() == target.GetType() && stored.Oid == target.Oid));
                 if (referenced == rule.InvertResult)
                     messages.Add((rule.MessageTemplateMustBeReferenced ?? "{TargetObject}").Replace("{TargetObject}", MemberHelper.GetObjectCaption(obj)));
             }
