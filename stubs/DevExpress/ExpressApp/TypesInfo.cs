@@ -123,7 +123,7 @@ namespace DevExpress.ExpressApp.DC
         {
             foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (property.GetIndexParameters().Length > 0 || property.DeclaringType.Namespace == typeof(PersistentBase).Namespace)
+                if (!property.CanRead || property.GetIndexParameters().Length > 0 || property.DeclaringType.Namespace == typeof(PersistentBase).Namespace)
                     continue;
                 var browsable = (System.ComponentModel.BrowsableAttribute)Attribute.GetCustomAttribute(property, typeof(System.ComponentModel.BrowsableAttribute));
                 if (browsable != null && !browsable.Browsable)
