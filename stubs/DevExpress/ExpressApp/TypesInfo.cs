@@ -152,7 +152,7 @@ namespace DevExpress.ExpressApp.DC
             return obj;
         }
 
-        /// <summary>The object's caption: [ObjectCaptionFormat] ("{0:NoDoc} от {0:dDoc}"), else [XafDefaultProperty], else ToString.</summary>
+        /// <summary>The object's caption: [ObjectCaptionFormat] ("{0:NoDoc} от {0:dDoc}"), else [XafDefaultProperty], else ToString; a referenced object by its own caption.</summary>
         public static string GetObjectCaption(object obj)
         {
             if (obj == null)
@@ -160,11 +160,16 @@ namespace DevExpress.ExpressApp.DC
             Type type = obj.GetType();
             var format = (ObjectCaptionFormatAttribute)Attribute.GetCustomAttribute(type, typeof(ObjectCaptionFormatAttribute), true);
             if (format != null)
-                return Regex.Replace(format.Format, @"\{0:([^}]+)\}", m => Convert.ToString(GetValue(obj, m.Groups[1].Value)));
+                return Regex.Replace(format.Format, @"\{0:([^}]+)\}", m => GetValueCaption(GetValue(obj, m.Groups[1].Value)));
             var defaultProperty = (XafDefaultPropertyAttribute)Attribute.GetCustomAttribute(type, typeof(XafDefaultPropertyAttribute), true);
             if (defaultProperty != null)
-                return Convert.ToString(GetValue(obj, defaultProperty.Name));
+                return GetValueCaption(GetValue(obj, defaultProperty.Name));
             return obj.ToString();
+        }
+
+        private static string GetValueCaption(object value)
+        {
+            return value is PersistentBase ? GetObjectCaption(value) : Convert.ToString(value);
         }
     }
 

@@ -23,11 +23,15 @@ namespace DevExpress.ExpressApp.Win
 
         public virtual DialogResult GetUserChoice(string message, string caption, MessageBoxButtons buttons)
         {
-            return Answer != null ? Answer(message) : MessageBox.Show(message, caption, buttons);
+            return Answer != null ? Answer(message) : MessageBox.Show(Form.ActiveForm, message, caption, buttons, MessageBoxIcon.Question);
         }
     }
 
-    /// <summary>Puts windows on screen as WindowForm: the main form runs the message loop, modal windows are dialogs, messages go to the main form's status line.</summary>
+    /// <summary>
+    /// Puts windows on screen as WindowForm: the main form runs the message loop; modal windows are
+    /// dialogs over the active form; other windows stay open beside the main one; a message goes to
+    /// the main form's status line and shows as a notice over the active form.
+    /// </summary>
     public class WinShowViewStrategy : ShowViewStrategyBase
     {
         private WindowForm mainForm;
@@ -36,8 +40,14 @@ namespace DevExpress.ExpressApp.Win
         {
         }
 
+        /// <summary>The window form the user works in now (a notice does not count).</summary>
+        private Form ActiveWindowForm => Form.ActiveForm as WindowForm ?? mainForm;
+
+        /// <summary>Runs the main form; an error a window's event handler lets through is shown, and the program goes on.</summary>
         public override void ShowMainWindow(Window window)
         {
+            System.Windows.Forms.Application.ThreadException += (sender, e) =>
+                MessageBox.Show(ActiveWindowForm, e.Exception.Message, Application.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
             using (mainForm = new WindowForm(window, null, null))
                 System.Windows.Forms.Application.Run(mainForm);
             mainForm = null;
@@ -46,22 +56,26 @@ namespace DevExpress.ExpressApp.Win
         protected override bool ShowModalOnScreen(Window window, string okButtonCaption, string cancelButtonCaption)
         {
             using (var form = new WindowForm(window, okButtonCaption ?? "OK", cancelButtonCaption ?? "Отмена"))
-                return form.ShowDialog(mainForm) == DialogResult.OK;
+                return form.ShowDialog(ActiveWindowForm) == DialogResult.OK;
         }
 
         protected override void ShowWindowOnScreen(Window window)
         {
+            Form active = ActiveWindowForm;
             var form = new WindowForm(window, null, null);
+            if (active != null)
+            {
+                form.StartPosition = FormStartPosition.Manual;
+                form.Location = new System.Drawing.Point(active.Left + 40, active.Top + 40);
+            }
             form.FormClosed += (sender, e) => window.Close();
             form.Show(mainForm);
         }
 
         protected override void ShowMessageOnScreen(MessageOptions options)
         {
-            if (mainForm != null)
-                mainForm.ShowMessage(options);
-            else
-                MessageBox.Show(options.Message, options.Win.Caption);
+            mainForm?.ShowMessage(options);
+            new NoticeForm(options).Show(ActiveWindowForm);
         }
     }
 }
