@@ -24,6 +24,7 @@ namespace Ixlatro.Calculation.Win {
         public IxlatroCalculationWindowsFormsApplication() {
             ApplicationName = "Ixlatro.Calculation";
             Modules.Add(new IxlatroCalculationModule());
+            ModelAssemblies.Add(typeof(ModelApplication).Assembly);
             ObjectSpaceProviders.Add(new XPObjectSpaceProvider(new SimpleDataLayer(new InMemoryDataStore())));
             ObjectSpaceProviders.Add(new NonPersistentObjectSpaceProvider());
             LoggedOn += (sender, e) => {

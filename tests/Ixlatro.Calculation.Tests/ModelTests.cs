@@ -1,29 +1,51 @@
-using System;
 using System.Linq;
-using DevExpress.ExpressApp.DC;
+using DevExpress.Data;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
-using DevExpress.Xpo;
 using Ixlatro.Calculation.Module.BusinessObjects;
+using Ixlatro.Calculation.Win;
 using Xunit;
 
 namespace Ixlatro.Calculation.Tests
 {
-    /// <summary>The application model the 002 node classes make of the module's business classes.</summary>
+    /// <summary>The application model the 002 node classes make, as the application class Program creates builds it (J30, J67).</summary>
     public class ModelTests
     {
-        static ModelApplicationBase GenerateModel()
+        private readonly IxlatroCalculationWindowsFormsApplication app = new IxlatroCalculationWindowsFormsApplication();
+
+        public ModelTests()
         {
-            var types = typeof(Costing).Assembly.GetTypes().Where(t => t.IsClass && t.IsPublic
-                && (typeof(PersistentBase).IsAssignableFrom(t) || Attribute.IsDefined(t, typeof(DomainComponentAttribute))));
-            return ModelApplicationGenerator.Generate(types, null, null, null, typeof(ModelApplication).Assembly);
+            app.Setup();
+        }
+
+        [Fact]
+        public void J30_ArticleLinesOfACostingAreSortedBySpCode()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(Costing));
+            var costing = os.CreateObject<Costing>();
+            costing.NoDoc = "0001";
+            foreach (string code in new[] { "0300", "0100", "0200" })
+                costing.CostingSPCollection.Add(new CostingSP(costing.Session) { SpCode = code, SpName = code });
+            os.CommitChanges();
+            DetailView view = app.CreateDetailView(os, costing);
+            app.CreateWindow(false, null, view);
+
+            ListView lines = ((ListPropertyEditor)view.FindItem("CostingSPCollection")).ListView;
+            Assert.Equal("Costing_CostingSPCollection_ListView", lines.Model.Id);
+            Assert.Equal(new[] { "SpCode" }, lines.Model.Columns.Where(c => c.SortIndex >= 0).Select(c => c.PropertyName));
+            Assert.Equal(ColumnSortOrder.Ascending, lines.Model.Columns.Single(c => c.PropertyName == "SpCode").SortOrder);
+            Assert.Equal(new[] { "0100", "0200", "0300" }, lines.SortedList.Cast<CostingSP>().Select(l => l.SpCode));
         }
 
         [Fact]
         public void J67_LayoutGroupCaptionIsItsId()
         {
-            var layout = GenerateModel()["Views"].FindNode("Costing_DetailView")["Layout"];
-            var group = (ModelLayoutGroup)layout.FindNode("Main").FindNode("SimpleEditors").FindNode("Costing");
+            var detailView = (ModelNode)app.Model.Views.Single(v => v.Id == "Costing_DetailView");
+            var group = (ModelLayoutGroup)detailView["Layout"].FindNode("Main").FindNode("SimpleEditors").FindNode("Costing");
 
+            Assert.Equal("Калькуляция", ((IModelDetailView)detailView).Caption);
             Assert.Equal("Costing", group.Caption);
         }
     }

@@ -2,16 +2,18 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Updating;
 
 namespace DevExpress.ExpressApp
 {
     /// <summary>
-    /// The application: Setup registers the modules' business classes and controllers, runs their
-    /// updaters and logs on; Start shows the main window. It makes object spaces (by type, from the
+    /// The application: Setup registers the modules' business classes and controllers, builds the
+    /// application model from them and the model assemblies, runs the updaters and logs on; Start shows the main window. It makes object spaces (by type, from the
     /// provider that handles it), views with XAF's ids, windows and nested frames with one of each
     /// controller, and controllers.
     /// </summary>
@@ -47,6 +49,12 @@ namespace DevExpress.ExpressApp
 
         public IList<ModuleBase> Modules { get; } = new List<ModuleBase>();
 
+        /// <summary>The assemblies of the model's node classes (the application's model assembly).</summary>
+        public IList<Assembly> ModelAssemblies { get; } = new List<Assembly>();
+
+        /// <summary>The application model, built by Setup.</summary>
+        public IModelApplication Model { get; private set; }
+
         public IList<IObjectSpaceProvider> ObjectSpaceProviders { get; } = new List<IObjectSpaceProvider>();
 
         public ShowViewStrategyBase ShowViewStrategy { get; protected set; }
@@ -65,6 +73,8 @@ namespace DevExpress.ExpressApp
                     XafTypesInfo.Instance.RegisterEntity(type);
                 controllerTypes.AddRange(module.GetControllerTypes());
             }
+            var about = new Dictionary<string, string> { { "Title", Title }, { "Company", Company }, { "Description", Description } };
+            Model = (IModelApplication)ModelApplicationGenerator.Generate(XafTypesInfo.Instance.RegisteredTypes.Select(t => t.Type), XafTypesInfo.Instance.FindTypeInfo, about, ModelAssemblies.ToArray());
             IObjectSpace objectSpace = CreateObjectSpace(ObjectSpaceProviders[0]);
             foreach (ModuleBase module in Modules)
                 foreach (ModuleUpdater updater in module.GetModuleUpdaters(objectSpace, new Version(0, 0, 0, 0)))
@@ -110,19 +120,30 @@ namespace DevExpress.ExpressApp
             return controller;
         }
 
+        /// <summary>The id of the class's default detail view in the model; null for a class the model does not have.</summary>
         public string FindDetailViewId(Type objectType)
         {
-            return objectType.Name + "_DetailView";
+            return FindModelClass(objectType)?.DefaultDetailView?.Id;
         }
 
         public string GetDetailViewId(Type objectType)
         {
-            return FindDetailViewId(objectType);
+            return FindDetailViewId(objectType) ?? throw new InvalidOperationException("The application model has no detail view for " + objectType.FullName + ".");
         }
 
         public string FindListViewId(Type objectType)
         {
-            return objectType.Name + "_ListView";
+            return FindModelClass(objectType)?.DefaultListView?.Id;
+        }
+
+        private IModelClass FindModelClass(Type objectType)
+        {
+            return Model.BOModel.FirstOrDefault(c => c.Name == objectType.FullName);
+        }
+
+        private T FindModelView<T>(string viewId) where T : IModelView
+        {
+            return Model.Views.OfType<T>().FirstOrDefault(v => v.Id == viewId);
         }
 
         public DetailView CreateDetailView(IObjectSpace objectSpace, object obj)
@@ -132,7 +153,10 @@ namespace DevExpress.ExpressApp
 
         public DetailView CreateDetailView(IObjectSpace objectSpace, string detailViewId, bool isRoot, object obj)
         {
-            return new DetailView(this, detailViewId, objectSpace, obj, isRoot);
+            IModelDetailView model = FindModelView<IModelDetailView>(detailViewId);
+            var view = new DetailView(this, detailViewId, objectSpace, obj, isRoot) { Model = model };
+            view.Caption = model?.Caption ?? view.Caption;
+            return view;
         }
 
         public ListView CreateListView(IObjectSpace objectSpace, Type objectType, bool isRoot)
@@ -142,13 +166,10 @@ namespace DevExpress.ExpressApp
 
         public ListView CreateListView(string listViewId, CollectionSourceBase collectionSource, bool isRoot)
         {
-            return new ListView(this, listViewId, collectionSource, isRoot) { Model = FindModelListView(listViewId) ?? new ListViewModel(collectionSource.ObjectType) };
-        }
-
-        /// <summary>The model node of a list view; null while the application has no model (issue 6 gives it one).</summary>
-        protected virtual IModelListView FindModelListView(string listViewId)
-        {
-            return null;
+            IModelListView model = FindModelView<IModelListView>(listViewId);
+            var view = new ListView(this, listViewId, collectionSource, isRoot) { Model = model };
+            view.Caption = model?.Caption ?? view.Caption;
+            return view;
         }
 
         /// <summary>The list of a detail view's collection item, with the id "Class_Collection_ListView".</summary>

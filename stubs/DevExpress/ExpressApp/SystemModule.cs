@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Model;
 using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule
@@ -108,9 +109,8 @@ namespace DevExpress.ExpressApp.SystemModule
     }
 
     /// <summary>
-    /// Fills the navigation: one group per [NavigationItem] group ("Default" for [DefaultClassOptions]
-    /// classes without one), one item per class; then raises ItemsInitialized. An item opens its
-    /// class's list in the main window.
+    /// Fills the navigation from the model's navigation items (groups, then an item per class); then
+    /// raises ItemsInitialized. An item opens its class's list in the main window.
     /// </summary>
     public class ShowNavigationItemController : WindowController
     {
@@ -130,19 +130,19 @@ namespace DevExpress.ExpressApp.SystemModule
         {
             base.OnActivated();
             ShowNavigationItemAction.Items.Clear();
-            foreach (ITypeInfo typeInfo in XafTypesInfo.Instance.RegisteredTypes)
-            {
-                string group = typeInfo.FindAttribute<NavigationItemAttribute>()?.Group;
-                if (group == null && typeInfo.FindAttribute<DefaultClassOptionsAttribute>() == null)
-                    continue;
-                group = group ?? "Default";
-                ChoiceActionItem groupItem = ShowNavigationItemAction.Items.FirstOrDefault(i => i.Id == group);
-                if (groupItem == null)
-                    ShowNavigationItemAction.Items.Add(groupItem = new ChoiceActionItem(group, group, null));
-                groupItem.Items.Add(new ChoiceActionItem(Application.FindListViewId(typeInfo.Type), typeInfo.Caption, typeInfo.Type)
-                    { ImageName = typeInfo.FindAttribute<ImageNameAttribute>()?.ImageName });
-            }
+            AddItems(ShowNavigationItemAction.Items, ((IModelApplicationNavigationItems)Application.Model).NavigationItems.Items);
             ItemsInitialized?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>An item's data is the class of the list view it opens.</summary>
+        private static void AddItems(ChoiceActionItemCollection items, IModelNavigationItems modelItems)
+        {
+            foreach (IModelNavigationItem modelItem in modelItems.Where(i => i.Visible))
+            {
+                var item = new ChoiceActionItem(modelItem.Id, modelItem.Caption, (modelItem.View as IModelListView)?.ModelClass.TypeInfo.Type) { ImageName = modelItem.ImageName };
+                items.Add(item);
+                AddItems(item.Items, modelItem.Items);
+            }
         }
 
         private void ShowNavigationItemAction_Execute(object sender, SingleChoiceActionExecuteEventArgs e)
@@ -176,7 +176,7 @@ namespace DevExpress.ExpressApp.SystemModule
 
         public void UpdateWindowCaption()
         {
-            var caption = new WindowCaption { FirstPart = Application.Title, SecondPart = Frame.View?.Caption };
+            var caption = new WindowCaption { FirstPart = Application.Model.Title, SecondPart = Frame.View?.Caption };
             CustomizeWindowCaption?.Invoke(this, new CustomizeWindowCaptionEventArgs(caption));
             ((Window)Frame).Caption = caption.Text;
         }
@@ -202,7 +202,7 @@ namespace DevExpress.ExpressApp.SystemModule
         public string Text => string.Join(" - ", new[] { FirstPart, SecondPart }.Where(p => !string.IsNullOrEmpty(p)));
     }
 
-    /// <summary>The product information of the running application.</summary>
+    /// <summary>The product information of the running application, from its model (the version from VersionFormat when the model has one).</summary>
     public class AboutInfo
     {
         public static AboutInfo Instance { get; } = new AboutInfo();
@@ -219,10 +219,12 @@ namespace DevExpress.ExpressApp.SystemModule
 
         public void Init(XafApplication application)
         {
-            ProductName = application.Title;
-            Company = application.Company;
-            Description = application.Description;
-            Version = application.Version.ToString();
+            IModelApplication model = application.Model;
+            ProductName = model.Title;
+            Company = model.Company;
+            Description = model.Description;
+            System.Version v = application.Version;
+            Version = model.VersionFormat == null ? v.ToString() : string.Format(model.VersionFormat, v.Major, v.Minor, v.Build, v.Revision);
         }
     }
 }

@@ -86,6 +86,9 @@ namespace DevExpress.ExpressApp
 
         public ViewEditMode ViewEditMode { get; set; } = ViewEditMode.Edit;
 
+        /// <summary>The view's node in the application model.</summary>
+        public IModelDetailView Model { get; set; }
+
         public IList<ViewItem> Items { get; } = new List<ViewItem>();
 
         public ViewItem FindItem(string id)
@@ -121,8 +124,22 @@ namespace DevExpress.ExpressApp
 
         public CollectionSourceBase CollectionSource { get; }
 
-        /// <summary>The list's model node; the application sets it from its model, or from the type's columns when it has none.</summary>
+        /// <summary>The list's node in the application model.</summary>
         public IModelListView Model { get; set; }
+
+        /// <summary>The objects as the list shows them: sorted by the model's columns with a SortIndex, in that order.</summary>
+        public IList SortedList
+        {
+            get
+            {
+                IEnumerable<object> objects = CollectionSource.List.Cast<object>();
+                foreach (IModelColumn column in Model.Columns.Where(c => c.SortIndex >= 0 && c.SortOrder != ColumnSortOrder.None).OrderByDescending(c => c.SortIndex))
+                    objects = column.SortOrder == ColumnSortOrder.Ascending
+                        ? objects.OrderBy(o => MemberHelper.GetValue(o, column.PropertyName), Comparer<object>.Default)
+                        : objects.OrderByDescending(o => MemberHelper.GetValue(o, column.PropertyName), Comparer<object>.Default);
+                return objects.ToList();
+            }
+        }
     }
 
     /// <summary>
@@ -320,33 +337,6 @@ namespace DevExpress.ExpressApp
         NewModalWindow
     }
 
-    /// <summary>The list-view model used while the application has no model: one column per visible property.</summary>
-    internal class ListViewModel : IModelListView
-    {
-        public ListViewModel(Type objectType)
-        {
-            foreach (PropertyInfo property in MemberHelper.GetVisibleProperties(objectType, false))
-                if (ListPropertyEditor.GetElementType(property.PropertyType) == null)
-                    Columns.Add(new ColumnModel { PropertyName = property.Name });
-        }
-
-        public ColumnsModel Columns { get; } = new ColumnsModel();
-
-        IModelColumns IModelListView.Columns => Columns;
-    }
-
-    internal class ColumnsModel : List<IModelColumn>, IModelColumns
-    {
-    }
-
-    internal class ColumnModel : IModelColumn
-    {
-        public string PropertyName { get; set; }
-
-        public int SortIndex { get; set; } = -1;
-
-        public ColumnSortOrder SortOrder { get; set; }
-    }
 }
 
 namespace DevExpress.ExpressApp.Editors

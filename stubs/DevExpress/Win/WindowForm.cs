@@ -99,7 +99,7 @@ namespace DevExpress.ExpressApp.Win.Templates
             if (window.View is ListView listView)
             {
                 var list = new ListBox { Dock = DockStyle.Fill };
-                foreach (object obj in listView.CollectionSource.List)
+                foreach (object obj in listView.SortedList)
                     list.Items.Add(new ListItem(obj));
                 list.SelectedIndexChanged += (sender, e) => listView.CurrentObject = (list.SelectedItem as ListItem)?.Object;
                 list.DoubleClick += (sender, e) => Run(() => window.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute());

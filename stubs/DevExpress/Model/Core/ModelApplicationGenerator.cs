@@ -12,7 +12,7 @@ using DevExpress.ExpressApp.SystemModule;
 using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.Model.Core {
-    // Builds Application.Model: the application node with its about fields, one BOModel class per business class with
+    // Builds Application.Model: the application node with the values the application gives (Title, Company, ...), one BOModel class per business class with
     // its members, the list and detail view of each class, a nested list view per collection of business objects, and the
     // navigation items of the [NavigationItem]/[DefaultClassOptions] classes. Values that calculators derive (captions of
     // columns and items, view captions, list-view defaults) are left to them; what only the classes' attributes can tell
@@ -21,9 +21,9 @@ namespace DevExpress.ExpressApp.Model.Core {
     public static class ModelApplicationGenerator {
         public const string DefaultNavigationGroup = "Default";
 
-        public static ModelApplicationBase Generate(IEnumerable<Type> businessTypes, string title, Assembly applicationAssembly, Func<Type, ITypeInfo> findTypeInfo, params Assembly[] modelAssemblies) {
+        public static ModelApplicationBase Generate(IEnumerable<Type> businessTypes, Func<Type, ITypeInfo> findTypeInfo, IDictionary<string, string> applicationValues, params Assembly[] modelAssemblies) {
             ModelApplicationBase application = new ModelNodeRegistry(modelAssemblies).CreateApplication();
-            SetApplicationInfo(application, title, applicationAssembly);
+            foreach(KeyValuePair<string, string> value in applicationValues ?? new Dictionary<string, string>()) application.SetValue(value.Key, value.Value);
             List<Type> types = businessTypes.Where(type => type.IsClass && !type.IsGenericTypeDefinition).Distinct().ToList();
             Dictionary<Type, ModelNode> classes = new Dictionary<Type, ModelNode>();
             foreach(Type type in types) classes.Add(type, AddClass(application, type, findTypeInfo));
@@ -35,18 +35,6 @@ namespace DevExpress.ExpressApp.Model.Core {
             foreach(Type type in types) AddViews(application, type, classes);
             foreach(Type type in types) AddNavigationItem(application, type);
             return application;
-        }
-
-        static void SetApplicationInfo(ModelNode application, string title, Assembly assembly) {
-            application.SetValue("Title", title ?? AssemblyValue<AssemblyTitleAttribute>(assembly, a => a.Title));
-            application.SetValue("Company", AssemblyValue<AssemblyCompanyAttribute>(assembly, a => a.Company));
-            application.SetValue("Copyright", AssemblyValue<AssemblyCopyrightAttribute>(assembly, a => a.Copyright));
-            application.SetValue("Description", AssemblyValue<AssemblyDescriptionAttribute>(assembly, a => a.Description));
-        }
-
-        static string AssemblyValue<T>(Assembly assembly, Func<T, string> value) where T : Attribute {
-            T attribute = assembly == null ? null : (T)Attribute.GetCustomAttribute(assembly, typeof(T));
-            return attribute == null ? null : value(attribute);
         }
 
         static ModelNode AddClass(ModelNode application, Type type, Func<Type, ITypeInfo> findTypeInfo) {

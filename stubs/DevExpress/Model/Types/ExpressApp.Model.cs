@@ -21,9 +21,15 @@ namespace DevExpress.ExpressApp.Model {
     public interface IModelActions { }
     public interface IModelApplication {
         IModelOptions Options { get; }
+        string Title { get; set; }
+        string Company { get; set; }
+        string Description { get; set; }
+        string VersionFormat { get; set; }
+        IModelBOModel BOModel { get; }
+        IModelViews Views { get; }
     }
     public interface IModelAsync { }
-    public interface IModelBOModel { }
+    public interface IModelBOModel : IEnumerable<IModelClass> { }
     public interface IModelBOModelClassMembers { }
     public interface IModelBand : IModelBandedLayoutItem { }
     public interface IModelBandedColumn { }
@@ -36,6 +42,9 @@ namespace DevExpress.ExpressApp.Model {
     public interface IModelChoiceActionItemChildItemsDisplayStyle { }
     public interface IModelChoiceActionItems { }
     public interface IModelClass {
+        string Name { get; }
+        DC.ITypeInfo TypeInfo { get; }
+        IModelListView DefaultListView { get; }
         IModelDetailView DefaultDetailView { get; }
         string DefaultDetailViewImage { get; }
         string DefaultListViewImage { get; }
@@ -82,7 +91,7 @@ namespace DevExpress.ExpressApp.Model {
         bool EnableLayoutGroupImages { get; }
     }
     public interface IModelLayoutViewItem { }
-    public interface IModelListView {
+    public interface IModelListView : IModelView, IModelObjectView {
         IModelColumns Columns { get; }
     }
     public interface IModelListViewSplitLayout { }
@@ -118,7 +127,10 @@ namespace DevExpress.ExpressApp.Model {
     }
     public interface IModelMemberViewItem { }
     public interface IModelNode { }
-    public interface IModelObjectView { }
+    public interface IModelObjectView {
+        string Caption { get; set; }
+        IModelClass ModelClass { get; set; }
+    }
     public interface IModelOptions {
         IModelLayoutManagerOptions LayoutManagerOptions { get; }
     }
@@ -157,7 +169,7 @@ namespace DevExpress.ExpressApp.Model {
     public interface IModelViewLayoutElement {
         string Id { get; set; }
     }
-    public interface IModelViews { }
+    public interface IModelViews : IEnumerable<IModelView> { }
     public interface IModelWinOfficeMenuManagerSettings { }
     public interface IModelWindowController : IModelController { }
     public interface ISpreadsheetModelBarManagerLayout { }

@@ -1,11 +1,14 @@
 // Stands in for the model interfaces and enums of DevExpress.ExpressApp.SystemModule (navigation, creatable items, list-view options).
+using System.Collections.Generic;
 using DevExpress.ExpressApp.Model;
 
 namespace DevExpress.ExpressApp.SystemModule {
     public interface IModelActionContainerViewItem : IModelViewItem { }
     public interface IModelActionLink { }
     public interface IModelApplicationCreatableItems { }
-    public interface IModelApplicationNavigationItems { }
+    public interface IModelApplicationNavigationItems {
+        IModelRootNavigationItems NavigationItems { get; }
+    }
     public interface IModelClassNavigation { }
     public interface IModelClassNewItemRow { }
     public interface IModelClassShowAutoFilterRow { }
@@ -21,14 +24,22 @@ namespace DevExpress.ExpressApp.SystemModule {
     public interface IModelListViewPreviewColumn { }
     public interface IModelListViewShowAutoFilterRow { }
     public interface IModelListViewShowFindPanel { }
-    public interface IModelNavigationItem { }
+    public interface IModelNavigationItem : IModelBaseChoiceActionItem {
+        string Caption { get; set; }
+        string ImageName { get; set; }
+        IModelView View { get; set; }
+        bool Visible { get; set; }
+        IModelNavigationItems Items { get; }
+    }
     public interface IModelNavigationItemPath { }
-    public interface IModelNavigationItems { }
+    public interface IModelNavigationItems : IEnumerable<IModelNavigationItem> { }
     public interface IModelNavigationItemsForReports { }
     public interface IModelOptionsDashboard { }
     public interface IModelOptionsDashboards { }
     public interface IModelPropertyEditorLinkView { }
-    public interface IModelRootNavigationItems { }
+    public interface IModelRootNavigationItems {
+        IModelNavigationItems Items { get; }
+    }
     public interface IModelStaticImage : IModelViewItem { }
     public interface IModelStaticText : IModelViewItem { }
     public interface IModelViewHiddenActions { }
