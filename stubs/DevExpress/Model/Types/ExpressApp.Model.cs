@@ -58,11 +58,16 @@ namespace DevExpress.ExpressApp.Model {
     public interface IModelClassReportsVisibility { }
     public interface IModelColumn {
         string PropertyName { get; set; }
+        string Caption { get; set; }
+        string DisplayFormat { get; set; }
+        int? Index { get; set; }
         int SortIndex { get; set; }
         ColumnSortOrder SortOrder { get; set; }
     }
     public interface IModelColumnSummary { }
-    public interface IModelColumns : IEnumerable<IModelColumn> { }
+    public interface IModelColumns : IEnumerable<IModelColumn> {
+        IList<IModelColumn> GetVisibleColumns();
+    }
     public interface IModelCommonMemberViewItem { }
     public interface IModelCompositeView { }
     public interface IModelController { }
