@@ -4,7 +4,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.ConditionalAppearance;
-using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Win;
@@ -87,10 +86,9 @@ namespace Ixlatro.Calculation.Tests
 
             window.GetController<ModificationsController>().SaveAction.DoExecute();
             var twin = os.CreateObject<Costing>();
+            Assert.Equal("\"Шифр\" must not be empty.", Assert.Throws<ValidationException>(() => os.CommitChanges()).Messages.Single());
             twin.NoDoc = "0001";
-            Assert.Throws<ValidationException>(() => os.CommitChanges());
-            twin.NoDoc = "";
-            Assert.Throws<ValidationException>(() => os.CommitChanges());
+            Assert.Equal("Combination of the following properties must be unique: Шифр.", Assert.Throws<ValidationException>(() => os.CommitChanges()).Messages.Single());
         }
 
         [Fact]
@@ -125,7 +123,7 @@ namespace Ixlatro.Calculation.Tests
         [Fact]
         public void J38_ReferencedPeriodIsNotDeleted()
         {
-            var used = CreateAndCommit<KatPeriod>(p => p.Name = "2026");
+            var used = CreateAndCommit<KatPeriod>(p => { p.Name = "2026"; p.DStart = new DateTime(2026, 1, 1); p.DEnd = new DateTime(2026, 12, 31); });
             var unused = CreateAndCommit<KatPeriod>(p => p.Name = "2027");
             IObjectSpace costingSpace = app.CreateObjectSpace(typeof(Costing));
             var costing = costingSpace.CreateObject<Costing>();
@@ -140,7 +138,7 @@ namespace Ixlatro.Calculation.Tests
             window.View.CurrentObject = os.FindObject<KatPeriod>(CriteriaOperator.Parse("Oid == ?", unused.Oid));
             delete.DoExecute();
 
-            Assert.Equal(MemberHelper.GetObjectCaption(used) + " не может быть удален. Используется в других объектах.", refused.Messages.Single());
+            Assert.Equal("01.01.2026 0:00:00, 31.12.2026 0:00:00 не может быть удален. Используется в других объектах.", refused.Messages.Single());
             Assert.Equal(new[] { "2026" }, app.CreateObjectSpace(typeof(KatPeriod)).GetObjects<KatPeriod>().Select(p => p.Name));
         }
 

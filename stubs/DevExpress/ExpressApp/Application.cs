@@ -104,7 +104,7 @@ namespace DevExpress.ExpressApp
         private IObjectSpace CreateObjectSpace(IObjectSpaceProvider provider)
         {
             IObjectSpace objectSpace = provider.CreateObjectSpace();
-            ValidationHook.Attach(objectSpace);
+            ValidationHook.Attach(objectSpace, this);
             return objectSpace;
         }
 

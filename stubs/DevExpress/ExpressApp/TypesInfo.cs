@@ -160,11 +160,17 @@ namespace DevExpress.ExpressApp.DC
             Type type = obj.GetType();
             var format = (ObjectCaptionFormatAttribute)Attribute.GetCustomAttribute(type, typeof(ObjectCaptionFormatAttribute), true);
             if (format != null)
-                return Regex.Replace(format.Format, @"\{0:([^}]+)\}", m => Convert.ToString(GetValue(obj, m.Groups[1].Value)));
+                return Format(format.Format, obj);
             var defaultProperty = (XafDefaultPropertyAttribute)Attribute.GetCustomAttribute(type, typeof(XafDefaultPropertyAttribute), true);
             if (defaultProperty != null)
                 return Convert.ToString(GetValue(obj, defaultProperty.Name));
             return obj.ToString();
+        }
+
+        /// <summary>An object caption format such as "{0:NoDoc} от {0:dDoc}" filled from the object.</summary>
+        public static string Format(string format, object obj)
+        {
+            return Regex.Replace(format, @"\{0:([^}]+)\}", m => Convert.ToString(GetValue(obj, m.Groups[1].Value)));
         }
     }
 

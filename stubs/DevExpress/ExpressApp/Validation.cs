@@ -1,11 +1,15 @@
-// Stand-in for DevExpress.Persistent.Validation: validation rules declared on business classes, checked on commit and delete.
+// Stand-in for DevExpress.Persistent.Validation: the rule attributes of business classes, and the application model's rules checked on commit and delete.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Model.Core;
+using DevExpress.ExpressApp.Validation;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 
@@ -84,69 +88,120 @@ namespace DevExpress.Persistent.Validation
         public IList<string> Messages { get; }
     }
 
-    /// <summary>Checks the rules of the Save context on the objects an object space commits, and of the Delete context on an object being deleted.</summary>
+    /// <summary>
+    /// Checks the rules of the application model (Validation.Rules) whose TargetContextIDs name the context ("Save" on
+    /// the objects a commit saves, "Delete" on the objects being deleted) and whose TargetType the object is. A broken
+    /// rule gives its node's message template with the placeholders filled.
+    /// </summary>
     public static class Validator
     {
-        public static void ValidateSave(IObjectSpace objectSpace, IEnumerable<object> objects)
+        public static void Validate(IModelApplication model, string context, IEnumerable objects)
         {
             var messages = new List<string>();
-            List<object> saved = objects.Where(o => !IsDeleted(o)).ToList();
-            var stored = new Dictionary<Type, List<object>>();
-            foreach (object obj in saved)
-            {
-                Type type = obj.GetType();
-                foreach (PropertyInfo property in type.GetProperties())
+            List<ModelNode> rules = ((ModelNode)((IModelApplicationValidation)model).Validation.Rules).Nodes
+                .Where(r => (r.GetValue<string>("TargetContextIDs") ?? "").Split(';').Contains(context)).ToList();
+            foreach (object obj in objects)
+                foreach (ModelNode rule in rules.Where(r => r.GetValue<Type>("TargetType").IsInstanceOfType(obj)))
                 {
-                    var required = (RuleRequiredFieldAttribute)Attribute.GetCustomAttribute(property, typeof(RuleRequiredFieldAttribute), true);
-                    if (required == null || required.TargetContexts != DefaultContexts.Save)
-                        continue;
-                    object value = property.GetValue(obj);
-                    if (value == null || value is string text && text.Trim().Length == 0)
-                        messages.Add("\"" + MemberHelper.GetCaption(property) + "\" должно быть заполнено (" + MemberHelper.GetCaption(type) + " " + MemberHelper.GetObjectCaption(obj) + ").");
+                    bool? satisfied = IsSatisfied(rule, obj, out string template);
+                    if (satisfied.HasValue && satisfied.Value == rule.GetValue<bool>("InvertResult"))
+                        messages.Add(Format(rule, rule.GetValue<string>(template), obj));
                 }
-                foreach (var unique in type.GetCustomAttributes<RuleCombinationOfPropertiesIsUniqueAttribute>(true).Where(r => r.TargetContexts == DefaultContexts.Save))
-                {
-                    // A combination with no value set is not checked.
-                    string[] names = unique.TargetProperties.Split(',', ';').Select(n => n.Trim()).ToArray();
-                    if (names.All(n => string.IsNullOrEmpty(Convert.ToString(MemberHelper.GetValue(obj, n)))))
-                        continue;
-                    if (!stored.ContainsKey(type))
-                        stored[type] = ObjectSpaceHelper.GetObjects(objectSpace, type).Cast<object>().Union(saved.Where(type.IsInstanceOfType)).ToList();
-                    if (stored[type].Any(o => o != obj && !IsDeleted(o) && names.All(n => Equals(MemberHelper.GetValue(o, n), MemberHelper.GetValue(obj, n)))))
-                        messages.Add(MemberHelper.GetCaption(type) + " " + MemberHelper.GetObjectCaption(obj) + ": сочетание значений (" + string.Join(", ", names.Select(n => MemberHelper.GetCaption(type.GetProperty(n)))) + ") должно быть уникальным.");
-                }
-            }
             if (messages.Count > 0)
                 throw new ValidationException(messages);
         }
 
         /// <summary>
-        /// RuleIsReferenced: the object is referenced when an object of LooksFor holds it in
-        /// ReferencePropertyName, counting unsaved changes (InTransaction) or only the stored data
-        /// (BeforeTransaction). The rule is broken when it is not referenced, or, with InvertResult, when it is.
+        /// Required: the value is not empty. Unique: no other object of the target type has the same values (empty
+        /// values skip the rule when SkipNullOrEmptyValues is on). Referenced: an object of LooksFor holds it in
+        /// ReferencePropertyName. Null when the rule is not checked.
         /// </summary>
-        public static void ValidateDelete(object obj)
+        private static bool? IsSatisfied(ModelNode rule, object obj, out string template)
         {
-            var messages = new List<string>();
-            foreach (var rule in obj.GetType().GetCustomAttributes<RuleIsReferencedAttribute>(true).Where(r => r.TargetContexts == DefaultContexts.Delete))
+            var persistent = (PersistentBase)obj;
+            bool inTransaction = rule.GetValue<CriteriaEvaluationBehavior>("CriteriaEvaluationBehavior") == CriteriaEvaluationBehavior.InTransaction;
+            if (rule is IModelRuleRequiredField)
             {
-                Session session = ((PersistentBase)obj).Session;
-                bool inTransaction = rule.CriteriaEvaluationBehavior == CriteriaEvaluationBehavior.InTransaction;
-                IEnumerable referrers = inTransaction
-                    ? (IEnumerable)Activator.CreateInstance(typeof(XPCollection<>).MakeGenericType(rule.LooksFor), PersistentCriteriaEvaluationBehavior.InTransaction, session, null)
-                    : (IEnumerable)Activator.CreateInstance(typeof(XPCollection<>).MakeGenericType(rule.LooksFor), new UnitOfWork(session.DataLayer));
-                bool referenced = referrers.Cast<object>().Any(r => !IsDeleted(r) && (inTransaction ? MemberHelper.GetValue(r, rule.ReferencePropertyName) == obj
-                    : MemberHelper.GetValue(r, rule.ReferencePropertyName) is XPObject stored && obj is XPObject target && stored.GetType() == target.GetType() && stored.Oid == target.Oid));
-                if (referenced == rule.InvertResult)
-                    messages.Add((rule.MessageTemplateMustBeReferenced ?? "{TargetObject}").Replace("{TargetObject}", MemberHelper.GetObjectCaption(obj)));
+                template = "MessageTemplateMustNotBeEmpty";
+                bool empty = IsEmpty(MemberHelper.GetValue(obj, rule.GetValue<string>("TargetPropertyName")));
+                return empty && rule.GetValue<bool>("SkipNullOrEmptyValues") ? (bool?)null : !empty;
             }
-            if (messages.Count > 0)
-                throw new ValidationException(messages);
+            if (rule is IModelRuleCombinationOfPropertiesIsUnique)
+            {
+                template = "MessageTemplateCombinationOfPropertiesMustBeUnique";
+                string[] names = TargetProperties(rule);
+                if (rule.GetValue<bool>("SkipNullOrEmptyValues") && names.Any(n => IsEmpty(MemberHelper.GetValue(obj, n))))
+                    return null;
+                return !Candidates(persistent.Session, rule.GetValue<Type>("TargetType"), inTransaction)
+                    .Any(o => !Same(o, obj) && names.All(n => Same(MemberHelper.GetValue(o, n), MemberHelper.GetValue(obj, n))));
+            }
+            if (rule is IModelRuleIsReferenced)
+            {
+                template = "MessageTemplateMustBeReferenced";
+                string reference = rule.GetValue<string>("ReferencePropertyName");
+                return Candidates(persistent.Session, rule.GetValue<Type>("LooksFor"), inTransaction).Any(r => Same(MemberHelper.GetValue(r, reference), obj));
+            }
+            throw new NotImplementedException("Rules of kind " + rule.GetType().Name + " are not checked.");
         }
 
-        private static bool IsDeleted(object obj)
+        /// <summary>
+        /// The objects of a type a rule looks among: InTransaction, the session's own (stored and new, with their
+        /// current values); BeforeTransaction, the stored ones with their stored values, less those this commit deletes.
+        /// </summary>
+        private static IEnumerable<object> Candidates(Session session, Type type, bool inTransaction)
         {
-            return obj is PersistentBase persistent && (persistent.IsDeleted || persistent.Session.IsObjectToDelete(persistent));
+            Type collection = typeof(XPCollection<>).MakeGenericType(type);
+            if (inTransaction)
+                return ((IEnumerable)Activator.CreateInstance(collection, PersistentCriteriaEvaluationBehavior.InTransaction, session, null)).Cast<object>();
+            List<object> deleted = session.GetObjectsToSave().Cast<PersistentBase>().Where(o => o.IsDeleted).ToList<object>();
+            return ((IEnumerable)Activator.CreateInstance(collection, new UnitOfWork(session.DataLayer))).Cast<object>().Where(o => !deleted.Any(d => Same(d, o)));
+        }
+
+        /// <summary>Equal values; persistent objects of two sessions are the same when their class and key are.</summary>
+        private static bool Same(object a, object b)
+        {
+            return Equals(a, b) || a is PersistentBase x && b is PersistentBase y && x.GetType() == y.GetType() && x.Key != 0 && x.Key == y.Key;
+        }
+
+        private static bool IsEmpty(object value)
+        {
+            return value == null || value is string text && text.Trim().Length == 0 || value is DateTime date && date == DateTime.MinValue;
+        }
+
+        private static string[] TargetProperties(ModelNode rule)
+        {
+            return rule.GetValue<string>("TargetProperties").Split(',', ';').Select(n => n.Trim()).ToArray();
+        }
+
+        /// <summary>
+        /// {TargetObject}: the object's caption by its class's ObjectCaptionFormat; {TargetPropertyName}: the member's
+        /// caption; {FormattedTargetProperties}: the target members' captions; any other {X}: the rule's setting X ({Id}, ...).
+        /// </summary>
+        private static string Format(ModelNode rule, string template, object obj)
+        {
+            IModelClass modelClass = ModelLogicHelper.FindClass(rule, rule.GetValue<Type>("TargetType"));
+            return Regex.Replace(template, @"\{(\w+)\}", m =>
+            {
+                switch (m.Groups[1].Value)
+                {
+                    case "TargetObject":
+                        string format = (ModelLogicHelper.FindClass(rule, obj.GetType()) ?? modelClass)?.ObjectCaptionFormat;
+                        return format == null ? Convert.ToString(obj) : MemberHelper.Format(format, obj);
+                    case "TargetPropertyName":
+                        return Caption(modelClass, rule.GetValue<string>("TargetPropertyName"));
+                    case "FormattedTargetProperties":
+                        return string.Join(", ", TargetProperties(rule).Select(n => Caption(modelClass, n)));
+                    default:
+                        PropertyInfo setting = rule.GetType().GetProperty(m.Groups[1].Value);
+                        return setting == null ? m.Value : Convert.ToString(setting.GetValue(rule));
+                }
+            });
+        }
+
+        private static string Caption(IModelClass modelClass, string memberName)
+        {
+            IModelMember member = modelClass == null ? null : ModelLogicHelper.FindMember(modelClass, memberName);
+            return member?.Caption ?? memberName;
         }
     }
 }
@@ -154,24 +209,18 @@ namespace DevExpress.Persistent.Validation
 namespace DevExpress.ExpressApp
 {
     /// <summary>
-    /// Checks the Save rules when an XPO object space commits (on the objects changed in it since its
-    /// last commit) and the Delete rules when it deletes; a broken rule throws ValidationException.
+    /// Checks the Save rules of the application's model when an XPO object space commits (on the objects the commit
+    /// saves) and the Delete rules when it deletes; a broken rule throws ValidationException.
     /// </summary>
     internal static class ValidationHook
     {
-        public static void Attach(IObjectSpace objectSpace)
+        public static void Attach(IObjectSpace objectSpace, XafApplication application)
         {
             if (!(objectSpace is Xpo.XPObjectSpace xpObjectSpace))
                 return;
-            var changed = new HashSet<object>();
-            xpObjectSpace.ObjectChanged += (sender, e) => changed.Add(e.Object);
-            xpObjectSpace.Committing += (sender, e) => Validator.ValidateSave(objectSpace, changed.ToList());
-            xpObjectSpace.Committed += (sender, e) => changed.Clear();
-            xpObjectSpace.ObjectDeleting += (sender, e) =>
-            {
-                foreach (object obj in e.Objects)
-                    Validator.ValidateDelete(obj);
-            };
+            xpObjectSpace.Committing += (sender, e) => Validator.Validate(application.Model, "Save",
+                xpObjectSpace.Session.GetObjectsToSave().Cast<PersistentBase>().Where(o => !o.IsDeleted).ToList());
+            xpObjectSpace.ObjectDeleting += (sender, e) => Validator.Validate(application.Model, "Delete", e.Objects);
         }
     }
 }

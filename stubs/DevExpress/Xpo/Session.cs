@@ -63,6 +63,12 @@ namespace DevExpress.Xpo
             Commit();
         }
 
+        /// <summary>The objects the next commit writes: the new, changed and marked-to-delete objects of this session.</summary>
+        public ICollection GetObjectsToSave()
+        {
+            return newObjects.Concat(changedObjects).Concat(deletedObjects).ToList();
+        }
+
         public bool IsObjectToDelete(object theObject)
         {
             return deletedObjects.Contains(theObject as PersistentBase);

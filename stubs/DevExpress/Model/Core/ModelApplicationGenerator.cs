@@ -9,12 +9,14 @@ using System.Reflection;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Layout;
 using DevExpress.ExpressApp.SystemModule;
+using DevExpress.ExpressApp.Validation;
 using DevExpress.Persistent.Base;
+using DevExpress.Persistent.Validation;
 
 namespace DevExpress.ExpressApp.Model.Core {
     // Builds Application.Model: the application node with the values the application gives (Title, Company, ...), one BOModel class per business class with
     // its members, the list and detail view of each class, a nested list view per collection of business objects, and the
-    // navigation items of the [NavigationItem]/[DefaultClassOptions] classes. Values that calculators derive (captions of
+    // navigation items of the [NavigationItem]/[DefaultClassOptions] classes, and the validation rules of the classes' rule attributes. Values that calculators derive (captions of
     // columns and items, view captions, list-view defaults) are left to them; what only the classes' attributes can tell
     // is stored. Members are the public properties the business classes declare; those of this library's base classes
     // (Session, Oid, ...) are plumbing and stay out.
@@ -34,6 +36,7 @@ namespace DevExpress.ExpressApp.Model.Core {
             }
             foreach(Type type in types) AddViews(application, type, classes);
             foreach(Type type in types) AddNavigationItem(application, type);
+            foreach(Type type in types) AddRules(application["Validation"]["Rules"], type);
             return application;
         }
 
@@ -167,6 +170,35 @@ namespace DevExpress.ExpressApp.Model.Core {
             ModelNode group = groups.FindNode(groupId) ?? groups.AddNode(typeof(IModelNavigationItem), groupId);
             ModelNode item = group["Items"].AddNode(typeof(IModelNavigationItem), type.Name + "_ListView");
             item.SetValue("View", (IModelView)application["Views"].FindNode(type.Name + "_ListView"));
+        }
+
+        // Validation.Rules: a node per rule attribute the class declares (on itself or on its properties), targeting the class.
+        // A rule stores only what its attribute says; the message templates it gives no text for, and the settings it leaves
+        // out, resolve through the node's calculators and defaults (Validation.ErrorMessageTemplates, [DefaultValue]).
+        // A [RuleRequiredField] has no id and is named "RuleRequiredField for Class.Property".
+        static void AddRules(ModelNode rules, Type type) {
+            foreach(PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
+                RuleRequiredFieldAttribute required = Find<RuleRequiredFieldAttribute>(property);
+                if(required != null) AddRule(rules, typeof(IModelRuleRequiredField), "RuleRequiredField for " + type.Name + "." + property.Name, type, required.TargetContexts).SetValue("TargetPropertyName", property.Name);
+            }
+            foreach(RuleCombinationOfPropertiesIsUniqueAttribute unique in type.GetCustomAttributes(typeof(RuleCombinationOfPropertiesIsUniqueAttribute), false)) {
+                AddRule(rules, typeof(IModelRuleCombinationOfPropertiesIsUnique), unique.Id, type, unique.TargetContexts).SetValue("TargetProperties", unique.TargetProperties);
+            }
+            foreach(RuleIsReferencedAttribute referenced in type.GetCustomAttributes(typeof(RuleIsReferencedAttribute), false)) {
+                ModelNode rule = AddRule(rules, typeof(IModelRuleIsReferenced), referenced.Id, type, referenced.TargetContexts);
+                rule.SetValue("LooksFor", referenced.LooksFor);
+                rule.SetValue("ReferencePropertyName", referenced.ReferencePropertyName);
+                rule.SetValue("InvertResult", referenced.InvertResult);
+                rule.SetValue("CriteriaEvaluationBehavior", referenced.CriteriaEvaluationBehavior);
+                if(referenced.MessageTemplateMustBeReferenced != null) rule.SetValue("MessageTemplateMustBeReferenced", referenced.MessageTemplateMustBeReferenced);
+            }
+        }
+
+        static ModelNode AddRule(ModelNode rules, Type ruleType, string id, Type targetType, DefaultContexts targetContexts) {
+            ModelNode rule = rules.AddNode(ruleType, id);
+            rule.SetValue("TargetType", targetType);
+            rule.SetValue("TargetContextIDs", targetContexts.ToString());
+            return rule;
         }
 
         // The public instance properties a class declares, with those of base classes that are not model classes themselves;

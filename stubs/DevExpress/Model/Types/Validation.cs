@@ -21,6 +21,7 @@ namespace DevExpress.ExpressApp.Validation {
     public interface IModelRuleUniqueValue : IModelRuleBase, IRulePropertyValueProperties { }
     public interface IModelRuleValueComparison : IModelRuleBase, IRuleValueComparisonProperties { }
     public interface IModelValidation {
+        IModelValidationRules Rules { get; }
         IModelValidationDefaultErrorMessageTemplates ErrorMessageTemplates { get; }
     }
     public interface IModelValidationContext {
