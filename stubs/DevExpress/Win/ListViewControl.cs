@@ -81,7 +81,7 @@ namespace DevExpress.ExpressApp.Win.Templates
                 gridColumn.Tag = column;
                 grid.Columns.Add(gridColumn);
             }
-            foreach (var entry in GetObjects(columns))
+            foreach (var entry in GetObjects())
             {
                 object obj = entry.Key;
                 var row = new DataGridViewRow { Tag = obj };
@@ -103,21 +103,18 @@ namespace DevExpress.ExpressApp.Win.Templates
                 grid.CurrentCell = current.Cells[0];
         }
 
-        /// <summary>The model's columns (the host's plain column list when the view has no model) in their Index order.</summary>
+        /// <summary>The visible columns of the view's model, in their Index order.</summary>
         private List<Column> GetColumns()
         {
-            return View.Model.Columns.Select(c => new Column(View.ObjectTypeInfo.Type, c)).ToList();
+            return View.Model.Columns.GetVisibleColumns().Select(c => new Column(View.ObjectTypeInfo.Type, c)).ToList();
         }
 
-        /// <summary>The objects in order, each with its depth: sorted by the model's sort columns, or as a tree.</summary>
-        private IEnumerable<KeyValuePair<object, int>> GetObjects(List<Column> columns)
+        /// <summary>The objects in order, each with its depth: as the view sorts them, or as a tree.</summary>
+        private IEnumerable<KeyValuePair<object, int>> GetObjects()
         {
-            List<object> objects = View.CollectionSource.List.Cast<object>().ToList();
+            List<object> objects = View.SortedList.Cast<object>().ToList();
             if (typeof(ITreeNode).IsAssignableFrom(View.ObjectTypeInfo.Type))
                 return objects.Where(o => !objects.Contains(((ITreeNode)o).Parent)).SelectMany(o => Flatten((ITreeNode)o, 0));
-            IEnumerable<Column> sortColumns = columns.Where(c => c.Model.SortIndex >= 0 && c.Model.SortOrder != DevExpress.Data.ColumnSortOrder.None).OrderBy(c => c.Model.SortIndex);
-            if (sortColumns.Any())
-                objects.Sort((a, b) => sortColumns.Select(c => Compare(MemberHelper.GetValue(a, c.PropertyName), MemberHelper.GetValue(b, c.PropertyName))).FirstOrDefault(r => r != 0));
             return objects.Select(o => new KeyValuePair<object, int>(o, 0));
         }
 
@@ -127,13 +124,6 @@ namespace DevExpress.ExpressApp.Win.Templates
             foreach (ITreeNode child in node.Children)
                 foreach (var entry in Flatten(child, depth + 1))
                     yield return entry;
-        }
-
-        private static int Compare(object a, object b)
-        {
-            if (a is IComparable comparable && b != null && a.GetType() == b.GetType())
-                return comparable.CompareTo(b);
-            return string.Compare(DisplayText.Of(a), DisplayText.Of(b), StringComparison.CurrentCulture);
         }
 
         private void SetCurrentObject()
@@ -152,20 +142,16 @@ namespace DevExpress.ExpressApp.Win.Templates
                 run(action.DoExecute);
         }
 
-        /// <summary>A column: the member path, its caption and display format, taken from the model column and the member.</summary>
+        /// <summary>A column of the model: the member path, its caption and display format; flags show as check boxes.</summary>
         private class Column
         {
             public Column(Type objectType, IModelColumn model)
             {
-                Model = model;
                 PropertyName = model.PropertyName;
-                PropertyInfo property = DisplayText.FindProperty(objectType, PropertyName);
-                Caption = property != null ? MemberHelper.GetCaption(property) : PropertyName;
-                IsBool = property?.PropertyType == typeof(bool);
-                DisplayFormat = property?.GetCustomAttributes<ModelDefaultAttribute>().FirstOrDefault(a => a.PropertyName == "DisplayFormat")?.PropertyValue;
+                Caption = model.Caption;
+                DisplayFormat = model.DisplayFormat;
+                IsBool = DisplayText.FindProperty(objectType, PropertyName)?.PropertyType == typeof(bool);
             }
-
-            public IModelColumn Model { get; }
 
             public string PropertyName { get; }
 
