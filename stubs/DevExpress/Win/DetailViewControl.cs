@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.ExpressApp.ConditionalAppearance;
 using DevExpress.ExpressApp.Editors;
+using DevExpress.Utils;
 
 namespace DevExpress.ExpressApp.Win.Templates
 {
@@ -50,7 +51,8 @@ namespace DevExpress.ExpressApp.Win.Templates
                 var split = new SplitContainer { Orientation = Orientation.Horizontal, FixedPanel = FixedPanel.Panel1, Size = new System.Drawing.Size(800, 1000) };
                 split.Panel1.Controls.Add(propertyGrid);
                 split.Panel2.Controls.Add(tabs);
-                split.SplitterDistance = Math.Min(30 + 20 * view.Items.Count(i => !(i is ListPropertyEditor)), 320);
+                int rowHeight = (AppearanceObject.DefaultFont ?? DefaultFont).Height + 7;
+                split.SplitterDistance = Math.Min(30 + rowHeight * view.Items.Count(i => !(i is ListPropertyEditor)), 16 * rowHeight);
                 split.Dock = DockStyle.Fill;
                 Controls.Add(split);
             }
