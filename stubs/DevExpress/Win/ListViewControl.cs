@@ -201,7 +201,7 @@ namespace DevExpress.ExpressApp.Win.Templates
             return Convert.ToString(Value(value, null));
         }
 
-        /// <summary>Plain values (numbers, dates, text, flags) as they are, formatted by a "{0:n2}" display format; other values as text.</summary>
+        /// <summary>Plain values (numbers, dates, text, flags) as they are, formatted by a "{0:n2}" display format (an unset date as nothing); other values as text.</summary>
         public static object Value(object value, string displayFormat)
         {
             if (value == null)
@@ -211,7 +211,7 @@ namespace DevExpress.ExpressApp.Win.Templates
             if (value is FileData file)
                 return Convert.ToString(file.GetType().GetProperty("FullName")?.GetValue(file)) is string fullName && fullName != "" ? fullName : file.FileName;
             if (value is DateTime date)
-                return string.Format(displayFormat ?? "{0:d}", date);
+                return date == DateTime.MinValue ? null : string.Format(displayFormat ?? "{0:d}", date);
             if (value is string || value is bool || value.GetType().IsPrimitive || value is decimal)
                 return displayFormat != null && !(value is bool) ? string.Format(displayFormat, value) : value;
             return MemberHelper.GetObjectCaption(value);
