@@ -1,14 +1,13 @@
 // Stand-in for the DevExpress.Xpo persistent classes: the common base, XPObject, and the XPO mapping attributes.
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Reflection;
 using DevExpress.Xpo.Metadata;
 
 namespace DevExpress.Xpo
 {
     /// <summary>Common base of XPObject and BaseObject: life cycle, change notification, associations.</summary>
-    public abstract class PersistentBase : INotifyPropertyChanged
+    public abstract class PersistentBase
     {
         private Dictionary<string, ISessionCollection> collections;
 
@@ -26,8 +25,6 @@ namespace DevExpress.Xpo
                 AfterConstruction();
             }
         }
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public Session Session { get; }
 
@@ -65,9 +62,6 @@ namespace DevExpress.Xpo
 
         protected virtual void OnChanged(string propertyName, object oldValue, object newValue)
         {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-            if (!IsLoading)
-                Session?.RaiseObjectChanged(this, propertyName, oldValue, newValue);
         }
 
         /// <summary>Sets the field and raises OnChanged only when the value changes.</summary>

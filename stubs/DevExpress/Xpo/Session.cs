@@ -42,8 +42,6 @@ namespace DevExpress.Xpo
         /// <summary>The object space over this session, if any.</summary>
         internal object ObjectSpace { get; set; }
 
-        internal event Action<PersistentBase, string, object, object> ObjectChanged;
-
         internal bool IsObjectsLoading => loading > 0;
 
         internal bool HasChanges => newObjects.Count > 0 || changedObjects.Count > 0 || deletedObjects.Count > 0;
@@ -224,11 +222,6 @@ namespace DevExpress.Xpo
                 oldOwner.FindLoadedCollection(association)?.Forget(obj);
             if (newValue is PersistentBase newOwner && newOwner.Session == this && !obj.IsDeleted)
                 newOwner.FindLoadedCollection(association)?.AddLinked(obj);
-        }
-
-        internal void RaiseObjectChanged(PersistentBase obj, string propertyName, object oldValue, object newValue)
-        {
-            ObjectChanged?.Invoke(obj, propertyName, oldValue, newValue);
         }
 
         /// <summary>Marks the object deleted, with the objects of its [Aggregated] collections.</summary>

@@ -10,8 +10,8 @@ using DevExpress.Xpo;
 namespace DevExpress.ExpressApp.Xpo
 {
     /// <summary>
-    /// Objects of one unit of work. The host hooks Committing (cancelable, before the commit), Committed,
-    /// ObjectDeleting (cancelable, before Delete, with the objects) and ObjectChanged (a property of an object of this space changed).
+    /// Objects of one unit of work. The host hooks Committing (cancelable, before the commit)
+    /// and ObjectDeleting (cancelable, before Delete, with the objects).
     /// </summary>
     public class XPObjectSpace : IObjectSpace
     {
@@ -19,17 +19,11 @@ namespace DevExpress.ExpressApp.Xpo
         {
             Session = unitOfWork;
             unitOfWork.ObjectSpace = this;
-            unitOfWork.ObjectChanged += (obj, name, oldValue, newValue) =>
-                ObjectChanged?.Invoke(this, new ObjectChangedEventArgs(obj, name, oldValue, newValue));
         }
 
         public event EventHandler<CancelEventArgs> Committing;
 
-        public event EventHandler Committed;
-
         public event EventHandler<ObjectsDeletingEventArgs> ObjectDeleting;
-
-        public event EventHandler<ObjectChangedEventArgs> ObjectChanged;
 
         public Session Session { get; }
 
@@ -90,7 +84,6 @@ namespace DevExpress.ExpressApp.Xpo
             if (args.Cancel)
                 return;
             Session.Commit();
-            Committed?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Drops the uncommitted changes and reloads the committed state.</summary>
@@ -108,21 +101,5 @@ namespace DevExpress.ExpressApp.Xpo
         }
 
         public IList Objects { get; }
-    }
-
-    public class ObjectChangedEventArgs : EventArgs
-    {
-        public ObjectChangedEventArgs(object obj, string propertyName, object oldValue, object newValue)
-        {
-            Object = obj;
-            PropertyName = propertyName;
-            OldValue = oldValue;
-            NewValue = newValue;
-        }
-
-        public object Object { get; }
-        public string PropertyName { get; }
-        public object OldValue { get; }
-        public object NewValue { get; }
     }
 }
