@@ -64,8 +64,10 @@ namespace DevExpress.Xpo
         /// <summary>The objects the next commit writes: the new, changed and marked-to-delete objects of this session.</summary>
         public ICollection GetObjectsToSave()
         {
-            return newObjects.Concat(changedObjects).Concat(deletedObjects).ToList();
+            return ObjectsToSave.ToList();
         }
+
+        private IEnumerable<PersistentBase> ObjectsToSave => newObjects.Concat(changedObjects).Concat(deletedObjects);
 
         public bool IsObjectToDelete(object theObject)
         {
@@ -79,6 +81,11 @@ namespace DevExpress.Xpo
 
         /// <summary>Forgets the uncommitted changes; the objects keep the values they have.</summary>
         public virtual void Dispose()
+        {
+            ForgetChanges();
+        }
+
+        private void ForgetChanges()
         {
             newObjects.Clear();
             changedObjects.Clear();
@@ -254,7 +261,7 @@ namespace DevExpress.Xpo
             {
                 while (true)
                 {
-                    List<PersistentBase> pending = newObjects.Concat(changedObjects).Concat(deletedObjects).Where(o => !called.Contains(o)).ToList();
+                    List<PersistentBase> pending = ObjectsToSave.Where(o => !called.Contains(o)).ToList();
                     if (pending.Count == 0)
                         break;
                     foreach (PersistentBase obj in pending)
@@ -282,10 +289,7 @@ namespace DevExpress.Xpo
             }
             foreach (PersistentBase obj in deletedObjects)
                 identityMap.Remove(obj.Key);
-            newObjects.Clear();
-            changedObjects.Clear();
-            deletedObjects.Clear();
-            pendingObjects.Clear();
+            ForgetChanges();
         }
 
         private static StoredRecord Snapshot(PersistentBase obj)
@@ -309,10 +313,7 @@ namespace DevExpress.Xpo
                     identityMap.Remove(obj.Key);
             foreach (PersistentBase obj in deletedObjects)
                 obj.IsDeletedFlag = false;
-            newObjects.Clear();
-            changedObjects.Clear();
-            deletedObjects.Clear();
-            pendingObjects.Clear();
+            ForgetChanges();
             foreach (KeyValuePair<int, PersistentBase> pair in identityMap.ToList())
             {
                 StoredRecord record = store.Get(pair.Key);
