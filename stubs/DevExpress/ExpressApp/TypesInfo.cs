@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp.DC;
 using DevExpress.Persistent.Base;
 using DevExpress.Xpo;
@@ -143,13 +144,7 @@ namespace DevExpress.ExpressApp.DC
         /// <summary>The value at a dotted path such as "KatMCUsl.Name"; null when a step is null.</summary>
         public static object GetValue(object obj, string path)
         {
-            foreach (string name in path.Split('.'))
-            {
-                if (obj == null)
-                    return null;
-                obj = obj.GetType().GetProperty(name)?.GetValue(obj);
-            }
-            return obj;
+            return CriteriaEvaluator.GetPathValue(obj, path);
         }
 
         /// <summary>The object's caption: [ObjectCaptionFormat] ("{0:NoDoc} от {0:dDoc}"), else [XafDefaultProperty], else ToString; a referenced object by its own caption.</summary>
