@@ -138,7 +138,7 @@ namespace DevExpress.ExpressApp
 
         private IModelClass FindModelClass(Type objectType)
         {
-            return Model.BOModel.FirstOrDefault(c => c.Name == objectType.FullName);
+            return ModelLogicHelper.FindClass((ModelNode)Model, objectType);
         }
 
         private T FindModelView<T>(string viewId) where T : IModelView
