@@ -89,16 +89,10 @@ namespace DevExpress.ExpressApp.ConditionalAppearance
             var state = new AppearanceState();
             if (view.ObjectTypeInfo == null)
                 return state;
-            Type type = view.ObjectTypeInfo.Type;
-            var rules = new List<Tuple<AppearanceAttribute, MemberInfo>>();
-            rules.AddRange(type.GetCustomAttributes<AppearanceAttribute>(true).Select(a => Tuple.Create(a, (MemberInfo)null)));
-            foreach (MemberInfo member in type.GetMembers(BindingFlags.Public | BindingFlags.Instance))
-                if (member is PropertyInfo || member is MethodInfo)
-                    rules.AddRange(member.GetCustomAttributes<AppearanceAttribute>(true).Select(a => Tuple.Create(a, member)));
-            foreach (var rule in rules)
+            foreach (Rule rule in GetRules(view.ObjectTypeInfo.Type))
             {
-                AppearanceAttribute a = rule.Item1;
-                if ((a.AppearanceItemType ?? "ViewItem") != itemType || !InContext(a.Context, view) || !Targets(a.TargetItems ?? rule.Item2?.Name, itemId) || !Applies(a, rule.Item2, obj))
+                AppearanceAttribute a = rule.Attribute;
+                if ((a.AppearanceItemType ?? "ViewItem") != itemType || !InContext(a.Context, view) || !Targets(a.TargetItems ?? rule.Member?.Name, itemId) || !Applies(rule, obj))
                     continue;
                 if (a.SetsEnabled)
                     state.Enabled &= a.Enabled;
@@ -125,13 +119,46 @@ namespace DevExpress.ExpressApp.ConditionalAppearance
             return ids[0] == "*" ? !ids.Skip(1).Contains(itemId) : ids.Contains(itemId);
         }
 
-        private static bool Applies(AppearanceAttribute rule, MemberInfo member, object obj)
+        private static bool Applies(Rule rule, object obj)
         {
-            if (member is MethodInfo method)
+            if (rule.Member is MethodInfo method)
                 return obj != null && method.DeclaringType.IsInstanceOfType(obj) && (bool)method.Invoke(obj, null);
-            if (string.IsNullOrEmpty(rule.Criteria))
+            if (string.IsNullOrEmpty(rule.Attribute.Criteria))
                 return true;
-            return obj != null && ObjectSpaceHelper.Fit(CriteriaOperator.Parse(rule.Criteria), obj);
+            return obj != null && ObjectSpaceHelper.Fit(rule.Criteria.Value, obj);
+        }
+
+        private static readonly Dictionary<Type, List<Rule>> rulesByType = new Dictionary<Type, List<Rule>>();
+
+        /// <summary>The rules of a class (on the class, its properties and methods), read once; a criteria is parsed when first needed.</summary>
+        private static List<Rule> GetRules(Type type)
+        {
+            lock (rulesByType)
+            {
+                if (rulesByType.TryGetValue(type, out List<Rule> rules))
+                    return rules;
+                rules = type.GetCustomAttributes<AppearanceAttribute>(true).Select(a => new Rule(a, null)).ToList();
+                foreach (MemberInfo member in type.GetMembers(BindingFlags.Public | BindingFlags.Instance))
+                    if (member is PropertyInfo || member is MethodInfo)
+                        rules.AddRange(member.GetCustomAttributes<AppearanceAttribute>(true).Select(a => new Rule(a, member)));
+                return rulesByType[type] = rules;
+            }
+        }
+
+        private sealed class Rule
+        {
+            public Rule(AppearanceAttribute attribute, MemberInfo member)
+            {
+                Attribute = attribute;
+                Member = member;
+                Criteria = new Lazy<CriteriaOperator>(() => CriteriaOperator.Parse(attribute.Criteria));
+            }
+
+            public AppearanceAttribute Attribute { get; }
+
+            public MemberInfo Member { get; }
+
+            public Lazy<CriteriaOperator> Criteria { get; }
         }
     }
 }
