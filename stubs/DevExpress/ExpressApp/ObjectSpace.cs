@@ -92,7 +92,7 @@ namespace DevExpress.ExpressApp
 
         public void Delete(object obj)
         {
-            foreach (object item in obj is IEnumerable list && !(obj is string) ? list.Cast<object>().ToList() : new List<object> { obj })
+            foreach (object item in ObjectSpaceHelper.ObjectsToDelete(obj))
                 objects.Remove(item);
             IsModified = true;
         }
@@ -131,6 +131,12 @@ namespace DevExpress.ExpressApp
                 ExceptionDispatchInfo.Capture(e.InnerException).Throw();
                 throw;
             }
+        }
+
+        /// <summary>What Delete(obj) deletes: the object, or every object of a collection.</summary>
+        public static List<object> ObjectsToDelete(object obj)
+        {
+            return obj is IEnumerable list && !(obj is string) ? list.Cast<object>().ToList() : new List<object> { obj };
         }
 
         /// <summary>Whether the object meets the criteria; a null criteria is met by every object.</summary>

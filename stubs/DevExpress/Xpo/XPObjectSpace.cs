@@ -68,7 +68,7 @@ namespace DevExpress.ExpressApp.Xpo
         /// <summary>Deletes one object or every object of a collection.</summary>
         public void Delete(object obj)
         {
-            List<object> objects = obj is IEnumerable list && !(obj is string) ? list.Cast<object>().ToList() : new List<object> { obj };
+            List<object> objects = ObjectSpaceHelper.ObjectsToDelete(obj);
             var args = new ObjectsDeletingEventArgs(objects);
             ObjectDeleting?.Invoke(this, args);
             if (args.Cancel)
