@@ -15,12 +15,13 @@ namespace Ixlatro.Calculation.Module.DatabaseUpdate {
 
         public override void UpdateDatabaseAfterUpdateSchema() {
             base.UpdateDatabaseAfterUpdateSchema();
-            // An empty password gives Integrated Security=SSPI (see UserSettingsSP.OnSaving).
+            // The accounting server on this machine at port 14330 (the stand-in that start.sh starts); Content is
+            // what UserSettingsSP.OnSaving builds from the three rows.
             UserSettings hd = GetSettings("001", "Подключение к ХД", "Setting.ConnectionString.HD",
-                "Data Source=localhost; Initial Catalog=HD; Integrated Security=SSPI;");
-            AddRow(hd, "Сервер", "Setting.ConnectionString.HD.DataSource", "10000", "localhost", 0, false);
+                "Data Source=127.0.0.1,14330; Initial Catalog=HD; User ID=calc; Password=calc;");
+            AddRow(hd, "Сервер", "Setting.ConnectionString.HD.DataSource", "10000", "127.0.0.1,14330", 0, false);
             AddRow(hd, "База данных", "Setting.ConnectionString.HD.InitialCatalog", "10000", "HD", 0, false);
-            AddRow(hd, "Пароль", "Setting.ConnectionString.HD.UserPassword", "10000", "", 0, false);
+            AddRow(hd, "Пароль", "Setting.ConnectionString.HD.UserPassword", "10000", "User ID=calc; Password=calc;", 0, false);
 
             UserSettings font = GetSettings("002", "Шрифт", "Setting.AppSettings.Font", "Размер шрифта - 10; Шрифт - Arial");
             AddRow(font, "Размер шрифта", "Setting.AppSettings.Font.FontSize", "01000", "10", 10, false);
