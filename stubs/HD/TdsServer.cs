@@ -19,6 +19,7 @@ namespace Ixlatro.Calculation.HD
         private static readonly DateTime SqlEpoch = new DateTime(1900, 1, 1);
         private readonly TcpListener listener;
         private readonly Procedures procedures;
+        private readonly List<TcpClient> clients = new List<TcpClient>();
 
         /// <summary>Listens on 127.0.0.1 at the port (0 takes a free one, see Port) and answers from the data file.</summary>
         public TdsServer(int port, string dataFile)
@@ -34,7 +35,13 @@ namespace Ixlatro.Calculation.HD
 
         public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
 
-        public void Dispose() => listener.Stop();
+        /// <summary>Stops listening and closes the connections it serves.</summary>
+        public void Dispose()
+        {
+            listener.Stop();
+            lock (clients)
+                clients.ForEach(c => c.Close());
+        }
 
         private void Accept()
         {
@@ -43,6 +50,8 @@ namespace Ixlatro.Calculation.HD
                 while (true)
                 {
                     TcpClient client = listener.AcceptTcpClient();
+                    lock (clients)
+                        clients.Add(client);
                     new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }
@@ -70,7 +79,10 @@ namespace Ixlatro.Calculation.HD
                     }
                 }
                 catch (IOException) { }
+                catch (ObjectDisposedException) { }
             }
+            lock (clients)
+                clients.Remove(client);
         }
 
         // A message is one or more packets: an 8-byte header (type, status with bit 1 on the last packet, big-endian
@@ -179,28 +191,28 @@ namespace Ixlatro.Calculation.HD
         // parameter and DONEPROC.
         private byte[] RpcReply(byte[] rpc)
         {
-            var r = new BinaryReader(new MemoryStream(rpc), Encoding.Unicode);
-            r.ReadBytes((int)r.ReadUInt32() - 4);
-            string procedure = ReadString(r, r.ReadUInt16());
-            r.ReadUInt16();
-            var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-            var outputs = new List<string>();
-            while (r.BaseStream.Position < r.BaseStream.Length)
-            {
-                string name = ReadString(r, r.ReadByte());
-                if ((r.ReadByte() & 0x01) != 0)
-                    outputs.Add(name);
-                values[name] = ReadValue(r);
-            }
             var w = new BinaryWriter(new MemoryStream(), Encoding.Unicode);
+            var outputs = new List<string>();
             string result;
             try
             {
+                var r = new BinaryReader(new MemoryStream(rpc), Encoding.Unicode);
+                r.ReadBytes((int)r.ReadUInt32() - 4);
+                string procedure = ReadString(r, r.ReadUInt16());
+                r.ReadUInt16();
+                var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+                while (r.BaseStream.Position < r.BaseStream.Length)
+                {
+                    string name = ReadString(r, r.ReadByte());
+                    if ((r.ReadByte() & 0x01) != 0)
+                        outputs.Add(name);
+                    values[name] = ReadValue(r);
+                }
                 result = procedures.Call(procedure, values);
             }
-            catch (ArgumentException e)
+            catch (Exception e)
             {
-                return Error(w, 2812, 16, e.Message);
+                return Error(w, e is ArgumentException ? 2812 : 50000, 16, e.Message);
             }
             w.Write((byte)0x79); w.Write(0);
             for (int i = 0; i < outputs.Count; i++)
