@@ -11,7 +11,7 @@ namespace Ixlatro.Calculation.HD
         {
             using (var server = new TdsServer(int.Parse(args[0]), args.Length > 1 ? args[1] : TdsServer.DefaultDataFile))
             {
-                Console.WriteLine("ХД: 127.0.0.1," + server.Port);
+                Console.WriteLine("HD: 127.0.0.1," + server.Port);
                 Thread.Sleep(Timeout.Infinite);
             }
         }
