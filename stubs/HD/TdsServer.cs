@@ -115,7 +115,7 @@ namespace Ixlatro.Calculation.HD
 
         private static void Send(Stream stream, byte[] data)
         {
-            for (int offset = 0, id = 1; offset < data.Length || offset == 0; id++)
+            for (int offset = 0, id = 1; ; id++)
             {
                 int size = Math.Min(PacketSize - 8, data.Length - offset);
                 bool last = offset + size == data.Length;
