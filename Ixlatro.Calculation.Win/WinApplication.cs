@@ -25,7 +25,8 @@ namespace Ixlatro.Calculation.Win {
             ApplicationName = "Ixlatro.Calculation";
             Modules.Add(new IxlatroCalculationModule());
             ModelAssemblies.Add(typeof(ModelApplication).Assembly);
-            ObjectSpaceProviders.Add(new XPObjectSpaceProvider(new SimpleDataLayer(new InMemoryDataStore())));
+            IxlatroCalculationModule.DataLayer = new SimpleDataLayer(new InMemoryDataStore());
+            ObjectSpaceProviders.Add(new XPObjectSpaceProvider(IxlatroCalculationModule.DataLayer));
             ObjectSpaceProviders.Add(new NonPersistentObjectSpaceProvider());
             LoggedOn += (sender, e) => {
                 IObjectSpace objectSpace = CreateObjectSpace(typeof(UserSettings));

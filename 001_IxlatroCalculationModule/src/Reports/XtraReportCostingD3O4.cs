@@ -8,6 +8,7 @@ namespace Ixlatro.Calculation.Module.Reports {
     /// </summary>
     public class XtraReportCostingD3O4 : XtraReport {
         public XtraReportCostingD3O4() {
+            DisplayName = "Расшифровка затрат на основную заработную плату";
             Parameters.Add(new Parameter { Name = "KatMCUsl_Code", Type = typeof(string) });
             Parameters.Add(new Parameter { Name = "KatMCUsl_Name", Type = typeof(string) });
             Parameters.Add(new Parameter { Name = "ReportYear", Type = typeof(string) });

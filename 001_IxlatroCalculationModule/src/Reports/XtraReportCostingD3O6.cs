@@ -8,6 +8,7 @@ namespace Ixlatro.Calculation.Module.Reports {
     /// </summary>
     public class XtraReportCostingD3O6 : XtraReport {
         public XtraReportCostingD3O6() {
+            DisplayName = "Расшифровка затрат на приобретение полуфабрикатов";
             Parameters.Add(new Parameter { Name = "KatMCUsl_Code", Type = typeof(string) });
             Parameters.Add(new Parameter { Name = "KatMCUsl_Name", Type = typeof(string) });
             Parameters.Add(new Parameter { Name = "ReportYear", Type = typeof(string) });

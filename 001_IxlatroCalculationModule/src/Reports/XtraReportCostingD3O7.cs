@@ -8,6 +8,7 @@ namespace Ixlatro.Calculation.Module.Reports {
     /// </summary>
     public class XtraReportCostingD3O7 : XtraReport {
         public XtraReportCostingD3O7() {
+            DisplayName = "Расшифровка затрат на приобретение комплектующих изделий";
             Parameters.Add(new Parameter { Name = "KatMCUsl_Code", Type = typeof(string) });
             Parameters.Add(new Parameter { Name = "KatMCUsl_Name", Type = typeof(string) });
             Parameters.Add(new Parameter { Name = "ReportYear", Type = typeof(string) });
