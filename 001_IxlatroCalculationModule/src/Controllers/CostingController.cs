@@ -404,6 +404,7 @@ namespace Ixlatro.Calculation.Module.Controllers
 
 
                                     Ixlatro.Calculation.Module.Controllers.ImportController.Import_Costing(params_d3f19.FileName.FullName, testlist, "<root>" + InputParam + "</root>", nonPersistentOS, this.ObjectSpace);
+                                    this.ObjectSpace.CommitChanges();
                                 }
                                 // Loading from the base sheet always clears all five tables,
                                 // because CostingSp_FunD3F24 only adds rows.
