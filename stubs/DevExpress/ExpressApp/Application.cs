@@ -101,9 +101,13 @@ namespace DevExpress.ExpressApp
             return CreateObjectSpace(ObjectSpaceProviders.First(p => p.Handles(objectType)));
         }
 
+        /// <summary>A non-persistent object space gets an object space of each other provider as an additional one.</summary>
         private IObjectSpace CreateObjectSpace(IObjectSpaceProvider provider)
         {
             IObjectSpace objectSpace = provider.CreateObjectSpace();
+            if (objectSpace is NonPersistentObjectSpace nonPersistent)
+                foreach (IObjectSpaceProvider other in ObjectSpaceProviders.Where(p => p != provider))
+                    nonPersistent.AdditionalObjectSpaces.Add(CreateObjectSpace(other));
             ValidationHook.Attach(objectSpace, this);
             return objectSpace;
         }

@@ -58,12 +58,18 @@ namespace DevExpress.ExpressApp
         }
     }
 
-    /// <summary>Holds the non-persistent objects created in it, for as long as it lives; committing only clears IsModified.</summary>
+    /// <summary>
+    /// Holds the non-persistent objects created in it, for as long as it lives; committing only clears IsModified.
+    /// Persistent objects (a lookup's items) it reads through the first of its additional object spaces.
+    /// </summary>
     public class NonPersistentObjectSpace : IObjectSpace
     {
         private readonly List<object> objects = new List<object>();
 
         public bool IsModified { get; private set; }
+
+        /// <summary>The object spaces that the application gives it for the persistent classes.</summary>
+        public IList<IObjectSpace> AdditionalObjectSpaces { get; } = new List<IObjectSpace>();
 
         public T CreateObject<T>()
         {
@@ -82,12 +88,13 @@ namespace DevExpress.ExpressApp
 
         public IList<T> GetObjects<T>()
         {
-            return objects.OfType<T>().ToList();
+            return GetObjects<T>(null);
         }
 
         public IList<T> GetObjects<T>(CriteriaOperator criteria)
         {
-            return objects.OfType<T>().Where(o => ObjectSpaceHelper.Fit(criteria, o)).ToList();
+            IObjectSpace additional = typeof(PersistentBase).IsAssignableFrom(typeof(T)) ? AdditionalObjectSpaces.FirstOrDefault() : null;
+            return additional != null ? additional.GetObjects<T>(criteria) : objects.OfType<T>().Where(o => ObjectSpaceHelper.Fit(criteria, o)).ToList();
         }
 
         public void Delete(object obj)
