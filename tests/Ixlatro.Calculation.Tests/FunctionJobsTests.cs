@@ -1,0 +1,360 @@
+using System;
+using System.IO;
+using System.Linq;
+using DialogResult = System.Windows.Forms.DialogResult;
+using DevExpress.Data.Filtering;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.SystemModule;
+using DevExpress.ExpressApp.Win;
+using DevExpress.Xpo;
+using Ixlatro.Calculation.Module.BusinessObjects;
+using Ixlatro.Calculation.Module.Controllers;
+using Ixlatro.Calculation.Win;
+using Xunit;
+using Method = Ixlatro.Calculation.Module.BusinessObjects.KatGlobalEnum.Enu_MethodCalc;
+
+namespace Ixlatro.Calculation.Tests
+{
+    /// <summary>
+    /// The "Функции" of costings, their lines, estimates and catalogues (J01-J15 without the accounting server), each run from its
+    /// action in its view, through the application class as Program makes it.
+    /// </summary>
+    public class FunctionJobsTests : IDisposable
+    {
+        private readonly IxlatroCalculationWindowsFormsApplication app = new IxlatroCalculationWindowsFormsApplication();
+        private readonly IObjectSpace os;
+
+        public FunctionJobsTests()
+        {
+            ShowViewStrategyBase.PopupAnswer = view => true;
+            Messaging.Answer = text => DialogResult.Yes;
+            app.Setup();
+            os = app.CreateObjectSpace(typeof(Costing));
+        }
+
+        public void Dispose()
+        {
+            ShowViewStrategyBase.PopupAnswer = null;
+            Messaging.Answer = null;
+        }
+
+        private T New<T>(Action<T> init)
+        {
+            T obj = os.CreateObject<T>();
+            init(obj);
+            return obj;
+        }
+
+        private Costing NewCosting(string noDoc, Method method)
+        {
+            return New<Costing>(c => { c.IsImport = true; c.NoDoc = noDoc; c.dDoc = new DateTime(2026, 3, 1); c.EnuMethodCalc = method; });
+        }
+
+        private CostingSP Line(Costing costing, string code, decimal plan = 0, decimal fact = 0, decimal percent = 0)
+        {
+            return New<CostingSP>(l => { l.Costing = costing; l.SpCode = code; l.doAppSum_Plan = plan; l.doAppSum_Fact = fact; l.doPercent_Fact = percent; });
+        }
+
+        private KatMCUslSP_KatEd Unit(decimal koeff)
+        {
+            return New<KatMCUslSP_KatEd>(u => { u.KatEd = New<KatEd>(e => e.Code = "796"); u.doKoeff = koeff; });
+        }
+
+        private void Trans(Costing costing, string tidk, decimal kol, decimal price, KatMCUsl item = null)
+        {
+            New<CostingSP_Trans>(t => { t.Costing = costing; t.KatArtCalc_Code = "0101"; t.Tidk = tidk; t.doKol = kol; t.doPrice = price; t.KatMCUsl = item; });
+        }
+
+        /// <summary>Commits the data and opens the object in a detail view of its own window, as a user opens a document.</summary>
+        private Window Open<T>(T obj) where T : XPObject
+        {
+            os.CommitChanges();
+            IObjectSpace space = app.CreateObjectSpace(typeof(T));
+            return app.CreateWindow(false, null, app.CreateDetailView(space, space.FindObject<T>(CriteriaOperator.Parse("Oid == ?", obj.Oid))));
+        }
+
+        private Window OpenList<T>()
+        {
+            os.CommitChanges();
+            return app.CreateWindow(false, null, app.CreateListView(app.CreateObjectSpace(typeof(T)), typeof(T), true));
+        }
+
+        /// <summary>Opens a row of a detail view's nested list in its own window, as a double-click does.</summary>
+        private Window OpenRow(View master, string collection, object row)
+        {
+            NestedFrame rows = ((ListPropertyEditor)((DetailView)master).FindItem(collection)).Frame;
+            rows.View.CurrentObject = row;
+            rows.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+            return app.ShowViewStrategy.Windows.Last();
+        }
+
+        private static void Run(Frame frame, string action, string item)
+        {
+            frame.Actions.OfType<SingleChoiceAction>().Single(a => a.Id == action).DoExecute(item);
+        }
+
+        private View LastShownView => app.ShowViewStrategy.Windows.Last().View;
+
+        private T Stored<T>(T obj) where T : XPObject
+        {
+            return app.CreateObjectSpace(typeof(T)).FindObject<T>(CriteriaOperator.Parse("Oid == ?", obj.Oid));
+        }
+
+        private static decimal[] Column(Costing costing, Func<CostingSP, decimal> column, params string[] codes)
+        {
+            return codes.Select(code => column(costing.CostingSPCollection.Single(l => l.SpCode == code))).ToArray();
+        }
+
+        [Fact]
+        public void J01_CodeIsProposedAndSetOnYes()
+        {
+            var item = New<KatMCUsl>(m => m.Code = "12345");
+            var period = New<KatPeriod>(p => { p.Name = "2026"; p.iYear = 2026; });
+            Costing costing = NewCosting("0001", Method.TypeMethod_BU);
+            foreach (Costing c in new[] { NewCosting("12345000.БУХ.026", Method.TypeMethod_BU), costing })
+            {
+                c.KatMCUsl = item;
+                c.KatPeriod = period;
+            }
+            string asked = null;
+            Messaging.Answer = text => { asked = text; return DialogResult.Yes; };
+
+            Run(Open(costing), "CostingAction", "function_d3f31");
+
+            Assert.Equal("(1) Да - Заменить [0001] на [12345000.БУХ.036]", asked);
+            Assert.Equal("12345000.БУХ.036", Stored(costing).NoDoc);
+        }
+
+        [Fact]
+        public void J02_EditsAreSavedThenPlanAndThenFactFormulasApplied()
+        {
+            Costing costing = NewCosting("0001", Method.TypeMethod_Z);
+            Line(costing, "0101", plan: 10, fact: 3);
+            Line(costing, "1900");
+            New<KatArtCalc>(a => { a.Code = "1900"; a.FormulaPlan = "+ [0101] * [D2.0]"; a.FormulaFact = "+ [0101] + [C2.0101]"; });
+            Window window = Open(costing);
+            ((Costing)window.View.CurrentObject).CostingSPCollection.Single(l => l.SpCode == "0101").doAppSum_Plan = 20;
+
+            Run(window, "CostingAction", "function_d3f2");
+
+            Costing stored = Stored(costing);
+            Assert.Equal(new[] { 40m, 23m }, Column(stored, l => l.doAppSum_Plan, "1900").Concat(Column(stored, l => l.doAppSum_Fact, "1900")));
+        }
+
+        [Fact]
+        public void StatusGuard_OpenCostingIsRefusedWithAMessage()
+        {
+            Costing costing = NewCosting("0001", Method.TypeMethod_Z);
+            costing.EnuStatus = KatGlobalEnum.Enu_Status.Status_Open;
+            Line(costing, "1900", plan: 5);
+            New<KatArtCalc>(a => { a.Code = "1900"; a.FormulaPlan = "+ [D7.0]"; });
+
+            Run(Open(costing), "CostingAction", "function_d3f2");
+
+            MessageOptions message = app.ShowViewStrategy.Messages.Single();
+            Assert.Equal(("Переведите статус в 'Оформляемый'", InformationType.Error), (message.Message, message.Type));
+            Assert.Equal(new[] { 5m }, Column(Stored(costing), l => l.doAppSum_Plan, "1900"));
+        }
+
+        [Fact]
+        public void J04_PlanIsCopiedFromThePlanCostingOfTheCipher()
+        {
+            Costing plan = NewCosting("0002", Method.TypeMethod_Z);
+            Line(plan, "0101", plan: 30, percent: 4);
+            Line(plan, "0101", plan: 10, percent: 5);
+            var cipher = New<KatCipherCost>(c => c.Code = "Ш-1");
+            New<OrderSP>(l => { l.Order = New<Order>(o => o.NoDoc = "З-1"); l.KatCipherCost = cipher; l.Costing_Plan = plan; });
+            Costing costing = NewCosting("0001", Method.TypeMethod_BU);
+            costing.KatCipherCost = cipher;
+            Line(costing, "0101", plan: 99);
+            Line(costing, "0201", plan: 7);
+
+            Run(Open(costing), "CostingAction", "function_d3f16");
+
+            Costing stored = Stored(costing);
+            Assert.Equal(new[] { 40m, 0m, 5m }, Column(stored, l => l.doAppSum_Plan, "0101", "0201").Concat(Column(stored, l => l.doPercent_Fact, "0101")));
+        }
+
+        [Fact]
+        public void J05_XmlLoadReplacesTheChosenTablesAndSumsThemIntoTheItems()
+        {
+            Costing costing = NewCosting("0001", Method.TypeMethod_None);
+            costing.KatMCUslSP_KatEd = Unit(1);
+            Line(costing, "0101");
+            Line(costing, "0401");
+            Trans(costing, "факт", 1, 1000);
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<root><Documents><Document DocumentId=\"Costing\"><Item>"
+                + "<ItemSP SPId=\"CostingSP_Trans\"><Item KatArtCalc_Code=\"0101\" Tidk=\"факт\" KatMCUsl_Code=\"М-1\" doKol=\"3\" doPrice=\"233\"/></ItemSP>"
+                + "<ItemSP SPId=\"CostingSP_Expense\"><Item KatArtCalc_Code=\"0401\" Tidk=\"факт\" doSumma=\"3000.00\"/></ItemSP>"
+                + "</Item></Document></Documents></root>");
+            ShowViewStrategyBase.PopupAnswer = view =>
+            {
+                if (view.CurrentObject is Params_D3F19 load)
+                {
+                    load.EnuTypeCostingLoad = Enu_TypeCostingLoad.TypeCostingLoad_XML;
+                    load.FileName = view.ObjectSpace.CreateObject<prFileName>();
+                    load.FileName.FullName = file;
+                    load.LoadTP2 = load.LoadTP6 = true;
+                }
+                return true;
+            };
+
+            try
+            {
+                Run(Open(costing), "CostingAction", "function_d3f19");
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            Costing stored = Stored(costing);
+            Assert.Equal(new[] { 699m, 3000m }, Column(stored, l => l.doAppSum_Fact, "0101", "0401"));
+            Assert.Equal("М-1", Assert.Single(stored.CostingSP_TransCollection).KatMCUsl.Code);
+        }
+
+        [Fact]
+        public void J06_PercentsAreResetAndRecalculated()
+        {
+            Costing costing = NewCosting("0001", Method.TypeMethod_None);
+            Line(costing, "0101", percent: 3);
+            Line(costing, "0201", percent: 7);
+            New<KatArtCalc>(a => { a.Code = "0101"; a.FormulaPercent = "+ [D12.5]"; });
+
+            Run(Open(costing), "CostingAction", "function_d3f20");
+
+            Assert.Equal(new[] { 12.5m, 0m }, Column(Stored(costing), l => l.doPercent_Fact, "0101", "0201"));
+        }
+
+        [Fact]
+        public void J07_ProductPriceComesFromTheValidDecision()
+        {
+            Costing costing = NewCosting("0001", Method.TypeMethod_None);
+            var item = New<KatMCUsl>(m => { m.Code = "М-1"; m.Name = "Болт"; });
+            var org = New<KatOrg>(o => { o.Code = "1"; o.Name = "Завод"; });
+            New<Decision>(d => { d.NoDoc = "Р-1"; d.KatMCUsl = item; d.KatOrg = org; d.dDoc = new DateTime(2026, 1, 1); d.dValidityTerm = new DateTime(2026, 12, 31); d.doPrice = 12; });
+            New<CostingSP_Products>(p => { p.Costing = costing; p.KatMCUsl = item; p.KatOrg_Name = "Завод"; p.doPrice = 5; });
+
+            Run(Open(costing), "CostingAction", "function_d3f23");
+
+            var product = Assert.Single(Stored(costing).CostingSP_ProductsCollection);
+            Assert.Equal(("Р-1 от 31.12.2026", 12m), (product.Document02, product.doPrice));
+        }
+
+        [Fact]
+        public void J08_TablesAreSummedThenFormulasApplied()
+        {
+            Costing costing = NewCosting("0001", Method.TypeMethod_BU);
+            Line(costing, "0101");
+            Line(costing, "1900");
+            Trans(costing, "факт", 3, 233);
+            New<KatArtCalc>(a => { a.Code = "1900"; a.FormulaFact = "+ [0101]"; });
+
+            Run(Open(costing), "CostingAction", "function_d3f22");
+
+            Assert.Equal(new[] { 699m, 699m }, Column(Stored(costing), l => l.doAppSum_Fact, "0101", "1900"));
+            Assert.Equal("Заполнение Калькуляции [D3.F22]", ((ListAppUniJournal)LastShownView.CurrentObject).BiList.Single().Message);
+        }
+
+        [Fact]
+        public void J09_TranscriptOfALineOpenedFromTheCosting()
+        {
+            Costing costing = NewCosting("0001", Method.TypeMethod_None);
+            Line(costing, "0101");
+            Trans(costing, "факт", 4, 25, New<KatMCUsl>(m => m.Code = "М-1"));
+            Trans(costing, "план", 2, 10);
+            var norm = New<KatEcoNorm>(n => n.Code = "ИД");
+            New<KatEcoNormSP>(r => { r.KatEcoNorm = norm; r.dStart = new DateTime(2026, 1, 1); r.doValue = 1.5m; });
+            Window window = Open(costing);
+
+            Run(OpenRow(window.View, "CostingSPCollection", ((Costing)window.View.CurrentObject).CostingSPCollection.Single()), "CostingSPAction", "function_d3f10");
+
+            // Plan price: 20 / 2 × norm ИД 1.5.
+            var transcript = (dcListdcElementD3F10)LastShownView.CurrentObject;
+            Assert.Equal(new[] { "М-1 25 100", " 15 30" }, transcript.prTranscripts.Select(r => r.Name + " " + r.doPrice.ToString("0.##") + " " + r.doCosts.ToString("0.##")));
+        }
+
+        [Fact]
+        public void J10_BaseChosenFromTheLookupIsAppliedOnOk()
+        {
+            Costing costing = NewCosting("0001", Method.TypeMethod_VU);
+            var item = New<KatMCUsl>(m => { m.Code = "М-1"; m.Name = "Болт"; });
+            New<KatMCUsl>(m => { m.Code = "М-2"; m.Name = "Болт М8"; m.IsMain = true; });
+            New<CostingSP_Products>(p => { p.Costing = costing; p.KatMCUsl = item; });
+            string[] offered = null;
+            ShowViewStrategyBase.PopupAnswer = view =>
+            {
+                if (view.CurrentObject is ListParams_D3F27 rows)
+                {
+                    View row = OpenRow(view, "prParams_d3f27", rows.prParams_d3f27.Single()).View;
+                    offered = row.ObjectSpace.GetObjects<KatMCUsl>().Select(m => m.Code).ToArray();
+                    ((Params_D3F27)row.CurrentObject).KatMCUslBasis = row.ObjectSpace.GetObjects<KatMCUsl>().Single(m => m.Code == "М-2");
+                }
+                return true;
+            };
+            Window window = Open(costing);
+
+            Run(OpenRow(window.View, "CostingSP_ProductsCollection", ((Costing)window.View.CurrentObject).CostingSP_ProductsCollection.Single()), "CostingSPProductsAction", "function_d3f27");
+
+            Assert.Equal(new[] { "М-1", "М-2" }, offered);
+            Assert.Equal("М-2", Stored(item).KatMCUslBasis.Code);
+        }
+
+        [Fact]
+        public void J11_EstimateGetsActualTotalsAndTheDistributedPlan()
+        {
+            var period = New<KatPeriod>(p => { p.Name = "2026"; p.DStart = new DateTime(2026, 1, 1); p.DEnd = new DateTime(2026, 12, 31); });
+            var estimate = New<Estimate>(e => { e.IsImport = true; e.NoDoc = "С-1"; e.KatPeriod = period; });
+            foreach (var (code, planned) in new[] { ("0800.10", 100m), ("0800.20", 300m) })
+                New<EstimateSP>(l => { l.Estimate = estimate; l.SpCode = code; l.doSum_PlAll = planned; l.doSum_FAll = 9; });
+            foreach (var (type, sum) in new[] { ("ГОЗ", 50m), ("", 20m) })
+                New<EstimateSP_Trans>(t => { t.Estimate = estimate; t.SpCode = "0800.10"; t.sType = type; t.doSumma = sum; });
+            Costing plan = NewCosting("0002", Method.TypeMethod_Z);
+            plan.KatMCUslSP_KatEd = Unit(2);
+            Line(plan, "0800", plan: 80);
+            New<OrderSP>(l => { l.Order = New<Order>(o => o.NoDoc = "З-1"); l.DDelivery = new DateTime(2026, 6, 1); l.Costing_Plan = plan; l.doKol = 5; l.KatMCUslSP_KatEd = Unit(1); });
+
+            Run(Open(estimate), "EstimateAction", "function_d8f2");
+
+            // ГОЗ plan 80 / 2 × 1 × 5 = 200, shared 100 : 300.
+            Assert.Equal(new[] { "0800.10 70 50 50", "0800.20 0 0 150" }, Stored(estimate).EstimateSPCollection.OrderBy(l => l.SpCode)
+                .Select(l => string.Join(" ", new[] { l.SpCode }.Concat(new[] { l.doSum_FAll, l.doSum_FGoz, l.doSum_PlGoz }.Select(v => v.ToString("0.##"))))));
+        }
+
+        [Fact]
+        public void J14_HierarchyIsFlattenedAfterConfirmation()
+        {
+            var item = New<KatMCUsl>(m => { m.Code = "A"; m.KatMCUslBasis = New<KatMCUsl>(b => { b.Code = "B"; b.KatMCUslBasis = New<KatMCUsl>(c => c.Code = "C"); }); });
+            Window window = OpenList<KatMCUsl>();
+            window.View.CurrentObject = window.View.ObjectSpace.GetObjects<KatMCUsl>().First();
+            string asked = null;
+            Messaging.Answer = text => { asked = text; return DialogResult.Yes; };
+
+            Run(window, "KatMCUslAction", "function_s2f3");
+
+            Assert.Equal("Будет обновлено поле 'Номенклатура.Базовая МЦ'. Запустить Устранение иерархии [S2.F3]?", asked);
+            Assert.Equal("C", Stored(item).KatMCUslBasis.Code);
+            Assert.Equal("Устранение иерархии [S2.F3]", ((ListAppUniJournal)LastShownView.CurrentObject).BiList.First().Message);
+        }
+
+        [Fact]
+        public void J15_PeriodsOfTheChosenDatesAreCreated()
+        {
+            ShowViewStrategyBase.PopupAnswer = view =>
+            {
+                var dates = (prPeriodDate)view.CurrentObject;
+                dates.DStart = new DateTime(2026, 1, 1);
+                dates.DEnd = new DateTime(2026, 2, 28);
+                return true;
+            };
+            Window window = OpenList<KatPeriod>();
+
+            window.Actions.OfType<PopupWindowShowAction>().Single(a => a.Id == "ActionCreatePeriod").DoExecute();
+
+            Assert.Equal(new[] { "20260000", "20260100", "20260101", "20260102" }, window.View.ObjectSpace.GetObjects<KatPeriod>().Select(p => p.Code).OrderBy(c => c));
+        }
+    }
+}
