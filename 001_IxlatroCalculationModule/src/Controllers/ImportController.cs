@@ -1276,7 +1276,7 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                 NewItem.doSum_PlAll = xClassifSP.Attributes["doSum_PlAll"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_PlAll"].Value.Replace(".", ","));
                                 NewItem.doSum_PlGoz = xClassifSP.Attributes["doSum_PlGoz"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_PlGoz"].Value.Replace(".", ","));
                                 NewItem.doSum_FAll = xClassifSP.Attributes["doSum_FAll"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_FAll"].Value.Replace(".", ","));
-                                NewItem.doSum_FAll = xClassifSP.Attributes["doSum_FGoz"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_FGoz"].Value.Replace(".", ","));
+                                NewItem.doSum_FGoz = xClassifSP.Attributes["doSum_FGoz"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_FGoz"].Value.Replace(".", ","));
                                 NewItem.Save();
                             }
                             //TP2
