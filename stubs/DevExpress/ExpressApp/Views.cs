@@ -10,6 +10,7 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Xpo;
 
 namespace DevExpress.ExpressApp
 {
@@ -376,6 +377,15 @@ namespace DevExpress.ExpressApp.Editors
         }
 
         public PropertyInfo Property { get; }
+
+        /// <summary>Writes the value the user chose into the view's object; an XPO object space tells the object of the edit.</summary>
+        public void WriteValue(View view, object value)
+        {
+            if (view.ObjectSpace is XPObjectSpace objectSpace)
+                objectSpace.SetModified(view.CurrentObject, Property, value);
+            else
+                Property.SetValue(view.CurrentObject, value);
+        }
     }
 
     /// <summary>The item of a collection property: a nested frame with the collection's list view.</summary>

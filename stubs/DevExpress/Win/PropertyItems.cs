@@ -131,7 +131,7 @@ namespace DevExpress.ExpressApp.Win.Templates
         {
             try
             {
-                item.Property.SetValue(view.CurrentObject, value);
+                item.WriteValue(view, value);
             }
             catch (TargetInvocationException e)
             {

@@ -37,6 +37,9 @@ namespace DevExpress.Xpo
 
         internal bool IsDeletedFlag { get; set; }
 
+        /// <summary>How many changes SetPropertyValue has reported; an object space tells plain properties apart by it.</summary>
+        internal int ChangeCount { get; private set; }
+
         /// <summary>True while the session sets the stored values into the object.</summary>
         public bool IsLoading => IsLoadingFlag;
 
@@ -71,6 +74,13 @@ namespace DevExpress.Xpo
                 return;
             T oldValue = propertyValueHolder;
             propertyValueHolder = newValue;
+            ChangeCount++;
+            RaiseChanged(propertyName, oldValue, newValue);
+        }
+
+        /// <summary>Tells the session and OnChanged of a member's change.</summary>
+        internal void RaiseChanged(string propertyName, object oldValue, object newValue)
+        {
             if (!IsLoading)
                 Session?.OnPropertyChanged(this, propertyName, oldValue, newValue);
             OnChanged(propertyName, oldValue, newValue);

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 
@@ -48,10 +49,25 @@ namespace DevExpress.ExpressApp.Xpo
             return obj;
         }
 
-        /// <summary>Stored objects only, as Session.FindObject.</summary>
+        /// <summary>The first stored object or new object of this space that meets the criteria (uncommitted changes count).</summary>
         public T FindObject<T>(CriteriaOperator criteria)
         {
-            return Session.FindObject<T>(criteria);
+            return Session.Query(typeof(T), criteria, true).OfType<T>().FirstOrDefault();
+        }
+
+        /// <summary>
+        /// An edit made in a view: sets the member of an object of this space. A member whose setter does not report
+        /// the change (a plain property) is reported here, so the object is marked changed and its OnChanged runs.
+        /// </summary>
+        public void SetModified(object obj, PropertyInfo member, object value)
+        {
+            var persistent = obj as PersistentBase;
+            object oldValue = member.GetValue(obj);
+            int changes = persistent?.ChangeCount ?? 0;
+            member.SetValue(obj, value);
+            object newValue = member.GetValue(obj);
+            if (persistent != null && persistent.Session == Session && persistent.ChangeCount == changes && !Equals(oldValue, newValue))
+                persistent.RaiseChanged(member.Name, oldValue, newValue);
         }
 
         public IList<T> GetObjects<T>()
