@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
-using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Win;
@@ -98,17 +97,12 @@ namespace Ixlatro.Calculation.Tests
             return app.CreateWindow(false, null, app.CreateDetailView(os, costing));
         }
 
-        private static void Run(Window window, string actionId, string itemId)
-        {
-            window.Actions.OfType<SingleChoiceAction>().Single(a => a.Id == actionId).DoExecute(itemId);
-        }
-
         [Fact]
         public void J47_FillCostsTakesTheCiphersTotalsPerArticle()
         {
             Window window = OpenCosting(KatGlobalEnum.Enu_MethodCalc.TypeMethod_BU, new[] { "0101", "0201", "0300" }, out Costing costing);
 
-            Run(window, "CostingAction", "function_d3f14");
+            window.Run("CostingAction", "function_d3f14");
 
             // 1200 + 300 and 800 of ШПЗ-101 per the 5 ordered, times the coefficient 2; 0300 has no postings.
             Assert.Equal(new[] { 600m, 320m, 0m }, costing.CostingSPCollection.OrderBy(l => l.SpCode).Select(l => l.doAppSum_Fact));
@@ -122,7 +116,7 @@ namespace Ixlatro.Calculation.Tests
             string connection = "Data Source=127.0.0.1," + server.Port + "; Initial Catalog=HD; User ID=calc; Password=calc;";
             server.Dispose();
 
-            Run(window, "CostingAction", "function_d3f14");
+            window.Run("CostingAction", "function_d3f14");
 
             Assert.Equal(connection + "\nНеверная строка подключения или отсутствует функция ", app.ShowViewStrategy.Messages.First().Message);
             Assert.EndsWith("Нет данных по ШПЗ: ШПЗ-101", LastMessage);
@@ -134,7 +128,7 @@ namespace Ixlatro.Calculation.Tests
         {
             Window window = OpenCosting(KatGlobalEnum.Enu_MethodCalc.TypeMethod_BU, new[] { "0101", "0800" }, out Costing costing);
 
-            Run(window, "CostingAction", "function_d3f19");
+            window.Run("CostingAction", "function_d3f19");
 
             var stored = Stored<Costing>("Oid == ?", costing.Oid);
             // Quantities per the 5 ordered and the coefficient 2, times the costing's own coefficient 2; Document02 defaults to Document01.
@@ -156,7 +150,7 @@ namespace Ixlatro.Calculation.Tests
             os.CommitChanges();
             Window window = app.CreateWindow(false, null, app.CreateDetailView(os, estimate));
 
-            Run(window, "EstimateAction", "function_d8f3");
+            window.Run("EstimateAction", "function_d8f3");
 
             Assert.Equal(new[] { "0800.10 20.01.2026 1000,50 ГОЗ", "0800.20 31.03.2026 400,00 Прочие" },
                 Stored<Estimate>("Oid == ?", estimate.Oid).EstimateSP_TransCollection.OrderBy(t => t.SpCode).Select(t => $"{t.SpCode} {t.dDoc:d} {t.doSumma} {t.sType}"));
@@ -173,7 +167,7 @@ namespace Ixlatro.Calculation.Tests
             window.View.CurrentObject = os.GetObjects<KatMCUsl>().First();
             Messaging.Answer = question => DialogResult.Yes;
 
-            Run(window, "KatMCUslAction", "function_s2f6");
+            window.Run("KatMCUslAction", "function_s2f6");
 
             Assert.Equal(new[] { "М-001", "М-005" }, app.CreateObjectSpace(typeof(KatMCUsl)).GetObjects<KatMCUsl>().Where(i => i.boHavePrice).Select(i => i.Code).OrderBy(c => c));
         }
@@ -205,7 +199,7 @@ namespace Ixlatro.Calculation.Tests
                 return true;
             };
 
-            Run(app.ShowViewStrategy.Windows.Last(), "CostingSPTransAction", "function_d3f27");
+            app.ShowViewStrategy.Windows.Last().Run("CostingSPTransAction", "function_d3f27");
 
             Assert.Equal("М-001", Stored<KatMCUsl>("Code == 'М-002'").KatMCUslBasis.Code);
             Assert.Equal(new[] { "М-001", "М-002" }, app.CreateObjectSpace(typeof(KatMCUsl)).GetObjects<KatMCUsl>().Where(i => i.boHavePrice).Select(i => i.Code).OrderBy(c => c));

@@ -82,13 +82,6 @@ namespace Ixlatro.Calculation.Tests
             });
         }
 
-        private static T Create<T>(IObjectSpace os, Action<T> init)
-        {
-            T obj = os.CreateObject<T>();
-            init(obj);
-            return obj;
-        }
-
         private static string Show(XafApplication application)
         {
             IObjectSpace os = application.CreateObjectSpace(typeof(KatEd));
@@ -102,15 +95,15 @@ namespace Ixlatro.Calculation.Tests
         public void J16_J17_WhatIsExportedIsImportedIntoAnEmptyStore()
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(KatEd));
-            var ed = Create<KatEd>(os, e => { e.Code = "796"; e.Name = "шт"; });
-            var head = Create<KatArtCalc>(os, a => { a.Code = "0100"; a.Name = "Материалы"; });
-            Create<KatArtCalc>(os, a => { a.Code = "0101"; a.Name = "Сырьё"; a.Parent = head; });
-            var basis = Create<KatMCUsl>(os, m => { m.Code = "Б1"; m.Name = "Основа"; });
-            Create<KatMCUsl>(os, m => { m.Code = "И1"; m.Name = "Изделие"; m.KatEd = ed; m.KatMCUslBasis = basis; });
-            var plan = Create<Costing>(os, c => c.NoDoc = "0001");
-            Create<Costing>(os, c => { c.NoDoc = "0002"; c.CostingBasis = plan; });
-            var estimate = Create<Estimate>(os, e => e.NoDoc = "С1");
-            Create<EstimateSP>(os, l => { l.Estimate = estimate; l.SpCode = "0800.01"; l.doSum_FAll = 10.5m; l.doSum_FGoz = 4.25m; });
+            var ed = os.New<KatEd>(e => { e.Code = "796"; e.Name = "шт"; });
+            var head = os.New<KatArtCalc>(a => { a.Code = "0100"; a.Name = "Материалы"; });
+            os.New<KatArtCalc>(a => { a.Code = "0101"; a.Name = "Сырьё"; a.Parent = head; });
+            var basis = os.New<KatMCUsl>(m => { m.Code = "Б1"; m.Name = "Основа"; });
+            os.New<KatMCUsl>(m => { m.Code = "И1"; m.Name = "Изделие"; m.KatEd = ed; m.KatMCUslBasis = basis; });
+            var plan = os.New<Costing>(c => c.NoDoc = "0001");
+            os.New<Costing>(c => { c.NoDoc = "0002"; c.CostingBasis = plan; });
+            var estimate = os.New<Estimate>(e => e.NoDoc = "С1");
+            os.New<EstimateSP>(l => { l.Estimate = estimate; l.SpCode = "0800.01"; l.doSum_FAll = 10.5m; l.doSum_FGoz = 4.25m; });
             os.CommitChanges();
 
             RunPopup(OpenList<KatEd>(app), "ActionExport", popup =>
@@ -133,11 +126,11 @@ namespace Ixlatro.Calculation.Tests
         public void J17_J18_TickingTheCurrentElementOnlyExportsItAndWhatItReferences()
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(KatMCUsl));
-            var ed = Create<KatEd>(os, e => e.Code = "796");
-            var basis = Create<KatMCUsl>(os, m => m.Code = "Б1");
-            Create<KatMCUsl>(os, m => { m.Code = "И1"; m.KatEd = ed; m.KatMCUslBasis = basis; });
-            Create<KatMCUsl>(os, m => m.Code = "Д1");
-            Create<KatEd>(os, e => e.Code = "006");
+            var ed = os.New<KatEd>(e => e.Code = "796");
+            var basis = os.New<KatMCUsl>(m => m.Code = "Б1");
+            os.New<KatMCUsl>(m => { m.Code = "И1"; m.KatEd = ed; m.KatMCUslBasis = basis; });
+            os.New<KatMCUsl>(m => m.Code = "Д1");
+            os.New<KatEd>(e => e.Code = "006");
             os.CommitChanges();
             string[] shownKinds = null;
 

@@ -40,31 +40,24 @@ namespace Ixlatro.Calculation.Tests
             Messaging.Answer = null;
         }
 
-        private T New<T>(Action<T> init)
-        {
-            T obj = os.CreateObject<T>();
-            init(obj);
-            return obj;
-        }
-
         private Costing NewCosting(string noDoc, Method method)
         {
-            return New<Costing>(c => { c.IsImport = true; c.NoDoc = noDoc; c.dDoc = new DateTime(2026, 3, 1); c.EnuMethodCalc = method; });
+            return os.New<Costing>(c => { c.IsImport = true; c.NoDoc = noDoc; c.dDoc = new DateTime(2026, 3, 1); c.EnuMethodCalc = method; });
         }
 
         private CostingSP Line(Costing costing, string code, decimal plan = 0, decimal fact = 0, decimal percent = 0)
         {
-            return New<CostingSP>(l => { l.Costing = costing; l.SpCode = code; l.doAppSum_Plan = plan; l.doAppSum_Fact = fact; l.doPercent_Fact = percent; });
+            return os.New<CostingSP>(l => { l.Costing = costing; l.SpCode = code; l.doAppSum_Plan = plan; l.doAppSum_Fact = fact; l.doPercent_Fact = percent; });
         }
 
         private KatMCUslSP_KatEd Unit(decimal koeff)
         {
-            return New<KatMCUslSP_KatEd>(u => { u.KatEd = New<KatEd>(e => e.Code = "796"); u.doKoeff = koeff; });
+            return os.New<KatMCUslSP_KatEd>(u => { u.KatEd = os.New<KatEd>(e => e.Code = "796"); u.doKoeff = koeff; });
         }
 
         private void Trans(Costing costing, string tidk, decimal kol, decimal price, KatMCUsl item = null)
         {
-            New<CostingSP_Trans>(t => { t.Costing = costing; t.KatArtCalc_Code = "0101"; t.Tidk = tidk; t.doKol = kol; t.doPrice = price; t.KatMCUsl = item; });
+            os.New<CostingSP_Trans>(t => { t.Costing = costing; t.KatArtCalc_Code = "0101"; t.Tidk = tidk; t.doKol = kol; t.doPrice = price; t.KatMCUsl = item; });
         }
 
         /// <summary>Commits the data and opens the object in a detail view of its own window, as a user opens a document.</summary>
@@ -90,11 +83,6 @@ namespace Ixlatro.Calculation.Tests
             return app.ShowViewStrategy.Windows.Last();
         }
 
-        private static void Run(Frame frame, string action, string item)
-        {
-            frame.Actions.OfType<SingleChoiceAction>().Single(a => a.Id == action).DoExecute(item);
-        }
-
         private View LastShownView => app.ShowViewStrategy.Windows.Last().View;
 
         private T Stored<T>(T obj) where T : XPObject
@@ -110,8 +98,8 @@ namespace Ixlatro.Calculation.Tests
         [Fact]
         public void J01_CodeIsProposedAndSetOnYes()
         {
-            var item = New<KatMCUsl>(m => m.Code = "12345");
-            var period = New<KatPeriod>(p => { p.Name = "2026"; p.iYear = 2026; });
+            var item = os.New<KatMCUsl>(m => m.Code = "12345");
+            var period = os.New<KatPeriod>(p => { p.Name = "2026"; p.iYear = 2026; });
             Costing costing = NewCosting("0001", Method.TypeMethod_BU);
             foreach (Costing c in new[] { NewCosting("12345000.БУХ.026", Method.TypeMethod_BU), costing })
             {
@@ -121,7 +109,7 @@ namespace Ixlatro.Calculation.Tests
             string asked = null;
             Messaging.Answer = text => { asked = text; return DialogResult.Yes; };
 
-            Run(Open(costing), "CostingAction", "function_d3f31");
+            Open(costing).Run("CostingAction", "function_d3f31");
 
             Assert.Equal("(1) Да - Заменить [0001] на [12345000.БУХ.036]", asked);
             Assert.Equal("12345000.БУХ.036", Stored(costing).NoDoc);
@@ -133,11 +121,11 @@ namespace Ixlatro.Calculation.Tests
             Costing costing = NewCosting("0001", Method.TypeMethod_Z);
             Line(costing, "0101", plan: 10, fact: 3);
             Line(costing, "1900");
-            New<KatArtCalc>(a => { a.Code = "1900"; a.FormulaPlan = "+ [0101] * [D2.0]"; a.FormulaFact = "+ [0101] + [C2.0101]"; });
+            os.New<KatArtCalc>(a => { a.Code = "1900"; a.FormulaPlan = "+ [0101] * [D2.0]"; a.FormulaFact = "+ [0101] + [C2.0101]"; });
             Window window = Open(costing);
             ((Costing)window.View.CurrentObject).CostingSPCollection.Single(l => l.SpCode == "0101").doAppSum_Plan = 20;
 
-            Run(window, "CostingAction", "function_d3f2");
+            window.Run("CostingAction", "function_d3f2");
 
             Costing stored = Stored(costing);
             Assert.Equal(new[] { 40m, 23m }, Column(stored, l => l.doAppSum_Plan, "1900").Concat(Column(stored, l => l.doAppSum_Fact, "1900")));
@@ -149,9 +137,9 @@ namespace Ixlatro.Calculation.Tests
             Costing costing = NewCosting("0001", Method.TypeMethod_Z);
             costing.EnuStatus = KatGlobalEnum.Enu_Status.Status_Open;
             Line(costing, "1900", plan: 5);
-            New<KatArtCalc>(a => { a.Code = "1900"; a.FormulaPlan = "+ [D7.0]"; });
+            os.New<KatArtCalc>(a => { a.Code = "1900"; a.FormulaPlan = "+ [D7.0]"; });
 
-            Run(Open(costing), "CostingAction", "function_d3f2");
+            Open(costing).Run("CostingAction", "function_d3f2");
 
             MessageOptions message = app.ShowViewStrategy.Messages.Single();
             Assert.Equal(("Переведите статус в 'Оформляемый'", InformationType.Error), (message.Message, message.Type));
@@ -164,14 +152,14 @@ namespace Ixlatro.Calculation.Tests
             Costing plan = NewCosting("0002", Method.TypeMethod_Z);
             Line(plan, "0101", plan: 30, percent: 4);
             Line(plan, "0101", plan: 10, percent: 5);
-            var cipher = New<KatCipherCost>(c => c.Code = "Ш-1");
-            New<OrderSP>(l => { l.Order = New<Order>(o => o.NoDoc = "З-1"); l.KatCipherCost = cipher; l.Costing_Plan = plan; });
+            var cipher = os.New<KatCipherCost>(c => c.Code = "Ш-1");
+            os.New<OrderSP>(l => { l.Order = os.New<Order>(o => o.NoDoc = "З-1"); l.KatCipherCost = cipher; l.Costing_Plan = plan; });
             Costing costing = NewCosting("0001", Method.TypeMethod_BU);
             costing.KatCipherCost = cipher;
             Line(costing, "0101", plan: 99);
             Line(costing, "0201", plan: 7);
 
-            Run(Open(costing), "CostingAction", "function_d3f16");
+            Open(costing).Run("CostingAction", "function_d3f16");
 
             Costing stored = Stored(costing);
             Assert.Equal(new[] { 40m, 0m, 5m }, Column(stored, l => l.doAppSum_Plan, "0101", "0201").Concat(Column(stored, l => l.doPercent_Fact, "0101")));
@@ -204,7 +192,7 @@ namespace Ixlatro.Calculation.Tests
 
             try
             {
-                Run(Open(costing), "CostingAction", "function_d3f19");
+                Open(costing).Run("CostingAction", "function_d3f19");
             }
             finally
             {
@@ -222,9 +210,9 @@ namespace Ixlatro.Calculation.Tests
             Costing costing = NewCosting("0001", Method.TypeMethod_None);
             Line(costing, "0101", percent: 3);
             Line(costing, "0201", percent: 7);
-            New<KatArtCalc>(a => { a.Code = "0101"; a.FormulaPercent = "+ [D12.5]"; });
+            os.New<KatArtCalc>(a => { a.Code = "0101"; a.FormulaPercent = "+ [D12.5]"; });
 
-            Run(Open(costing), "CostingAction", "function_d3f20");
+            Open(costing).Run("CostingAction", "function_d3f20");
 
             Assert.Equal(new[] { 12.5m, 0m }, Column(Stored(costing), l => l.doPercent_Fact, "0101", "0201"));
         }
@@ -233,12 +221,12 @@ namespace Ixlatro.Calculation.Tests
         public void J07_ProductPriceComesFromTheValidDecision()
         {
             Costing costing = NewCosting("0001", Method.TypeMethod_None);
-            var item = New<KatMCUsl>(m => { m.Code = "М-1"; m.Name = "Болт"; });
-            var org = New<KatOrg>(o => { o.Code = "1"; o.Name = "Завод"; });
-            New<Decision>(d => { d.NoDoc = "Р-1"; d.KatMCUsl = item; d.KatOrg = org; d.dDoc = new DateTime(2026, 1, 1); d.dValidityTerm = new DateTime(2026, 12, 31); d.doPrice = 12; });
-            New<CostingSP_Products>(p => { p.Costing = costing; p.KatMCUsl = item; p.KatOrg_Name = "Завод"; p.doPrice = 5; });
+            var item = os.New<KatMCUsl>(m => { m.Code = "М-1"; m.Name = "Болт"; });
+            var org = os.New<KatOrg>(o => { o.Code = "1"; o.Name = "Завод"; });
+            os.New<Decision>(d => { d.NoDoc = "Р-1"; d.KatMCUsl = item; d.KatOrg = org; d.dDoc = new DateTime(2026, 1, 1); d.dValidityTerm = new DateTime(2026, 12, 31); d.doPrice = 12; });
+            os.New<CostingSP_Products>(p => { p.Costing = costing; p.KatMCUsl = item; p.KatOrg_Name = "Завод"; p.doPrice = 5; });
 
-            Run(Open(costing), "CostingAction", "function_d3f23");
+            Open(costing).Run("CostingAction", "function_d3f23");
 
             var product = Assert.Single(Stored(costing).CostingSP_ProductsCollection);
             Assert.Equal(("Р-1 от 31.12.2026", 12m), (product.Document02, product.doPrice));
@@ -251,9 +239,9 @@ namespace Ixlatro.Calculation.Tests
             Line(costing, "0101");
             Line(costing, "1900");
             Trans(costing, "факт", 3, 233);
-            New<KatArtCalc>(a => { a.Code = "1900"; a.FormulaFact = "+ [0101]"; });
+            os.New<KatArtCalc>(a => { a.Code = "1900"; a.FormulaFact = "+ [0101]"; });
 
-            Run(Open(costing), "CostingAction", "function_d3f22");
+            Open(costing).Run("CostingAction", "function_d3f22");
 
             Assert.Equal(new[] { 699m, 699m }, Column(Stored(costing), l => l.doAppSum_Fact, "0101", "1900"));
             Assert.Equal("Заполнение Калькуляции [D3.F22]", ((ListAppUniJournal)LastShownView.CurrentObject).BiList.Single().Message);
@@ -264,13 +252,13 @@ namespace Ixlatro.Calculation.Tests
         {
             Costing costing = NewCosting("0001", Method.TypeMethod_None);
             Line(costing, "0101");
-            Trans(costing, "факт", 4, 25, New<KatMCUsl>(m => m.Code = "М-1"));
+            Trans(costing, "факт", 4, 25, os.New<KatMCUsl>(m => m.Code = "М-1"));
             Trans(costing, "план", 2, 10);
-            var norm = New<KatEcoNorm>(n => n.Code = "ИД");
-            New<KatEcoNormSP>(r => { r.KatEcoNorm = norm; r.dStart = new DateTime(2026, 1, 1); r.doValue = 1.5m; });
+            var norm = os.New<KatEcoNorm>(n => n.Code = "ИД");
+            os.New<KatEcoNormSP>(r => { r.KatEcoNorm = norm; r.dStart = new DateTime(2026, 1, 1); r.doValue = 1.5m; });
             Window window = Open(costing);
 
-            Run(OpenRow(window.View, "CostingSPCollection", ((Costing)window.View.CurrentObject).CostingSPCollection.Single()), "CostingSPAction", "function_d3f10");
+            OpenRow(window.View, "CostingSPCollection", ((Costing)window.View.CurrentObject).CostingSPCollection.Single()).Run("CostingSPAction", "function_d3f10");
 
             // Plan price: 20 / 2 × norm ИД 1.5.
             var transcript = (dcListdcElementD3F10)LastShownView.CurrentObject;
@@ -281,9 +269,9 @@ namespace Ixlatro.Calculation.Tests
         public void J10_BaseChosenFromTheLookupIsAppliedOnOk()
         {
             Costing costing = NewCosting("0001", Method.TypeMethod_VU);
-            var item = New<KatMCUsl>(m => { m.Code = "М-1"; m.Name = "Болт"; });
-            New<KatMCUsl>(m => { m.Code = "М-2"; m.Name = "Болт М8"; m.IsMain = true; });
-            New<CostingSP_Products>(p => { p.Costing = costing; p.KatMCUsl = item; });
+            var item = os.New<KatMCUsl>(m => { m.Code = "М-1"; m.Name = "Болт"; });
+            os.New<KatMCUsl>(m => { m.Code = "М-2"; m.Name = "Болт М8"; m.IsMain = true; });
+            os.New<CostingSP_Products>(p => { p.Costing = costing; p.KatMCUsl = item; });
             string[] offered = null;
             ShowViewStrategyBase.PopupAnswer = view =>
             {
@@ -297,7 +285,7 @@ namespace Ixlatro.Calculation.Tests
             };
             Window window = Open(costing);
 
-            Run(OpenRow(window.View, "CostingSP_ProductsCollection", ((Costing)window.View.CurrentObject).CostingSP_ProductsCollection.Single()), "CostingSPProductsAction", "function_d3f27");
+            OpenRow(window.View, "CostingSP_ProductsCollection", ((Costing)window.View.CurrentObject).CostingSP_ProductsCollection.Single()).Run("CostingSPProductsAction", "function_d3f27");
 
             Assert.Equal(new[] { "М-1", "М-2" }, offered);
             Assert.Equal("М-2", Stored(item).KatMCUslBasis.Code);
@@ -306,18 +294,18 @@ namespace Ixlatro.Calculation.Tests
         [Fact]
         public void J11_EstimateGetsActualTotalsAndTheDistributedPlan()
         {
-            var period = New<KatPeriod>(p => { p.Name = "2026"; p.DStart = new DateTime(2026, 1, 1); p.DEnd = new DateTime(2026, 12, 31); });
-            var estimate = New<Estimate>(e => { e.IsImport = true; e.NoDoc = "С-1"; e.KatPeriod = period; });
+            var period = os.New<KatPeriod>(p => { p.Name = "2026"; p.DStart = new DateTime(2026, 1, 1); p.DEnd = new DateTime(2026, 12, 31); });
+            var estimate = os.New<Estimate>(e => { e.IsImport = true; e.NoDoc = "С-1"; e.KatPeriod = period; });
             foreach (var (code, planned) in new[] { ("0800.10", 100m), ("0800.20", 300m) })
-                New<EstimateSP>(l => { l.Estimate = estimate; l.SpCode = code; l.doSum_PlAll = planned; l.doSum_FAll = 9; });
+                os.New<EstimateSP>(l => { l.Estimate = estimate; l.SpCode = code; l.doSum_PlAll = planned; l.doSum_FAll = 9; });
             foreach (var (type, sum) in new[] { ("ГОЗ", 50m), ("", 20m) })
-                New<EstimateSP_Trans>(t => { t.Estimate = estimate; t.SpCode = "0800.10"; t.sType = type; t.doSumma = sum; });
+                os.New<EstimateSP_Trans>(t => { t.Estimate = estimate; t.SpCode = "0800.10"; t.sType = type; t.doSumma = sum; });
             Costing plan = NewCosting("0002", Method.TypeMethod_Z);
             plan.KatMCUslSP_KatEd = Unit(2);
             Line(plan, "0800", plan: 80);
-            New<OrderSP>(l => { l.Order = New<Order>(o => o.NoDoc = "З-1"); l.DDelivery = new DateTime(2026, 6, 1); l.Costing_Plan = plan; l.doKol = 5; l.KatMCUslSP_KatEd = Unit(1); });
+            os.New<OrderSP>(l => { l.Order = os.New<Order>(o => o.NoDoc = "З-1"); l.DDelivery = new DateTime(2026, 6, 1); l.Costing_Plan = plan; l.doKol = 5; l.KatMCUslSP_KatEd = Unit(1); });
 
-            Run(Open(estimate), "EstimateAction", "function_d8f2");
+            Open(estimate).Run("EstimateAction", "function_d8f2");
 
             // ГОЗ plan 80 / 2 × 1 × 5 = 200, shared 100 : 300.
             Assert.Equal(new[] { "0800.10 70 50 50", "0800.20 0 0 150" }, Stored(estimate).EstimateSPCollection.OrderBy(l => l.SpCode)
@@ -327,13 +315,13 @@ namespace Ixlatro.Calculation.Tests
         [Fact]
         public void J14_HierarchyIsFlattenedAfterConfirmation()
         {
-            var item = New<KatMCUsl>(m => { m.Code = "A"; m.KatMCUslBasis = New<KatMCUsl>(b => { b.Code = "B"; b.KatMCUslBasis = New<KatMCUsl>(c => c.Code = "C"); }); });
+            var item = os.New<KatMCUsl>(m => { m.Code = "A"; m.KatMCUslBasis = os.New<KatMCUsl>(b => { b.Code = "B"; b.KatMCUslBasis = os.New<KatMCUsl>(c => c.Code = "C"); }); });
             Window window = OpenList<KatMCUsl>();
             window.View.CurrentObject = window.View.ObjectSpace.GetObjects<KatMCUsl>().First();
             string asked = null;
             Messaging.Answer = text => { asked = text; return DialogResult.Yes; };
 
-            Run(window, "KatMCUslAction", "function_s2f3");
+            window.Run("KatMCUslAction", "function_s2f3");
 
             Assert.Equal("Будет обновлено поле 'Номенклатура.Базовая МЦ'. Запустить Устранение иерархии [S2.F3]?", asked);
             Assert.Equal("C", Stored(item).KatMCUslBasis.Code);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.ExpressApp;
-using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.XtraPrinting;
@@ -38,7 +37,7 @@ namespace Ixlatro.Calculation.Tests
         {
             os.CommitChanges();
             DetailView view = app.CreateDetailView(os, obj);
-            app.CreateWindow(false, null, view).Actions.OfType<SingleChoiceAction>().Single(a => a.Id == actionId).DoExecute(itemId);
+            app.CreateWindow(false, null, view).Run(actionId, itemId);
             return shown.Last();
         }
 
@@ -49,7 +48,7 @@ namespace Ixlatro.Calculation.Tests
             app.CreateWindow(false, null, view);
             NestedFrame products = ((ListPropertyEditor)view.FindItem("CostingSP_ProductsCollection")).Frame;
             products.View.CurrentObject = costing.CostingSP_ProductsCollection[0];
-            products.Actions.OfType<SingleChoiceAction>().Single(a => a.Id == "CostingSPProductsReportsAction").DoExecute(itemId);
+            products.Run("CostingSPProductsReportsAction", itemId);
             return shown.Last();
         }
 

@@ -151,7 +151,7 @@ namespace Ixlatro.Calculation.Tests
             os.CommitChanges();
             Window window = app.CreateWindow(false, null, app.CreateDetailView(os, costing));
 
-            window.Actions.OfType<SingleChoiceAction>().Single(a => a.Id == "CostingAction").DoExecute("function_d3f23");
+            window.Run("CostingAction", "function_d3f23");
 
             Window journal = app.ShowViewStrategy.Windows.Last();
             var list = (ListAppUniJournal)journal.View.CurrentObject;

@@ -1,4 +1,7 @@
 using System;
+using System.Linq;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
@@ -16,13 +19,19 @@ namespace Ixlatro.Calculation.Tests
         }
     }
 
-    internal static class XpoTestExtensions
+    internal static class TestExtensions
     {
-        public static T New<T>(this XPObjectSpace os, Action<T> init)
+        public static T New<T>(this IObjectSpace os, Action<T> init)
         {
             T obj = os.CreateObject<T>();
             init(obj);
             return obj;
+        }
+
+        /// <summary>Picks the item of the frame's single-choice action, as a user picks it from the action's menu.</summary>
+        public static void Run(this Frame frame, string actionId, string itemId)
+        {
+            frame.Actions.OfType<SingleChoiceAction>().Single(a => a.Id == actionId).DoExecute(itemId);
         }
     }
 }
