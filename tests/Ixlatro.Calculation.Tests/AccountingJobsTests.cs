@@ -43,10 +43,7 @@ namespace Ixlatro.Calculation.Tests
             IObjectSpace os = app.CreateObjectSpace(typeof(UserSettings));
             DetailView settings = app.CreateDetailView(os, os.FindObject<UserSettings>(CriteriaOperator.Parse("MnemonicCode == 'Setting.ConnectionString.HD'")));
             app.CreateWindow(false, null, settings);
-            NestedFrame rows = ((ListPropertyEditor)settings.FindItem("UserSettingsSPCollection")).Frame;
-            rows.View.CurrentObject = os.FindObject<UserSettingsSP>(CriteriaOperator.Parse("MnemonicCode == 'Setting.ConnectionString.HD.DataSource'"));
-            rows.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
-            Window row = app.ShowViewStrategy.Windows.Last();
+            Window row = app.OpenRow(settings, "UserSettingsSPCollection", os.FindObject<UserSettingsSP>(CriteriaOperator.Parse("MnemonicCode == 'Setting.ConnectionString.HD.DataSource'")));
             ((UserSettingsSP)row.View.CurrentObject).wString = dataSource;
             row.GetController<ModificationsController>().SaveAction.DoExecute();
         }
@@ -189,9 +186,7 @@ namespace Ixlatro.Calculation.Tests
                 }
                 Item(os, "М-004");
             });
-            NestedFrame lines = ((ListPropertyEditor)((DetailView)window.View).FindItem("CostingSP_TransCollection")).Frame;
-            lines.View.CurrentObject = costing.CostingSP_TransCollection.Single();
-            lines.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+            Window line = app.OpenRow(window.View, "CostingSP_TransCollection", costing.CostingSP_TransCollection.Single());
             ShowViewStrategyBase.PopupAnswer = view =>
             {
                 foreach (var row in (view.CurrentObject as ListParams_D3F27)?.prParams_d3f27 ?? Enumerable.Empty<Params_D3F27>())
@@ -199,7 +194,7 @@ namespace Ixlatro.Calculation.Tests
                 return true;
             };
 
-            app.ShowViewStrategy.Windows.Last().Run("CostingSPTransAction", "function_d3f27");
+            line.Run("CostingSPTransAction", "function_d3f27");
 
             Assert.Equal("М-001", Stored<KatMCUsl>("Code == 'М-002'").KatMCUslBasis.Code);
             Assert.Equal(new[] { "М-001", "М-002" }, app.CreateObjectSpace(typeof(KatMCUsl)).GetObjects<KatMCUsl>().Where(i => i.boHavePrice).Select(i => i.Code).OrderBy(c => c));

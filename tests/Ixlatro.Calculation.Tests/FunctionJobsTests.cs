@@ -74,15 +74,6 @@ namespace Ixlatro.Calculation.Tests
             return app.CreateWindow(false, null, app.CreateListView(app.CreateObjectSpace(typeof(T)), typeof(T), true));
         }
 
-        /// <summary>Opens a row of a detail view's nested list in its own window, as a double-click does.</summary>
-        private Window OpenRow(View master, string collection, object row)
-        {
-            NestedFrame rows = ((ListPropertyEditor)((DetailView)master).FindItem(collection)).Frame;
-            rows.View.CurrentObject = row;
-            rows.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
-            return app.ShowViewStrategy.Windows.Last();
-        }
-
         private View LastShownView => app.ShowViewStrategy.Windows.Last().View;
 
         private T Stored<T>(T obj) where T : XPObject
@@ -258,7 +249,7 @@ namespace Ixlatro.Calculation.Tests
             os.New<KatEcoNormSP>(r => { r.KatEcoNorm = norm; r.dStart = new DateTime(2026, 1, 1); r.doValue = 1.5m; });
             Window window = Open(costing);
 
-            OpenRow(window.View, "CostingSPCollection", ((Costing)window.View.CurrentObject).CostingSPCollection.Single()).Run("CostingSPAction", "function_d3f10");
+            app.OpenRow(window.View, "CostingSPCollection", ((Costing)window.View.CurrentObject).CostingSPCollection.Single()).Run("CostingSPAction", "function_d3f10");
 
             // Plan price: 20 / 2 × norm ИД 1.5.
             var transcript = (dcListdcElementD3F10)LastShownView.CurrentObject;
@@ -277,7 +268,7 @@ namespace Ixlatro.Calculation.Tests
             {
                 if (view.CurrentObject is ListParams_D3F27 rows)
                 {
-                    View row = OpenRow(view, "prParams_d3f27", rows.prParams_d3f27.Single()).View;
+                    View row = app.OpenRow(view, "prParams_d3f27", rows.prParams_d3f27.Single()).View;
                     offered = row.ObjectSpace.GetObjects<KatMCUsl>().Select(m => m.Code).ToArray();
                     ((Params_D3F27)row.CurrentObject).KatMCUslBasis = row.ObjectSpace.GetObjects<KatMCUsl>().Single(m => m.Code == "М-2");
                 }
@@ -285,7 +276,7 @@ namespace Ixlatro.Calculation.Tests
             };
             Window window = Open(costing);
 
-            OpenRow(window.View, "CostingSP_ProductsCollection", ((Costing)window.View.CurrentObject).CostingSP_ProductsCollection.Single()).Run("CostingSPProductsAction", "function_d3f27");
+            app.OpenRow(window.View, "CostingSP_ProductsCollection", ((Costing)window.View.CurrentObject).CostingSP_ProductsCollection.Single()).Run("CostingSPProductsAction", "function_d3f27");
 
             Assert.Equal(new[] { "М-1", "М-2" }, offered);
             Assert.Equal("М-2", Stored(item).KatMCUslBasis.Code);

@@ -172,12 +172,8 @@ namespace Ixlatro.Calculation.Tests
             IObjectSpace os = app.CreateObjectSpace(typeof(UserSettings));
             DetailView settings = app.CreateDetailView(os, os.FindObject<UserSettings>(CriteriaOperator.Parse("MnemonicCode == 'Setting.AppSettings.Font'")));
             app.CreateWindow(false, null, settings);
-            NestedFrame rows = ((ListPropertyEditor)settings.FindItem("UserSettingsSPCollection")).Frame;
 
-            rows.View.CurrentObject = os.FindObject<UserSettingsSP>(CriteriaOperator.Parse("MnemonicCode == 'Setting.AppSettings.Font.FontSize'"));
-            rows.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
-
-            var row = (DetailView)LastShownView;
+            var row = (DetailView)app.OpenRow(settings, "UserSettingsSPCollection", os.FindObject<UserSettingsSP>(CriteriaOperator.Parse("MnemonicCode == 'Setting.AppSettings.Font.FontSize'"))).View;
             string[] values = { "wString", "wInteger", "wDate", "wDecimal", "wBool" };
             Assert.All(values, id => Assert.Equal("Размер шрифта", row.FindItem(id).Caption));
             Assert.Equal(new[] { "wInteger" }, values.Where(id => AppearanceRules.GetItemState(row, row.CurrentObject, id).Visible));

@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
@@ -32,6 +34,15 @@ namespace Ixlatro.Calculation.Tests
         public static void Run(this Frame frame, string actionId, string itemId)
         {
             frame.Actions.OfType<SingleChoiceAction>().Single(a => a.Id == actionId).DoExecute(itemId);
+        }
+
+        /// <summary>Opens a row of a detail view's nested list in its own window, as a double-click does.</summary>
+        public static Window OpenRow(this XafApplication app, View master, string collection, object row)
+        {
+            NestedFrame rows = ((ListPropertyEditor)((DetailView)master).FindItem(collection)).Frame;
+            rows.View.CurrentObject = row;
+            rows.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+            return app.ShowViewStrategy.Windows.Last();
         }
     }
 }
