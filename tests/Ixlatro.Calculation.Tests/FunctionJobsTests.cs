@@ -52,7 +52,8 @@ namespace Ixlatro.Calculation.Tests
 
         private KatMCUslSP_KatEd Unit(decimal koeff)
         {
-            return os.New<KatMCUslSP_KatEd>(u => { u.KatEd = os.New<KatEd>(e => e.Code = "796"); u.doKoeff = koeff; });
+            KatEd piece = os.FindObject<KatEd>(CriteriaOperator.Parse("Code == '796'")) ?? os.New<KatEd>(e => e.Code = "796");
+            return os.New<KatMCUslSP_KatEd>(u => { u.KatEd = piece; u.doKoeff = koeff; });
         }
 
         private void Trans(Costing costing, string tidk, decimal kol, decimal price, KatMCUsl item = null)
@@ -141,8 +142,8 @@ namespace Ixlatro.Calculation.Tests
         public void J04_PlanIsCopiedFromThePlanCostingOfTheCipher()
         {
             Costing plan = NewCosting("0002", Method.TypeMethod_Z);
-            Line(plan, "0101", plan: 30, percent: 4);
-            Line(plan, "0101", plan: 10, percent: 5);
+            Line(plan, "0101", plan: 40, percent: 5);
+            Line(plan, "0301", plan: 10, percent: 4);
             var cipher = os.New<KatCipherCost>(c => c.Code = "Ш-1");
             os.New<OrderSP>(l => { l.Order = os.New<Order>(o => o.NoDoc = "З-1"); l.KatCipherCost = cipher; l.Costing_Plan = plan; });
             Costing costing = NewCosting("0001", Method.TypeMethod_BU);

@@ -89,6 +89,10 @@ namespace Ixlatro.Calculation.Tests
             Assert.Equal("\"Шифр\" must not be empty.", Assert.Throws<ValidationException>(() => os.CommitChanges()).Messages.Single());
             twin.NoDoc = "0001";
             Assert.Equal("Combination of the following properties must be unique: Шифр.", Assert.Throws<ValidationException>(() => os.CommitChanges()).Messages.Single());
+            twin.NoDoc = "0002";
+            for (int i = 0; i < 2; i++)
+                os.New<CostingSP>(l => { l.Costing = twin; l.SpCode = "0101"; });
+            Assert.Contains("Combination of the following properties must be unique: Costing, Код.", Assert.Throws<ValidationException>(() => os.CommitChanges()).Messages);
         }
 
         [Fact]
@@ -140,6 +144,17 @@ namespace Ixlatro.Calculation.Tests
 
             Assert.Equal("01.01.2026 0:00:00, 31.12.2026 0:00:00 не может быть удален. Используется в других объектах.", refused.Messages.Single());
             Assert.Equal(new[] { "2026" }, app.CreateObjectSpace(typeof(KatPeriod)).GetObjects<KatPeriod>().Select(p => p.Name));
+        }
+
+        [Fact]
+        public void J38_TwoNewRecordsWithOneCodeAreRefused()
+        {
+            IObjectSpace os = app.CreateObjectSpace(typeof(KatEd));
+            os.New<KatEd>(e => e.Code = "796");
+            os.New<KatEd>(e => e.Code = "796");
+
+            Assert.Contains("Combination of the following properties must be unique: ОКЕИ.", Assert.Throws<ValidationException>(() => os.CommitChanges()).Messages);
+            Assert.Empty(app.CreateObjectSpace(typeof(KatEd)).GetObjects<KatEd>());
         }
 
         [Fact]
@@ -197,8 +212,11 @@ namespace Ixlatro.Calculation.Tests
         public void J44_MainWindowCaptionShowsTheVersion()
         {
             Window main = app.CreateWindow(true, null, null);
-
             Assert.Equal("Ixlatro.Calculation (1.0.0.0)", main.Caption);
+
+            main.Run("ShowNavigationItem", "Costing_ListView");
+
+            Assert.Equal("Калькуляция (1.0.0.0)", main.Caption);
             Assert.Equal("Ixlatro.Calculation.Module.Images.CustomLogo", AboutInfo.Instance.LogoImageName);
         }
 

@@ -152,7 +152,7 @@ namespace DevExpress.ExpressApp.SystemModule
         }
     }
 
-    /// <summary>Sets the window caption (application title, then the view's caption) each time the view changes; CustomizeWindowCaption lets controllers change it first.</summary>
+    /// <summary>Sets the window caption (the view's caption, then the application title; the title alone while no view is open) each time the view changes; CustomizeWindowCaption lets controllers change it first.</summary>
     public class WindowTemplateController : WindowController
     {
         public event EventHandler<CustomizeWindowCaptionEventArgs> CustomizeWindowCaption;
@@ -176,7 +176,8 @@ namespace DevExpress.ExpressApp.SystemModule
 
         public void UpdateWindowCaption()
         {
-            var caption = new WindowCaption { FirstPart = Application.Model.Title, SecondPart = Frame.View?.Caption };
+            string title = Application.Model.Title;
+            var caption = Frame.View == null ? new WindowCaption { FirstPart = title } : new WindowCaption { FirstPart = Frame.View.Caption, SecondPart = title };
             CustomizeWindowCaption?.Invoke(this, new CustomizeWindowCaptionEventArgs(caption));
             ((Window)Frame).Caption = caption.Text;
         }

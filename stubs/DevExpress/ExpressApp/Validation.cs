@@ -52,6 +52,7 @@ namespace DevExpress.Persistent.Validation
         public DefaultContexts TargetContexts { get; }
         /// <summary>Property names separated by commas or semicolons, e.g. "Costing, SpCode".</summary>
         public string TargetProperties { get; }
+        public CriteriaEvaluationBehavior CriteriaEvaluationBehavior { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]

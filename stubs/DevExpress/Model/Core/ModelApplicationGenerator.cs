@@ -182,7 +182,9 @@ namespace DevExpress.ExpressApp.Model.Core {
                 if(required != null) AddRule(rules, typeof(IModelRuleRequiredField), "RuleRequiredField for " + type.Name + "." + property.Name, type, required.TargetContexts).SetValue("TargetPropertyName", property.Name);
             }
             foreach(RuleCombinationOfPropertiesIsUniqueAttribute unique in type.GetCustomAttributes(typeof(RuleCombinationOfPropertiesIsUniqueAttribute), false)) {
-                AddRule(rules, typeof(IModelRuleCombinationOfPropertiesIsUnique), unique.Id, type, unique.TargetContexts).SetValue("TargetProperties", unique.TargetProperties);
+                ModelNode rule = AddRule(rules, typeof(IModelRuleCombinationOfPropertiesIsUnique), unique.Id, type, unique.TargetContexts);
+                rule.SetValue("TargetProperties", unique.TargetProperties);
+                rule.SetValue("CriteriaEvaluationBehavior", unique.CriteriaEvaluationBehavior);
             }
             foreach(RuleIsReferencedAttribute referenced in type.GetCustomAttributes(typeof(RuleIsReferencedAttribute), false)) {
                 ModelNode rule = AddRule(rules, typeof(IModelRuleIsReferenced), referenced.Id, type, referenced.TargetContexts);
