@@ -125,7 +125,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
                         {
                             // A direct child being the parent means the item would be its own
                             // grandparent.
-                            if (art.Oid != Parent.Oid)
+                            if (art != Parent)
                             {
                                 dBase.Add(art);
                             }
@@ -144,7 +144,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
                             dBase.Remove(dBase[0]);
                             foreach (KatArtCalc art in itm.Children)
                             {
-                                if (art.Oid != Parent.Oid)
+                                if (art != Parent)
                                 {
                                     dBase.Add(art);
                                 }
