@@ -125,7 +125,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J38_ReferencedPeriodIsNotDeleted()
+        public void J38_ReferencedPeriodAndUnitAreNotDeleted()
         {
             var used = CreateAndCommit<KatPeriod>(p => { p.Name = "2026"; p.DStart = new DateTime(2026, 1, 1); p.DEnd = new DateTime(2026, 12, 31); });
             var unused = CreateAndCommit<KatPeriod>(p => p.Name = "2027");
@@ -144,6 +144,12 @@ namespace Ixlatro.Calculation.Tests
 
             Assert.Equal("01.01.2026 0:00:00, 31.12.2026 0:00:00 не может быть удален. Используется в других объектах.", refused.Messages.Single());
             Assert.Equal(new[] { "2026" }, app.CreateObjectSpace(typeof(KatPeriod)).GetObjects<KatPeriod>().Select(p => p.Name));
+
+            var unit = CreateAndCommit<KatEd>(e => e.Code = "796");
+            CreateAndCommit<KatMCUsl>(m => { m.Code = "И-1"; m.KatEd = m.Session.FindObject<KatEd>(CriteriaOperator.Parse("Oid == ?", unit.Oid)); });
+            Window units = OpenList<KatEd>(out IObjectSpace unitSpace);
+            units.View.CurrentObject = unitSpace.FindObject<KatEd>(CriteriaOperator.Parse("Oid == ?", unit.Oid));
+            Assert.Throws<ValidationException>(() => units.GetController<DeleteObjectsViewController>().DeleteAction.DoExecute());
         }
 
         [Fact]

@@ -23,8 +23,8 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [RuleCombinationOfPropertiesIsUnique("KatEd_Rule_01", DefaultContexts.Save, "Code")]
     [RuleIsReferenced("DelCon_KatEd_KatMCUsl",
         DefaultContexts.Delete,
-        typeof(Costing),
-        "KatMCUsl",
+        typeof(KatMCUsl),
+        "KatEd",
         InvertResult = true,
         CriteriaEvaluationBehavior = DevExpress.Persistent.Validation.CriteriaEvaluationBehavior.BeforeTransaction
         , MessageTemplateMustBeReferenced = "{TargetObject} не может быть удален. Используется в других объектах."
