@@ -125,8 +125,10 @@ namespace Ixlatro.Calculation.Tests
             os.CommitChanges();
 
             item.IsDSE = true;
+            Assert.DoesNotContain(Reread<KatMCUsl>("Code == ?", "И-1").KatMCUslSP_KatDocReqCollection, r => r.doValue == 0);
+            item.IsDSE = false;
+            os.CommitChanges();
 
-            Assert.False(os.IsModified);
             Assert.Equal(new[] { "ТВрМ 7", "ТВрЧПов 0", "ТВрЧСд 0" },
                 Reread<KatMCUsl>("Code == ?", "И-1").KatMCUslSP_KatDocReqCollection.Select(r => r.KatDocReq.Code + " " + r.doValue).OrderBy(s => s));
         }

@@ -172,7 +172,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
                     var listKatDocReq = ObjectSpace.GetObjects<KatDocReq>(CriteriaOperator.Parse(null));
                     foreach (KatDocReq curKatDocReq in listKatDocReq)
                     {
-                        if (this.Session.FindObject<KatMCUslSP_KatDocReq>(CriteriaOperator.Parse("KatMCUsl == ? and KatDocReq == ?", this, curKatDocReq)) == null)
+                        if (this.Session.FindObject<KatMCUslSP_KatDocReq>(PersistentCriteriaEvaluationBehavior.InTransaction, CriteriaOperator.Parse("KatMCUsl == ? and KatDocReq == ?", this, curKatDocReq)) == null)
                         {
                             KatMCUslSP_KatDocReq katmcusl_katdocreq = ObjectSpace.CreateObject<KatMCUslSP_KatDocReq>();
                             katmcusl_katdocreq.KatMCUsl = this;
@@ -182,8 +182,6 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
 
                     }
 
-                    ObjectSpace.CommitChanges();
-                    ObjectSpace.Refresh();
                 }
 
             }

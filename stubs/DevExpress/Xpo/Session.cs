@@ -51,6 +51,12 @@ namespace DevExpress.Xpo
             return (T)FindObject(typeof(T), criteria);
         }
 
+        /// <summary>InTransaction also finds this session's new objects, as GetObjects does.</summary>
+        public T FindObject<T>(PersistentCriteriaEvaluationBehavior criteriaEvaluationBehavior, CriteriaOperator criteria)
+        {
+            return (T)(object)Select(typeof(T), criteria, criteriaEvaluationBehavior == PersistentCriteriaEvaluationBehavior.InTransaction).FirstOrDefault();
+        }
+
         public object FindObject(Type classType, CriteriaOperator criteria)
         {
             return Select(classType, criteria, false).FirstOrDefault();
