@@ -108,9 +108,10 @@ namespace Ixlatro.Calculation.Tests
         {
             KatPeriod.CteateKatPeriod(new DateTime(2024, 2, 1), new DateTime(2024, 4, 1), os.Session);
             KatPeriod.CteateKatPeriod(new DateTime(2024, 4, 1), new DateTime(2024, 4, 1), os.Session);
+            KatPeriod.CteateKatPeriod(new DateTime(2024, 4, 15), new DateTime(2024, 5, 1), os.Session);
 
             var periods = store.NewSpace().GetObjects<KatPeriod>();
-            Assert.Equal("20240000 2024 г.,20240100 1 квартал 2024 г.,20240102,20240103,20240200 2 квартал 2024 г.,20240204",
+            Assert.Equal("20240000 2024 г.,20240100 1 квартал 2024 г.,20240102,20240103,20240200 2 квартал 2024 г.,20240204,20240205",
                 string.Join(",", periods.Select(p => p.Code + (p.iMonth == 0 ? " " + p.Name : ""))));
             Assert.All(periods.Where(p => p.iMonth > 0), p => Assert.Equal(p.Code.Substring(0, 6) + "00", p.Parent.Code));
             Assert.Equal(new DateTime(2024, 2, 29), periods.Single(p => p.Code == "20240102").DEnd);

@@ -124,7 +124,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
 
         public static void CteateKatPeriod(DateTime DStart, DateTime DEnd, DevExpress.Xpo.Session currentSession)
         {
-            DateTime curDate = DStart;
+            DateTime curDate = new DateTime(DStart.Year, DStart.Month, 1);
             while (curDate <= DEnd)
             {
                 int curQ = ((curDate.Month + 2) / 3);
