@@ -153,8 +153,8 @@ namespace Ixlatro.Calculation.Tests
             string Codes(string mode, int flag) =>
                 string.Join(",", CostingFunction.GetKatMCUslD3F26(costing.Oid, 2, mode, os.Session, flag).Select(m => m.Code));
 
-            Assert.Equal(new[] { "B,C", "B", "C", "B,C", "C" },
-                new[] { Codes("PLAN", 0), Codes("plan", 1), Codes("PLAN", 2), Codes("PLANBASE", 0), Codes("PLANBASE", 2) });
+            Assert.Equal(new[] { "B,C", "B", "C", "B,C", "C", "B,C" },
+                new[] { Codes("PLAN", 0), Codes("plan", 1), Codes("PLAN", 2), Codes("PLANBASE", 0), Codes("PLANBASE", 2), Codes("FACT", 0) });
         }
     }
 }

@@ -85,7 +85,7 @@ namespace Ixlatro.Calculation.Module.Controllers
             {
                 Result = GetListKatMCUslD3F26(boMark, param_costingnumsp, param_type, cursession, Param_boHavePrice);
 
-                if (String.Equals(param_type.ToUpper(), "FACT"))
+                if (String.Equals(param_type.ToUpper(), "FACT") && boCostingOidMark != 0)
                 {
                     // FACT returns only items not already in the plan costing. Remove drops one
                     // occurrence per match, so an item listed twice in the fact costing and once
