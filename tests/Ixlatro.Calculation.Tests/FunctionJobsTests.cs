@@ -258,6 +258,23 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
+        public void J09_ManHoursOfACostingWithoutAUnitArePricedAtTheManHourRate()
+        {
+            Costing costing = NewCosting("0001", Method.TypeMethod_UU);
+            Line(costing, "0201");
+            foreach (var (code, hours) in new[] { ("ТВрМ", 3m), ("ТВрЧ", 2m) })
+                os.New<CostingSP_KatDocReq>(r => { r.Costing = costing; r.KatDocReq = os.New<KatDocReq>(d => d.Code = code); r.doValue = hours; });
+            foreach (var (code, rate) in new[] { (KatEcoNorm.Sn_StCHelM, 500m), (KatEcoNorm.Sn_StCHelCh, 420m) })
+                os.New<KatEcoNormSP>(r => { r.KatEcoNorm = os.New<KatEcoNorm>(n => n.Code = code); r.dStart = new DateTime(2026, 1, 1); r.doValue = rate; });
+            Window window = Open(costing);
+
+            app.OpenRow(window.View, "CostingSPCollection", ((Costing)window.View.CurrentObject).CostingSPCollection.Single()).Run("CostingSPAction", "function_d3f10");
+
+            var transcript = (dcListdcElementD3F10)LastShownView.CurrentObject;
+            Assert.Equal("2 420 840", string.Join(",", transcript.prTranscripts.Select(r => r.doCostsFact.ToString("0.##") + " " + r.doPrice.ToString("0.##") + " " + r.doCosts.ToString("0.##"))));
+        }
+
+        [Fact]
         public void J10_BaseChosenFromTheLookupIsAppliedOnOk()
         {
             Costing costing = NewCosting("0001", Method.TypeMethod_VU);

@@ -186,7 +186,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         if (lcosting.EnuMethodCalc == Ixlatro.Calculation.Module.BusinessObjects.KatGlobalEnum.Enu_MethodCalc.TypeMethod_BU)
                           dcelementd3f10.doPrice = dcelementd3f10.doCostsFact != 0.00M ? dcelementd3f10.doSumma / dcelementd3f10.doCostsFact : 0.00M;
                         if (lcosting.EnuMethodCalc == Ixlatro.Calculation.Module.BusinessObjects.KatGlobalEnum.Enu_MethodCalc.TypeMethod_UU)
-                          dcelementd3f10.doPrice = dVrM != 0.00M ? GetNorma_D3F10_M : GetNorma_D3F10_Ch;
+                          dcelementd3f10.doPrice = ValueGetNorm * dVrM != 0.00M ? GetNorma_D3F10_M : GetNorma_D3F10_Ch;
 
                         dcelementd3f10.doCosts = dcelementd3f10.doCostsFact * dcelementd3f10.doPrice;
 
@@ -202,7 +202,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         dcelementd3f10.doCostsFact = ValueGetNorm * dVrM != 0.00M ? dVrM : dVrCHel;
 
                         if (lcosting.EnuMethodCalc == Ixlatro.Calculation.Module.BusinessObjects.KatGlobalEnum.Enu_MethodCalc.TypeMethod_UU)
-                          dcelementd3f10.doPrice = dVrM != 0.00M ? GetNorma_D3F10_M : GetNorma_D3F10_Ch;
+                          dcelementd3f10.doPrice = ValueGetNorm * dVrM != 0.00M ? GetNorma_D3F10_M : GetNorma_D3F10_Ch;
 
                         dcelementd3f10.doCosts = dcelementd3f10.doCostsFact * dcelementd3f10.doPrice;
 
