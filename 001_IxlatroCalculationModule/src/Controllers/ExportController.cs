@@ -82,7 +82,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                 {
                     prSpExport prSpExport = objectSpace.CreateObject<Ixlatro.Calculation.Module.Controllers.prSpExport>();
                     prSpExport.Name = persistentType.Name;
-                    prSpExport.HCaption = persistentType.FindAttribute<XafDisplayNameAttribute>().DisplayName;
+                    prSpExport.HCaption = persistentType.FindAttribute<XafDisplayNameAttribute>() != null ? persistentType.FindAttribute<XafDisplayNameAttribute>().DisplayName : persistentType.FindAttribute<DevExpress.Xpo.DisplayNameAttribute>().DisplayName;
                     prSpExport.KindObject = persistentType.FindAttribute<UAExportKind>().ExportKind;
                     // The type of the list view the action was started from is ticked in advance.
                     // Comparison is by short name, as everywhere else in this controller.
@@ -526,7 +526,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                          , new XAttribute("KatPeriod_DStart", Item.KatPeriod == null ? "" : Item.KatPeriod.DStart.ToShortDateString())
                          , new XAttribute("KatPeriod_DEnd", Item.KatPeriod == null ? "" : Item.KatPeriod.DEnd.ToShortDateString())
                          , new XAttribute("KatMCUsl_Code", Item.KatMCUsl == null ? "" : Item.KatMCUsl.Code)
-                         , new XAttribute("KatEd_Code", Item.KatMCUslSP_KatEd == null ? "" : Item.KatMCUslSP_KatEd.KatEd.Code)
+                         , new XAttribute("KatEd_Code", Item.KatMCUslSP_KatEd == null || Item.KatMCUslSP_KatEd.KatEd == null ? "" : Item.KatMCUslSP_KatEd.KatEd.Code)
                          , new XAttribute("EnuStatus", enu_Status.GetCaption(Item.EnuStatus))
                          , new XAttribute("EnuMethodCalc", enu_MethodCalc.GetCaption(Item.EnuMethodCalc))
                          , new XAttribute("Costing_NoDoc_Basis", Item.CostingBasis == null ? "" : Item.CostingBasis.NoDoc)
@@ -805,7 +805,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         XElement xItem = new XElement("Item",
                              new XAttribute("KatMCUsl_Code", SSpository.KatMCUsl == null ? "" : SSpository.KatMCUsl.Code),
                              new XAttribute("DDelivery", SSpository.DDelivery.ToShortDateString()),
-                             new XAttribute("KatEd_Code", SSpository.KatMCUslSP_KatEd == null ? "" : SSpository.KatMCUslSP_KatEd.KatEd.Code),
+                             new XAttribute("KatEd_Code", SSpository.KatMCUslSP_KatEd == null || SSpository.KatMCUslSP_KatEd.KatEd == null ? "" : SSpository.KatMCUslSP_KatEd.KatEd.Code),
                              new XAttribute("doKol", SSpository.doKol),
                              new XAttribute("KatCipherCost_Code", SSpository.KatCipherCost == null ? "" : SSpository.KatCipherCost.Code),
                              new XAttribute("Costing_NoDoc_Fact", SSpository.Costing_Fact == null ? "" : SSpository.Costing_Fact.NoDoc),
@@ -862,7 +862,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                          , new XAttribute("KatOrg_Code", Item.KatOrg == null ? "" : Item.KatOrg.Code)
                          , new XAttribute("dValidityTerm", Item.dValidityTerm.ToShortDateString())
                          , new XAttribute("KatMCUsl_Code", Item.KatMCUsl == null ? "" : Item.KatMCUsl.Code)
-                         , new XAttribute("KatEd_Code", Item.KatMCUslSP_KatEd == null ? "" : Item.KatMCUslSP_KatEd.KatEd.Code)
+                         , new XAttribute("KatEd_Code", Item.KatMCUslSP_KatEd == null || Item.KatMCUslSP_KatEd.KatEd == null ? "" : Item.KatMCUslSP_KatEd.KatEd.Code)
                          , new XAttribute("doPrice", Item.doPrice)
                          , new XAttribute("EnuTypePrice", enu_TypePrice.GetCaption(Item.EnuTypePrice))
                          , new XAttribute("IsArh", Item.IsArh ? "true" : "false")

@@ -191,5 +191,11 @@ namespace DevExpress.Xpo
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Property | AttributeTargets.Field)]
     public sealed class DisplayNameAttribute : Attribute
     {
+        public DisplayNameAttribute(string displayName)
+        {
+            DisplayName = displayName;
+        }
+
+        public string DisplayName { get; }
     }
 }
