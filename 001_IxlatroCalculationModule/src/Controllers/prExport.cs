@@ -56,7 +56,12 @@ namespace Ixlatro.Calculation.Module.Controllers
         /// </summary>
         [ImmediatePostData]
         [XafDisplayName("Только текущий эелемент")]
-        public bool SingletonExport { get; set; }
+        public bool SingletonExport
+        {
+            get { return _SingletonExport; }
+            set { SetPropertyValue("SingletonExport", ref _SingletonExport, value); }
+        }
+        private bool _SingletonExport;
         [XafDisplayName("Object Name")]
         [VisibleInListView(false)]
         [VisibleInDetailView(false)]
