@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 using DevExpress.Xpo.DB.Helpers;
@@ -88,10 +89,10 @@ namespace Ixlatro.Calculation.Module.Integration
                     {
                         ElementD3F3 el = new ElementD3F3();
 
-                        // The dot is swapped for a comma and the value parsed with the current
-                        // culture. For example, "10.25" becomes "10,25", which gives 10.25 under a
-                        // culture that uses a comma. A missing attribute gives 0.
-                        el.doSumma = node.Attributes.GetNamedItem("doSumma") == null ? (decimal)0 : decimal.Parse(node.Attributes.GetNamedItem("doSumma").Value.Replace(".", ","));
+                        // A comma is swapped for a dot and the value parsed with the invariant
+                        // culture. For example, "10,25" becomes "10.25", which gives 10.25 in any
+                        // thread culture. A missing attribute gives 0.
+                        el.doSumma = node.Attributes.GetNamedItem("doSumma") == null ? (decimal)0 : decimal.Parse(node.Attributes.GetNamedItem("doSumma").Value.Replace(",", "."), CultureInfo.InvariantCulture);
                         el.KatArtCalc_Code = (node.Attributes.GetNamedItem("KatArtCalc_Code") == null ? "" : node.Attributes.GetNamedItem("KatArtCalc_Code").Value);
                         el.KatCipherCost_Code = KatCipherCost_Code;
 
