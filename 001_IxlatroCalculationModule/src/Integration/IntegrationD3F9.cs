@@ -11,6 +11,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Xml;
 using DevExpress.Xpo.DB.Helpers;
+using System.Globalization;
 
 namespace Ixlatro.Calculation.Module.Integration
 {
@@ -102,12 +103,12 @@ namespace Ixlatro.Calculation.Module.Integration
                         ElementD3F9 el = new ElementD3F9();
 
                         el.Name = node.Attributes.GetNamedItem("Name") == null ? "" : node.Attributes.GetNamedItem("Name").Value;
-                        // Quantity and amount share the same parsing rule. The dot is replaced by
-                        // a comma before a culture-dependent parse, for example "3.5" becomes
-                        // "3,5", which gives 3.5. A missing attribute gives 0, and a malformed one
+                        // Quantity and amount share the same parsing rule. A comma is replaced by
+                        // a dot before a culture-invariant parse, for example "3,5" becomes
+                        // "3.5", which gives 3.5. A missing attribute gives 0, and a malformed one
                         // throws and ends the loop.
-                        el.doKol = node.Attributes.GetNamedItem("doKol") == null ? (decimal)0 : decimal.Parse(node.Attributes.GetNamedItem("doKol").Value.Replace(".", ","));
-                        el.doSumma = node.Attributes.GetNamedItem("doSumma") == null ? (decimal)0 : decimal.Parse(node.Attributes.GetNamedItem("doSumma").Value.Replace(".", ","));
+                        el.doKol = node.Attributes.GetNamedItem("doKol") == null ? (decimal)0 : decimal.Parse(node.Attributes.GetNamedItem("doKol").Value.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture);
+                        el.doSumma = node.Attributes.GetNamedItem("doSumma") == null ? (decimal)0 : decimal.Parse(node.Attributes.GetNamedItem("doSumma").Value.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture);
                         el.Document01 = node.Attributes.GetNamedItem("Document01") == null ? "" : node.Attributes.GetNamedItem("Document01").Value;
                         el.Document02 = node.Attributes.GetNamedItem("Document02") == null ? "" : node.Attributes.GetNamedItem("Document02").Value;
                         el.KatOrg_Name = node.Attributes.GetNamedItem("KatOrg_Name") == null ? "" : node.Attributes.GetNamedItem("KatOrg_Name").Value;
