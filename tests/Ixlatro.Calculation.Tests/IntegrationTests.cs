@@ -1,3 +1,4 @@
+using System.Globalization;
 using Ixlatro.Calculation.Module.Integration;
 using Xunit;
 
@@ -26,6 +27,23 @@ namespace Ixlatro.Calculation.Tests
 
             Assert.StartsWith("Неверный формат или ошибки в XML", result.Item2);
             Assert.Equal("0101", Assert.Single(result.Item1).KatArtCalc_Code);
+        }
+
+        [Fact]
+        public void ParseXMLData_AmountsAreReadAlikeWhereTheDecimalSeparatorIsADot()
+        {
+            CultureInfo russian = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(10.25m, IntegrationD3F3.ParseXMLDataD3F3("Ш-01", "<root><row doSumma=\"10.25\"/></root>").Item1[0].doSumma);
+                Assert.Equal(3.5m, IntegrationD3F9.ParseXMLDataD3F9("Ш-01", "0201", "<root><row doKol=\"3.5\"/></root>").Item1[0].doKol);
+                Assert.Equal(1234.5m, IntegrationD8F4.ParseXMLDataD8F4("<root><row doSumma=\"1234.50\"/></root>").Item1[0].doSumma);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = russian;
+            }
         }
     }
 }

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Globalization;
 using System.Xml;
 using DevExpress.Xpo.DB.Helpers;
 
@@ -121,10 +122,10 @@ namespace Ixlatro.Calculation.Module.Integration
                         // DateTime.Parse uses the current thread culture, so the date format must
                         // match that culture.
                         el.dDoc = node.Attributes.GetNamedItem("dDoc") == null ? DateTime.MinValue : DateTime.Parse(node.Attributes.GetNamedItem("dDoc").Value);
-                        // The dot is swapped for a comma before parsing with the current culture.
-                        // For example, "1234.50" becomes "1234,50", which parses as 1234.5 only
-                        // where a comma is the decimal separator.
-                        el.doSumma = node.Attributes.GetNamedItem("doSumma") == null ? (decimal)0 : decimal.Parse(node.Attributes.GetNamedItem("doSumma").Value.Replace(".", ","));
+                        // A comma is swapped for a dot before parsing with the invariant culture.
+                        // For example, "1234,50" becomes "1234.50", which parses as 1234.5 in
+                        // any thread culture.
+                        el.doSumma = node.Attributes.GetNamedItem("doSumma") == null ? (decimal)0 : decimal.Parse(node.Attributes.GetNamedItem("doSumma").Value.Replace(",", "."), CultureInfo.InvariantCulture);
 
                         resultlist.Add(el);
                     }
