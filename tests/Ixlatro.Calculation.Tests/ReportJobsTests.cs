@@ -129,11 +129,12 @@ namespace Ixlatro.Calculation.Tests
             AddProduct(costing, "0102", block, "10.01", 2, 10);
             AddProduct(costing, "0102", body, "20", 1, 3);
             AddProduct(costing, "0102", board, "41.01", 1, 8);
+            AddProduct(costing, "0102", block, "10.02", 1, 6);
 
             Document document = Run(costing, "CostingReportsAction", "reportD3O6");
 
             Assert.Equal("Расшифровка затрат на приобретение полуфабрикатов", document.Caption);
-            Assert.Equal(new[] { "1. Покупные полуфабрикаты Блок 27 20", "2. Возвратные отходы Корпус 0 3", "1. Покупные полуфабрикаты Плата 4 0" },
+            Assert.Equal(new[] { "1. Покупные полуфабрикаты Блок 27 20", "2. Возвратные отходы Корпус 0 3", "1. Покупные полуфабрикаты Блок 0 6", "1. Покупные полуфабрикаты Плата 4 0" },
                 Rows(document, "sGroup", "KatMCUsl_Name", "doPlSumma", "doFaSumma"));
             Assert.Equal(Rows(document, "sGroup", "KatMCUsl_Name", "doPlSumma", "doFaSumma"), Rows(RunFromProducts(costing, "reportD3O6"), "sGroup", "KatMCUsl_Name", "doPlSumma", "doFaSumma"));
         }

@@ -253,10 +253,9 @@ if (e.SelectedChoiceActionItem.Id == "reportD3O3")
 
                                     // Each plan row is matched to an actual row by catalog Oid,
                                     // and a row with no catalog item counts as Oid 0.
-                                    // SingleOrDefault throws if two actual rows share the same
-                                    // catalog item, so actual rows must be unique per item for
-                                    // this merge to run.
-                                    eXtraRD03O3 item = BdlExtrard03O3.SingleOrDefault(t => t.KatMCUsl_Oid == (katmcusl != null ? katmcusl.Oid : 0));
+                                    // If two actual rows share the same catalog item, the
+                                    // first of them is matched.
+                                    eXtraRD03O3 item = BdlExtrard03O3.FirstOrDefault(t => t.KatMCUsl_Oid == (katmcusl != null ? katmcusl.Oid : 0));
                                     // A plan row with no catalog item is neither merged nor
                                     // appended once an actual row with Oid 0 exists. It is
                                     // appended only when no such row is present.
@@ -805,10 +804,10 @@ if (e.SelectedChoiceActionItem.Id == "reportD3O3")
                         // Plan rows outside both groups are dropped, just like actual rows.
                         if (item.nGroup != 0)
                         {
-                            // Plan rows are matched by group and catalog name, not by Oid. Two
-                            // actual rows with the same name in a group make SingleOrDefault
-                            // throw. A matched row has its plan figures overwritten, not summed.
-                            eXtraRD03O6 item1 = BdlExtrard03O3.SingleOrDefault<eXtraRD03O6>(t => t.nGroup == item.nGroup && t.KatMCUsl_Name == item.KatMCUsl_Name);
+                            // Plan rows are matched by group and catalog name, not by Oid. Of two
+                            // actual rows with the same name in a group, the first is matched.
+                            // A matched row has its plan figures overwritten, not summed.
+                            eXtraRD03O6 item1 = BdlExtrard03O3.FirstOrDefault<eXtraRD03O6>(t => t.nGroup == item.nGroup && t.KatMCUsl_Name == item.KatMCUsl_Name);
                             if (item1 != null)
                             {
                                 item1.doPlKol = cspt_plan.doKol;
@@ -935,9 +934,8 @@ if (e.SelectedChoiceActionItem.Id == "reportD3O3")
                         item.sGroup = "1. Приобретение комплектующих изделий";
                         item.nGroup = 1;
                         // The match is by catalog name within group 1, and every row here is group
-                        // 1. Actual rows must therefore have distinct names, or SingleOrDefault
-                        // throws.
-                        eXtraRD03O7 item1 = BdlExtrard03O3.SingleOrDefault<eXtraRD03O7>(t => t.nGroup == item.nGroup && t.KatMCUsl_Name == item.KatMCUsl_Name);
+                        // 1. If actual rows share a name, the first of them is matched.
+                        eXtraRD03O7 item1 = BdlExtrard03O3.FirstOrDefault<eXtraRD03O7>(t => t.nGroup == item.nGroup && t.KatMCUsl_Name == item.KatMCUsl_Name);
                         if (item1 != null)
                         {
                             item1.doPlKol = cspt_plan.doKol;
