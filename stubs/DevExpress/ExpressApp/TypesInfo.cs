@@ -49,6 +49,14 @@ namespace DevExpress.ExpressApp.DC
         string Caption { get; }
 
         T FindAttribute<T>() where T : Attribute;
+
+        /// <summary>The property marked [Key], as XPObject's Oid is; null when there is none.</summary>
+        IMemberInfo KeyMember { get; }
+    }
+
+    public interface IMemberInfo
+    {
+        string Name { get; }
     }
 
     internal class TypesInfo : ITypesInfo
@@ -113,6 +121,20 @@ namespace DevExpress.ExpressApp.DC
         public T FindAttribute<T>() where T : Attribute
         {
             return (T)Attribute.GetCustomAttribute(Type, typeof(T), true);
+        }
+
+        public IMemberInfo KeyMember
+        {
+            get
+            {
+                PropertyInfo key = Type.GetProperties().FirstOrDefault(p => p.IsDefined(typeof(KeyAttribute), true));
+                return key == null ? null : new KeyMemberInfo { Name = key.Name };
+            }
+        }
+
+        private sealed class KeyMemberInfo : IMemberInfo
+        {
+            public string Name { get; set; }
         }
     }
 

@@ -124,6 +124,7 @@ namespace DevExpress.Xpo
         }
 
         /// <summary>The integer key, given on the first save.</summary>
+        [Key]
         public int Oid => Key;
     }
 

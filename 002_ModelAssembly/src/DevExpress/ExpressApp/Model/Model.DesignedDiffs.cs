@@ -304,9 +304,12 @@ namespace DevExpress.ExpressApp.Model {
         /// </summary>
         public string GetKeyPropertyCalculator() {
             // With no base class there is nothing to inherit from, so the default key property is
-            // null instead of a value walked up the hierarchy.
+            // the type's own key member name instead of a value walked up the hierarchy.
             if ((this.BaseClass == null)) {
-                return null;
+                if (((this.TypeInfo == null) || (this.TypeInfo.KeyMember == null))) {
+                    return null;
+                }
+                return this.TypeInfo.KeyMember.Name;
             }
             // A class without its own KeyProperty takes its base class's value, and that value may
             // itself be inherited. For a chain C : B : A where only A sets "Oid", both B and C
