@@ -4,6 +4,7 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.Xpo;
 using Ixlatro.Calculation.Module.BusinessObjects;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Xml;
@@ -44,7 +45,7 @@ namespace Ixlatro.Calculation.Module.Controllers {
                     SpImport.Name = ITypeInfo.Name;
                     // The caption is taken from XafDisplayNameAttribute, and the priority from
                     // UAImportPriority.
-                    SpImport.HCaption= ITypeInfo.FindAttribute<DevExpress.ExpressApp.DC.XafDisplayNameAttribute>().DisplayName;
+                    SpImport.HCaption= ITypeInfo.FindAttribute<DevExpress.ExpressApp.DC.XafDisplayNameAttribute>() != null ? ITypeInfo.FindAttribute<DevExpress.ExpressApp.DC.XafDisplayNameAttribute>().DisplayName : ITypeInfo.FindAttribute<DevExpress.Xpo.DisplayNameAttribute>().DisplayName;
                     SpImport.KindObject = ITypeInfo.FindAttribute<UAExportKind>().ExportKind;
                     SpImport.ImportPriority = ITypeInfo.FindAttribute<UAImportPriority>().ImportPriority;
                     // Only the kind that matches the current list is ticked at first; the user can
@@ -237,11 +238,11 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                         NewItem.KatEd = prCl;
                                     }
                                 }
-                                // Decimal.Parse uses the current culture. Dots are turned into
-                                // commas, so a file value such as "12.5" is read as "12,5", which
-                                // equals 12.5 under a culture that uses a comma as its decimal
-                                // separator. A missing attribute gives 0.
-                                NewItem.doKoeff = xClassifSP.Attributes["doKoeff"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKoeff"].Value.Replace(".", ","));
+                                // Decimal.Parse uses the invariant culture. Commas are turned
+                                // into dots, so a file value such as "12,5" is read as "12.5",
+                                // which equals 12.5 in any thread culture. A missing attribute
+                                // gives 0.
+                                NewItem.doKoeff = xClassifSP.Attributes["doKoeff"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKoeff"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                 NewItem.Save();
                             }
                             //TP3
@@ -254,7 +255,7 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                         NewItem.KatDocReq = prCl;
                                     }
                                 }
-                                NewItem.doValue = xClassifSP.Attributes["doValue"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doValue"].Value.Replace(".", ","));
+                                NewItem.doValue = xClassifSP.Attributes["doValue"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doValue"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                 NewItem.Save();
                             }
                         } else {
@@ -601,7 +602,7 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                 if (xClassifSP.Attributes["dStart"] != null) {
                                     NewItem.dStart = DateTime.Parse(xClassifSP.Attributes["dStart"].Value);
                                 }
-                                NewItem.doValue = xClassifSP.Attributes["doValue"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doValue"].Value.Replace(".", ","));
+                                NewItem.doValue = xClassifSP.Attributes["doValue"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doValue"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                 NewItem.Save();
                             }
                         } else intOld++;
@@ -832,9 +833,9 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                     NewItem.Costing = curCosting;
                                     NewItem.SpCode = xClassifSP.Attributes["SpCode"] == null ? "" : xClassifSP.Attributes["SpCode"].Value;
                                     NewItem.SpName = xClassifSP.Attributes["SpName"] == null ? "" : xClassifSP.Attributes["SpName"].Value;
-                                    NewItem.doPercent_Fact = xClassifSP.Attributes["doPercent_Fact"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPercent_Fact"].Value.Replace(".", ","));
-                                    NewItem.doAppSum_Plan = xClassifSP.Attributes["doAppSum_Plan"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doAppSum_Plan"].Value.Replace(".", ","));
-                                    NewItem.doAppSum_Fact = xClassifSP.Attributes["doAppSum_Fact"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doAppSum_Fact"].Value.Replace(".", ","));
+                                    NewItem.doPercent_Fact = xClassifSP.Attributes["doPercent_Fact"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPercent_Fact"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
+                                    NewItem.doAppSum_Plan = xClassifSP.Attributes["doAppSum_Plan"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doAppSum_Plan"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
+                                    NewItem.doAppSum_Fact = xClassifSP.Attributes["doAppSum_Fact"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doAppSum_Fact"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                     NewItem.Save();
                                 }
                             }
@@ -867,11 +868,11 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                     // Only update mode scales the quantity by decDop. In creation
                                     // mode the file quantity is stored as is.
                                     if (boUpdateCalc) {
-                                        NewItem.doKol = (xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(".", ",")))*decDop;
+                                        NewItem.doKol = (xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(",", "."), CultureInfo.InvariantCulture))*decDop;
                                     } else {
-                                        NewItem.doKol = xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(".", ","));
+                                        NewItem.doKol = xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                     }
-                                    NewItem.doPrice = xClassifSP.Attributes["doPrice"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPrice"].Value.Replace(".", ","));
+                                    NewItem.doPrice = xClassifSP.Attributes["doPrice"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPrice"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                     NewItem.Save();
                                 }
                             }
@@ -898,11 +899,11 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                     NewItem.Document02 = xClassifSP.Attributes["Document02"] == null ? "" : xClassifSP.Attributes["Document02"].Value;
                                     NewItem.SchetSubSch = xClassifSP.Attributes["SchetSubSch"] == null ? "" : xClassifSP.Attributes["SchetSubSch"].Value;
                                     if (boUpdateCalc) {
-                                        NewItem.doKol = (xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(".", ","))) * decDop;
+                                        NewItem.doKol = (xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(",", "."), CultureInfo.InvariantCulture)) * decDop;
                                     } else {
-                                        NewItem.doKol = xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(".", ","));
+                                        NewItem.doKol = xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                     }
-                                    NewItem.doPrice = xClassifSP.Attributes["doPrice"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPrice"].Value.Replace(".", ","));
+                                    NewItem.doPrice = xClassifSP.Attributes["doPrice"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPrice"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                     NewItem.Save();
                                 }
                             }
@@ -930,11 +931,11 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                     NewItem.Document02 = xClassifSP.Attributes["Document02"] == null ? "" : xClassifSP.Attributes["Document02"].Value;
                                     NewItem.SchetSubSch = xClassifSP.Attributes["SchetSubSch"] == null ? "" : xClassifSP.Attributes["SchetSubSch"].Value;
                                     if (boUpdateCalc) {
-                                        NewItem.doKol = (xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(".", ","))) * decDop;
+                                        NewItem.doKol = (xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(",", "."), CultureInfo.InvariantCulture)) * decDop;
                                     } else {
-                                        NewItem.doKol = xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(".", ","));
+                                        NewItem.doKol = xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                     }
-                                    NewItem.doPrice = xClassifSP.Attributes["doPrice"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPrice"].Value.Replace(".", ","));
+                                    NewItem.doPrice = xClassifSP.Attributes["doPrice"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPrice"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                     // A basis costing is linked only if one with that NoDoc
                                     // already exists. A basis that appears later in the same file
                                     // is not found.
@@ -998,15 +999,15 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                     NewItem.Document01 = xClassifSP.Attributes["Document01"] == null ? "" : xClassifSP.Attributes["Document01"].Value;
                                     NewItem.Document02 = xClassifSP.Attributes["Document02"] == null ? "" : xClassifSP.Attributes["Document02"].Value;
                                     if (boUpdateCalc) {
-                                        NewItem.doKol = (xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(".", ","))) * decDop;
+                                        NewItem.doKol = (xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(",", "."), CultureInfo.InvariantCulture)) * decDop;
                                         // In update mode the file price is ignored. The price is
                                         // СтЧелМ when ТВрМ is non-zero, otherwise СтЧелЧ. For
                                         // example, ТВрМ 3, СтЧелМ 500 and СтЧелЧ 420 give a price
                                         // of 500; ТВрМ 0 gives 420.
                                         NewItem.doPrice = doKatDocReqTVrM != 0 ? doStCHelM : doStCHelL;
                                     } else {
-                                        NewItem.doKol = xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(".", ","));
-                                        NewItem.doPrice = xClassifSP.Attributes["doPrice"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPrice"].Value.Replace(".", ","));
+                                        NewItem.doKol = xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
+                                        NewItem.doPrice = xClassifSP.Attributes["doPrice"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPrice"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                     }
                                     NewItem.Save();
                                 }
@@ -1021,7 +1022,7 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                     NewItem.Name = xClassifSP.Attributes["Name"] == null ? "" : xClassifSP.Attributes["Name"].Value;
                                     NewItem.Document01 = xClassifSP.Attributes["Document01"] == null ? "" : xClassifSP.Attributes["Document01"].Value;
                                     NewItem.SchetSubSch = xClassifSP.Attributes["SchetSubSch"] == null ? "" : xClassifSP.Attributes["SchetSubSch"].Value;
-                                    NewItem.doSumma = xClassifSP.Attributes["doSumma"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSumma"].Value.Replace(".", ","));
+                                    NewItem.doSumma = xClassifSP.Attributes["doSumma"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSumma"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                     NewItem.Save();
                                 }
                             }
@@ -1034,7 +1035,7 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                             var NewItem = ObjectSpace.CreateObject<CostingSP_KatDocReq>();
                                             NewItem.Costing = curCosting;
                                             NewItem.KatDocReq = prCl;
-                                            NewItem.doValue = xClassifSP.Attributes["doValue"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doValue"].Value.Replace(".", ","));
+                                            NewItem.doValue = xClassifSP.Attributes["doValue"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doValue"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                             NewItem.Save();
                                         }
                                     }
@@ -1166,7 +1167,7 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                         }
                                     }
                                 }
-                                NewItem.doKol=xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(".", ","));
+                                NewItem.doKol=xClassifSP.Attributes["doKol"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doKol"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                 //шифр статьи затрат
                                 if (xClassifSP.Attributes["KatCipherCost_Code"] != null) {
                                     var curParent = ObjectSpace.FindObject<KatCipherCost>(CriteriaOperator.Parse($"Code == ?", xClassifSP.Attributes["KatCipherCost_Code"].Value));
@@ -1183,14 +1184,14 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                         NewItem.Costing_Fact = prCur;
                                     }
                                 }
-                                NewItem.doPrice_Fact = xClassifSP.Attributes["doPrice_Fact"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPrice_Fact"].Value.Replace(".", ","));
+                                NewItem.doPrice_Fact = xClassifSP.Attributes["doPrice_Fact"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPrice_Fact"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                 if (xClassifSP.Attributes["Costing_NoDoc_Plan"] != null) {
                                     var prCur = ObjectSpace.FindObject<Costing>(CriteriaOperator.Parse($"NoDoc == ?", xClassifSP.Attributes["Costing_NoDoc_Plan"].Value));
                                     if (prCur != null) {
                                         NewItem.Costing_Plan = prCur;
                                     }
                                 }
-                                NewItem.doPrice_Plan = xClassifSP.Attributes["doPrice_Plan"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPrice_Plan"].Value.Replace(".", ","));
+                                NewItem.doPrice_Plan = xClassifSP.Attributes["doPrice_Plan"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doPrice_Plan"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                 NewItem.Save();
                             }
                         } else {
@@ -1273,10 +1274,10 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                 //Наименование
                                 NewItem.SpName = xClassifSP.Attributes["SpName"] == null ? "" : xClassifSP.Attributes["SpName"].Value;
                                 //Итого
-                                NewItem.doSum_PlAll = xClassifSP.Attributes["doSum_PlAll"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_PlAll"].Value.Replace(".", ","));
-                                NewItem.doSum_PlGoz = xClassifSP.Attributes["doSum_PlGoz"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_PlGoz"].Value.Replace(".", ","));
-                                NewItem.doSum_FAll = xClassifSP.Attributes["doSum_FAll"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_FAll"].Value.Replace(".", ","));
-                                NewItem.doSum_FGoz = xClassifSP.Attributes["doSum_FGoz"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_FGoz"].Value.Replace(".", ","));
+                                NewItem.doSum_PlAll = xClassifSP.Attributes["doSum_PlAll"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_PlAll"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
+                                NewItem.doSum_PlGoz = xClassifSP.Attributes["doSum_PlGoz"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_PlGoz"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
+                                NewItem.doSum_FAll = xClassifSP.Attributes["doSum_FAll"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_FAll"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
+                                NewItem.doSum_FGoz = xClassifSP.Attributes["doSum_FGoz"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSum_FGoz"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                 NewItem.Save();
                             }
                             //TP2
@@ -1292,7 +1293,7 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                 if (xClassifSP.Attributes["dDoc"] != null) {
                                     NewItem.dDoc = DateTime.Parse(xClassifSP.Attributes["dDoc"].Value);
                                 }
-                                NewItem.doSumma = xClassifSP.Attributes["doSumma"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSumma"].Value.Replace(".", ","));
+                                NewItem.doSumma = xClassifSP.Attributes["doSumma"] == null ? 0 : Decimal.Parse(xClassifSP.Attributes["doSumma"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                 NewItem.sType = xClassifSP.Attributes["sType"] == null ? "" : xClassifSP.Attributes["sType"].Value;
                                 NewItem.Save();
                             }
@@ -1384,7 +1385,7 @@ namespace Ixlatro.Calculation.Module.Controllers {
                                 }
                             }
                             //Цена
-                            curDecision.doPrice = xDocum.Attributes["doPrice"] == null ? 0 : Decimal.Parse(xDocum.Attributes["doPrice"].Value.Replace(".", ","));
+                            curDecision.doPrice = xDocum.Attributes["doPrice"] == null ? 0 : Decimal.Parse(xDocum.Attributes["doPrice"].Value.Replace(",", "."), CultureInfo.InvariantCulture);
                             //Тип цены 
                             if (xDocum.Attributes["EnuTypePrice"] != null) {
                                 curDecision.EnuTypePrice = (KatGlobalEnum.Enu_TypePrice)ItemTypePriceEnumDescriptor.ParseCaption(xDocum.Attributes["EnuTypePrice"].Value);
