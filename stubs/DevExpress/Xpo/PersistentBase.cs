@@ -124,6 +124,7 @@ namespace DevExpress.Xpo
         }
 
         /// <summary>The integer key, given on the first save.</summary>
+        [Key]
         public int Oid => Key;
     }
 
@@ -191,5 +192,11 @@ namespace DevExpress.Xpo
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Property | AttributeTargets.Field)]
     public sealed class DisplayNameAttribute : Attribute
     {
+        public DisplayNameAttribute(string displayName)
+        {
+            DisplayName = displayName;
+        }
+
+        public string DisplayName { get; }
     }
 }
