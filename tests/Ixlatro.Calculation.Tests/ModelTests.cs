@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Ixlatro.Calculation.Tests
 {
-    /// <summary>The application model the 002 node classes make, as the application class Program creates builds it (J30, J67).</summary>
+    /// <summary>The application model the model assembly's node classes make, as the application class Program creates builds it (J30, J67).</summary>
     public class ModelTests
     {
         private readonly IxlatroCalculationWindowsFormsApplication app = new IxlatroCalculationWindowsFormsApplication();

@@ -22,8 +22,8 @@ namespace DevExpress.XtraBars.Docking.Helpers { internal static class ModelStubN
 
 namespace DevExpress.ExpressApp.Model.NodeGenerators
 {
-    /// <summary>Only makes the namespace exist: 001 imports it and uses nothing from it.</summary>
-    internal static class ImportedBy001
+    /// <summary>Only makes the namespace exist: the module imports it and uses nothing from it.</summary>
+    internal static class ImportedByModule
     {
     }
 }
