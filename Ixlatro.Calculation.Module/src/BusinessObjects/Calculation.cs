@@ -22,7 +22,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [XafDisplayName("Смета")]
     [XafDefaultProperty(nameof(NoDoc))]
     [UAExportKind("Документ")]
-    [UAImportPriority(1008)]
+    [UAImportPriority(GlobalConstant.Estimate_ImportPriority)]
     [RuleCombinationOfPropertiesIsUnique("Estimate_Rule_01", DefaultContexts.Save, nameof(NoDoc))]
     [Appearance("Estimate_Status_Temp", TargetItems = "*;EnuStatus", Criteria = "EnuStatus != 'Status_Temp'", Enabled = false)]
     public class Estimate : XPObject
@@ -412,7 +412,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [XafDisplayName("Заказ")]
     [XafDefaultProperty(nameof(NoDoc))]
     [UAExportKind("Документ")]
-    [UAImportPriority(1004)]
+    [UAImportPriority(GlobalConstant.Order_ImportPriority)]
     [RuleCombinationOfPropertiesIsUnique("Order_Rule_01", DefaultContexts.Save, nameof(NoDoc))]
     public class Order : XPObject
     {
@@ -729,7 +729,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [XafDefaultProperty(nameof(NoDoc))]
     [RuleCombinationOfPropertiesIsUnique("KatDogovor_Rule_01", DefaultContexts.Save, nameof(NoDoc))]
     [UAExportKind("Справочник")]
-    [UAImportPriority(12)]
+    [UAImportPriority(GlobalConstant.KatDogovor_ImportPriority)]
     public class KatDogovor : XPObject
     {
         #region Конструктор

@@ -22,7 +22,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects {
     [XafDisplayName("Калькуляция")]
     [XafDefaultProperty("NoDoc")]
     [UAExportKind("Документ")]
-    [UAImportPriority(1003)]
+    [UAImportPriority(GlobalConstant.Costing_ImportPriority)]
     [RuleCombinationOfPropertiesIsUnique("Costing_Rule_01", DefaultContexts.Save, "NoDoc")]   
     [Appearance("Costing_Status_Temp", TargetItems = "*;EnuStatus", Criteria = "EnuStatus != 'Status_Temp'", Enabled = false)]
     public class Costing : XPObject {

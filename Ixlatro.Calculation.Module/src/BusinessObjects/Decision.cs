@@ -26,7 +26,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [DevExpress.ExpressApp.DC.XafDefaultProperty("NoDoc")]
     [DevExpress.Persistent.Base.ObjectCaptionFormat("{0:NoDoc} от {0:dDoc}")]
     [UAExportKind("Документ")]
-    [UAImportPriority(1009)]
+    [UAImportPriority(GlobalConstant.Decision_ImportPriority)]
     [RuleCombinationOfPropertiesIsUnique("Decision_Rule_01", DefaultContexts.Save, "NoDoc")]
     public class Decision : XPObject
     {

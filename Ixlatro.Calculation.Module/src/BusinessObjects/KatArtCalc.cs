@@ -26,7 +26,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [XafDefaultProperty("Name")]
     [RuleCombinationOfPropertiesIsUnique("KatArtCalc_Rule_01", DefaultContexts.Save, "Code")]
     [UAExportKind("Справочник")]
-    [UAImportPriority(6)]
+    [UAImportPriority(GlobalConstant.KatArtCalc_ImportPriority)]
     [Appearance("Delete_KatArtCalc", AppearanceItemType = "Action", TargetItems = "Delete", Enabled = false)]
     [Appearance("New_KatArtCalc", AppearanceItemType = "Action", TargetItems = "New", Enabled = false)]
     public class KatArtCalc : XPObject, ITreeNode

@@ -22,7 +22,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [XafDefaultProperty("Code")]
     [RuleCombinationOfPropertiesIsUnique("KatCipherCost_Rule_01", DefaultContexts.Save, "Code")]
     [UAExportKind("Справочник")]
-    [UAImportPriority(15)]
+    [UAImportPriority(GlobalConstant.KatCipherCost_ImportPriority)]
     public class KatCipherCost : XPObject
     {
         /// <summary>

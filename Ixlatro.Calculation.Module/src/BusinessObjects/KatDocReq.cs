@@ -26,7 +26,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [Appearance("Delete_KatDocReq", AppearanceItemType = "Action", TargetItems = "Delete", Enabled = false)]
     [Appearance("New_KatDocReq", AppearanceItemType = "Action", TargetItems = "New", Enabled = false)]
     [UAExportKind("Справочник")]
-    [UAImportPriority(1)]
+    [UAImportPriority(GlobalConstant.KatDocReq_ImportPriority)]
     public class KatDocReq : XPObject
     {
         string code;

@@ -21,7 +21,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [XafDefaultProperty("Code")]
     [RuleCombinationOfPropertiesIsUnique("KatEcoNorm_Rule_01", DefaultContexts.Save, "Code")]
     [UAExportKind("Справочник")]
-    [UAImportPriority(13)]
+    [UAImportPriority(GlobalConstant.KatEcoNorm_ImportPriority)]
     public class KatEcoNorm : XPObject
     {
         public const string Sn_StCHelM = "СтЧелМ", Sn_StCHelCh = "СтЧелЧ";

@@ -38,7 +38,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
         , MessageTemplateMustBeReferenced = "{TargetObject} не может быть удален. Используется в других объектах."
     )]
     [UAExportKind("Справочник")]
-    [UAImportPriority(1)]
+    [UAImportPriority(GlobalConstant.KatEd_ImportPriority)]
     public class KatEd : XPObject
     {
         string code;

@@ -23,7 +23,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [ObjectCaptionFormat("{0:Code}, {0:Name}")]    
     [RuleCombinationOfPropertiesIsUnique("KatMCUsl_Rule_01", DefaultContexts.Save, "Code, EnuTypeMCUsl")]    
     [UAExportKind("Справочник")]
-    [UAImportPriority(2)]
+    [UAImportPriority(GlobalConstant.KatMCUsl_ImportPriority)]
     [RuleIsReferenced("DelCon_KatMCUsl_Costing", DefaultContexts.Delete, typeof(Costing), "KatMCUsl", CriteriaEvaluationBehavior = CriteriaEvaluationBehavior.InTransaction, InvertResult = true, MessageTemplateMustBeReferenced = "{TargetObject} не может быть удален. Используется в других объектах.")]
     [RuleIsReferenced("DelCon_KatMCUsl_OrderSP", DefaultContexts.Delete, typeof(OrderSP), "KatMCUsl", CriteriaEvaluationBehavior = CriteriaEvaluationBehavior.InTransaction, InvertResult = true, MessageTemplateMustBeReferenced = "{TargetObject} не может быть удален. Используется в других объектах.")]
     [RuleIsReferenced("DelCon_KatMCUsl_Decision", DefaultContexts.Delete, typeof(Decision), "KatMCUsl", CriteriaEvaluationBehavior = CriteriaEvaluationBehavior.InTransaction, InvertResult = true, MessageTemplateMustBeReferenced = "{TargetObject} не может быть удален. Используется в других объектах.")]

@@ -21,7 +21,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [XafDefaultProperty("Name")]
     [ObjectCaptionFormat("{0:INN}, {0:Name}")]
     [UAExportKind("Справочник")]
-    [UAImportPriority(4)]
+    [UAImportPriority(GlobalConstant.KatOrg_ImportPriority)]
     [RuleCombinationOfPropertiesIsUnique("KatOrg_Rule_01", DefaultContexts.Save, "INN, KPP")]
     [RuleIsReferenced("DelRule_KatOrg_Decision", DefaultContexts.Delete, typeof(Decision), "KatOrg", CriteriaEvaluationBehavior = CriteriaEvaluationBehavior.InTransaction, InvertResult = true, MessageTemplateMustBeReferenced = "{TargetObject} не может быть удален. Используется в других объектах.")]
     [RuleIsReferenced("DelRule_KatOrg_Order", DefaultContexts.Delete, typeof(Order), "KatOrg", CriteriaEvaluationBehavior = CriteriaEvaluationBehavior.InTransaction, InvertResult = true, MessageTemplateMustBeReferenced = "{TargetObject} не может быть удален. Используется в других объектах.")]

@@ -21,7 +21,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
     [XafDefaultProperty("Name")]
     [ObjectCaptionFormat("{0:DStart}, {0:DEnd}")]
     [UAExportKind("Справочник")]
-    [UAImportPriority(10)]
+    [UAImportPriority(GlobalConstant.KatPeriod_ImportPriority)]
     [RuleIsReferenced("DelCon_KatPeriod_Costing", DefaultContexts.Delete, typeof(Costing), "KatPeriod", CriteriaEvaluationBehavior = CriteriaEvaluationBehavior.InTransaction, InvertResult = true, MessageTemplateMustBeReferenced = "{TargetObject} не может быть удален. Используется в других объектах.")]
     [RuleIsReferenced("DelCon_KatPeriod_Estimate", DefaultContexts.Delete, typeof(Estimate), "KatPeriod", CriteriaEvaluationBehavior = CriteriaEvaluationBehavior.InTransaction, InvertResult = true, MessageTemplateMustBeReferenced = "{TargetObject} не может быть удален. Используется в других объектах.")]
     public class KatPeriod : XPObject, ITreeNode
