@@ -16,7 +16,7 @@ using DevExpress.Persistent.Validation;
 
     public class ModelSearchControllerSettings : ModelNode, IModelSearchControllerSettings {
         public new string SelectedNodes {
-            get { return ((string)(this.GetValue<string>("SelectedNodes"))); }
+            get { return this.GetValue<string>("SelectedNodes"); }
             set { this.SetValue<string>("SelectedNodes", value); }
         }
 
@@ -30,7 +30,7 @@ using DevExpress.Persistent.Validation;
 
     public class ModelMRUEditSettings : ModelNode, IModelMRUEditSettings {
         public new string Items {
-            get { return ((string)(this.GetValue<string>("Items"))); }
+            get { return this.GetValue<string>("Items"); }
             set { this.SetValue<string>("Items", value); }
         }
 
@@ -44,22 +44,22 @@ using DevExpress.Persistent.Validation;
 
     public class GridListEditorCustomizationFormSettings : ModelNode, IGridListEditorCustomizationFormSettings {
         public new string Top {
-            get { return ((string)(this.GetValue<string>("Top"))); }
+            get { return this.GetValue<string>("Top"); }
             set { this.SetValue<string>("Top", value); }
         }
 
         public new string Left {
-            get { return ((string)(this.GetValue<string>("Left"))); }
+            get { return this.GetValue<string>("Left"); }
             set { this.SetValue<string>("Left", value); }
         }
 
         public new string Width {
-            get { return ((string)(this.GetValue<string>("Width"))); }
+            get { return this.GetValue<string>("Width"); }
             set { this.SetValue<string>("Width", value); }
         }
 
         public new string Height {
-            get { return ((string)(this.GetValue<string>("Height"))); }
+            get { return this.GetValue<string>("Height"); }
             set { this.SetValue<string>("Height", value); }
         }
 
@@ -73,22 +73,22 @@ using DevExpress.Persistent.Validation;
 
     public class CustomizationFormSettings : ModelNode, ICustomizationFormSettings {
         public new string Top {
-            get { return ((string)(this.GetValue<string>("Top"))); }
+            get { return this.GetValue<string>("Top"); }
             set { this.SetValue<string>("Top", value); }
         }
 
         public new string Left {
-            get { return ((string)(this.GetValue<string>("Left"))); }
+            get { return this.GetValue<string>("Left"); }
             set { this.SetValue<string>("Left", value); }
         }
 
         public new string Width {
-            get { return ((string)(this.GetValue<string>("Width"))); }
+            get { return this.GetValue<string>("Width"); }
             set { this.SetValue<string>("Width", value); }
         }
 
         public new string Height {
-            get { return ((string)(this.GetValue<string>("Height"))); }
+            get { return this.GetValue<string>("Height"); }
             set { this.SetValue<string>("Height", value); }
         }
 
@@ -102,22 +102,22 @@ using DevExpress.Persistent.Validation;
 
     public class DetailViewCustomizationFormSettings : ModelNode, IDetailViewCustomizationFormSettings {
         public new string Top {
-            get { return ((string)(this.GetValue<string>("Top"))); }
+            get { return this.GetValue<string>("Top"); }
             set { this.SetValue<string>("Top", value); }
         }
 
         public new string Left {
-            get { return ((string)(this.GetValue<string>("Left"))); }
+            get { return this.GetValue<string>("Left"); }
             set { this.SetValue<string>("Left", value); }
         }
 
         public new string Width {
-            get { return ((string)(this.GetValue<string>("Width"))); }
+            get { return this.GetValue<string>("Width"); }
             set { this.SetValue<string>("Width", value); }
         }
 
         public new string Height {
-            get { return ((string)(this.GetValue<string>("Height"))); }
+            get { return this.GetValue<string>("Height"); }
             set { this.SetValue<string>("Height", value); }
         }
 
@@ -167,7 +167,7 @@ using DevExpress.Persistent.Validation;
         [Category("Поведение")]
         [Description("Specifies whether the Validation Rule is checked for the properties that are set to null (Nothing in VB), an empty string (for string type properties) or a minimal date (for DateTime type properties).")]
         public bool SkipNullOrEmptyValues {
-            get { return ((bool)(this.GetValue<bool>("SkipNullOrEmptyValues"))); }
+            get { return this.GetValue<bool>("SkipNullOrEmptyValues"); }
             set { this.SetValue<bool>("SkipNullOrEmptyValues", value); }
         }
 
@@ -176,14 +176,14 @@ using DevExpress.Persistent.Validation;
         [Localizable(true)]
         [Description("Specifies the text that will be displayed in the Validation Error window when the Validation Rule is broken.")]
         public string MessageTemplateMustNotBeEmpty {
-            get { return ((string)(this.GetValue<string>("MessageTemplateMustNotBeEmpty"))); }
+            get { return this.GetValue<string>("MessageTemplateMustNotBeEmpty"); }
             set { this.SetValue<string>("MessageTemplateMustNotBeEmpty", value); }
         }
 
         [Category("Данные")]
         [Description("Specifies the property which must satisfy the Validation Rule.")]
         public string TargetPropertyName {
-            get { return ((string)(this.GetValue<string>("TargetPropertyName"))); }
+            get { return this.GetValue<string>("TargetPropertyName"); }
             set {
                 RulePropertyValuePropertiesLogic.BeforeSet_TargetPropertyName(((IRulePropertyValueProperties)(this)), value);
                 this.SetValue<string>("TargetPropertyName", value);
@@ -194,14 +194,14 @@ using DevExpress.Persistent.Validation;
         [Description("If the Validation Rule is applied to a collection property, specifies the type in which the collection property is declared.")]
         [TypeConverter("DevExpress.ExpressApp.Model.Core.StringToTypeConverter, DevExpress.ExpressApp.v20.1, Version=20.1.4.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a")]
         public Type TargetCollectionOwnerType {
-            get { return ((Type)(this.GetValue<Type>("TargetCollectionOwnerType"))); }
+            get { return this.GetValue<Type>("TargetCollectionOwnerType"); }
             set { this.SetValue<Type>("TargetCollectionOwnerType", value); }
         }
 
         [Category("Данные")]
         [Description("Specifies the collection property for which the current Validation Rule will be checked.")]
         public string TargetCollectionPropertyName {
-            get { return ((string)(this.GetValue<string>("TargetCollectionPropertyName"))); }
+            get { return this.GetValue<string>("TargetCollectionPropertyName"); }
             set {
                 RuleCollectionPropertyPropertiesLogic.BeforeSet_TargetCollectionPropertyName(((IRuleCollectionPropertyProperties)(this)), value);
                 this.SetValue<string>("TargetCollectionPropertyName", value);
@@ -213,7 +213,7 @@ using DevExpress.Persistent.Validation;
         [Localizable(true)]
         [Description("Specifies the message displayed when the Validation Rule was not checked because a validated object is not an element of the target collection.")]
         public string MessageTemplateTargetDoesNotSatisfyCollectionCriteria {
-            get { return ((string)(this.GetValue<string>("MessageTemplateTargetDoesNotSatisfyCollectionCriteria"))); }
+            get { return this.GetValue<string>("MessageTemplateTargetDoesNotSatisfyCollectionCriteria"); }
             set { this.SetValue<string>("MessageTemplateTargetDoesNotSatisfyCollectionCriteria", value); }
         }
 
@@ -222,14 +222,14 @@ using DevExpress.Persistent.Validation;
         [Localizable(true)]
         [Description("Specifies the additional text that will be displayed in the Validation Error window when the Validation Rule applied to a collection property is broken.")]
         public string MessageTemplateCollectionValidationMessageSuffix {
-            get { return ((string)(this.GetValue<string>("MessageTemplateCollectionValidationMessageSuffix"))); }
+            get { return this.GetValue<string>("MessageTemplateCollectionValidationMessageSuffix"); }
             set { this.SetValue<string>("MessageTemplateCollectionValidationMessageSuffix", value); }
         }
 
         [Localizable(true)]
         [Description("Specifies the name of the Validation Rule.")]
         public string Name {
-            get { return ((string)(this.GetValue<string>("Name"))); }
+            get { return this.GetValue<string>("Name"); }
             set { this.SetValue<string>("Name", value); }
         }
 
@@ -237,7 +237,7 @@ using DevExpress.Persistent.Validation;
         [Localizable(true)]
         [Description("Specifies a custom informational text that is displayed in a validation error message for a broken Validation Rule, instead of the default message templates specified by the MessageTemplate... properties.")]
         public string CustomMessageTemplate {
-            get { return ((string)(this.GetValue<string>("CustomMessageTemplate"))); }
+            get { return this.GetValue<string>("CustomMessageTemplate"); }
             set { this.SetValue<string>("CustomMessageTemplate", value); }
         }
 
@@ -246,7 +246,7 @@ using DevExpress.Persistent.Validation;
         [RefreshProperties(RefreshProperties.All)]
         [Description("Specifies the type of the object for which the Validation Rule will be checked.")]
         public Type TargetType {
-            get { return ((Type)(this.GetValue<Type>("TargetType"))); }
+            get { return this.GetValue<Type>("TargetType"); }
             set {
                 RuleBasePropertiesLogic.BeforeSet_TargetType(((IRuleBaseProperties)(this)), value);
                 this.SetValue<Type>("TargetType", value);
@@ -256,7 +256,7 @@ using DevExpress.Persistent.Validation;
         [DefaultValue(ValidationResultType.Error)]
         [Category("Поведение")]
         public ValidationResultType ResultType {
-            get { return ((ValidationResultType)(this.GetValue<ValidationResultType>("ResultType"))); }
+            get { return this.GetValue<ValidationResultType>("ResultType"); }
             set { this.SetValue<ValidationResultType>("ResultType", value); }
         }
 
@@ -264,7 +264,7 @@ using DevExpress.Persistent.Validation;
         [TypeConverter("DevExpress.Persistent.Validation.DefaultValidationContextsConverter, DevExpress.Persistent.Base.v20.1, Version=20.1.4.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a")]
         [Description("Specifies the Contexts for checking the current Validation Rule.")]
         public string TargetContextIDs {
-            get { return ((string)(this.GetValue<string>("TargetContextIDs"))); }
+            get { return this.GetValue<string>("TargetContextIDs"); }
             set { this.SetValue<string>("TargetContextIDs", value); }
         }
 
@@ -272,7 +272,7 @@ using DevExpress.Persistent.Validation;
         [Category("Поведение")]
         [Description("Specifies whether the Validation Rule is applied directly.")]
         public bool InvertResult {
-            get { return ((bool)(this.GetValue<bool>("InvertResult"))); }
+            get { return this.GetValue<bool>("InvertResult"); }
             set { this.SetValue<bool>("InvertResult", value); }
         }
 
@@ -281,7 +281,7 @@ using DevExpress.Persistent.Validation;
         [Localizable(true)]
         [Description("Specifies the template for the message displayed when the Validation Rule was not checked because the target properties are not specified.")]
         public string MessageTemplateSkipNullOrEmptyValues {
-            get { return ((string)(this.GetValue<string>("MessageTemplateSkipNullOrEmptyValues"))); }
+            get { return this.GetValue<string>("MessageTemplateSkipNullOrEmptyValues"); }
             set { this.SetValue<string>("MessageTemplateSkipNullOrEmptyValues", value); }
         }
 
@@ -290,7 +290,7 @@ using DevExpress.Persistent.Validation;
         [Localizable(true)]
         [Description("Specifies the template for the message displayed when the Validation Rule was not checked because the criteria specified by the RuleBaseProperties.TargetCriteria property is not satisfied by the validated object.")]
         public string MessageTemplateTargetDoesNotSatisfyTargetCriteria {
-            get { return ((string)(this.GetValue<string>("MessageTemplateTargetDoesNotSatisfyTargetCriteria"))); }
+            get { return this.GetValue<string>("MessageTemplateTargetDoesNotSatisfyTargetCriteria"); }
             set { this.SetValue<string>("MessageTemplateTargetDoesNotSatisfyTargetCriteria", value); }
         }
 
@@ -298,7 +298,7 @@ using DevExpress.Persistent.Validation;
         [Category("Поведение")]
         [Description("Specifies the criteria that must be satisfied by the validated object to allow checking the Validation Rule.")]
         public string TargetCriteria {
-            get { return ((string)(this.GetValue<string>("TargetCriteria"))); }
+            get { return this.GetValue<string>("TargetCriteria"); }
             set { this.SetValue<string>("TargetCriteria", value); }
         }
 

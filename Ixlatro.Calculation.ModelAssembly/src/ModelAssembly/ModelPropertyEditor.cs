@@ -25,7 +25,7 @@ namespace ModelAssembly {
                 // Every other fallback in this class reads this property, so a null here makes
                 // those calculators return null, false, zero or the enum default instead of the
                 // member's setting.
-                return ((IModelMember)(this.GetValue<IModelMember>("ModelMember")));
+                return this.GetValue<IModelMember>("ModelMember");
             }
         }
 
@@ -78,7 +78,7 @@ namespace ModelAssembly {
 
         public IModelList<IModelView> Views {
             get {
-                return ((IModelList<IModelView>)(this.GetValue<IModelList<IModelView>>("Views")));
+                return this.GetValue<IModelList<IModelView>>("Views");
             }
         }
 
@@ -86,7 +86,7 @@ namespace ModelAssembly {
         [Description("Specifies a View  for a Property Editor to display. Has effect for the ListPropertyEditor, DetailPropertyEditor, ObjectPropertyEditor, and LookupPropertyEditor types.")]
         public IModelView View {
             get {
-                return ((IModelView)(this.GetValue<IModelView>("View")));
+                return this.GetValue<IModelView>("View");
             }
             set {
                 this.SetValue<IModelView>("View", value);
@@ -95,7 +95,7 @@ namespace ModelAssembly {
 
         public IModelView ParentView {
             get {
-                return ((IModelView)(this.GetValue<IModelView>("ParentView")));
+                return this.GetValue<IModelView>("ParentView");
             }
         }
 
@@ -375,7 +375,7 @@ namespace ModelAssembly {
 
         public IEnumerable<Type> PropertyEditorTypes {
             get {
-                return ((IEnumerable<Type>)(this.GetValue<IEnumerable<Type>>("PropertyEditorTypes")));
+                return this.GetValue<IEnumerable<Type>>("PropertyEditorTypes");
             }
         }
 
@@ -385,7 +385,7 @@ namespace ModelAssembly {
         [Description("Specifies the Property Editor that is used for the current property in a UI.")]
         public Type PropertyEditorType {
             get {
-                return ((Type)(this.GetValue<Type>("PropertyEditorType")));
+                return this.GetValue<Type>("PropertyEditorType");
             }
             set {
                 this.SetValue<Type>("PropertyEditorType", value);
@@ -459,14 +459,14 @@ namespace ModelAssembly {
 
         public IModelList<IModelListView> LinkViews {
             get {
-                return ((IModelList<IModelListView>)(this.GetValue<IModelList<IModelListView>>("LinkViews")));
+                return this.GetValue<IModelList<IModelListView>>("LinkViews");
             }
         }
 
         [Category("Внешний вид")]
         public IModelListView LinkView {
             get {
-                return ((IModelListView)(this.GetValue<IModelListView>("LinkView")));
+                return this.GetValue<IModelListView>("LinkView");
             }
             set {
                 this.SetValue<IModelListView>("LinkView", value);

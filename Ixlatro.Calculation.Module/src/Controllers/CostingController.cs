@@ -478,7 +478,6 @@ namespace Ixlatro.Calculation.Module.Controllers
                     DetailView dw = Application.CreateDetailView(nonPersistentOS, testlist);
                     dw.ViewEditMode = ViewEditMode.View;
                     nonPersistentOS.CommitChanges();
-                    var lav = Application.FindDetailViewId(typeof(Ixlatro.Calculation.Module.BusinessObjects.ListAppUniJournal));
                     e.ShowViewParameters.CreatedView = dw;
                     e.ShowViewParameters.TargetWindow = TargetWindow.NewModalWindow;
                     e.ShowViewParameters.Controllers.Add(Application.CreateController<DialogController>());
@@ -551,7 +550,6 @@ namespace Ixlatro.Calculation.Module.Controllers
                     nonPersistentOS.CommitChanges();
                     DetailView dw = Application.CreateDetailView(nonPersistentOS, testlist);
                     dw.ViewEditMode = ViewEditMode.View;
-                    var lav = Application.FindDetailViewId(typeof(Ixlatro.Calculation.Module.BusinessObjects.ListAppUniJournal));
                     e.ShowViewParameters.CreatedView = dw;
                     e.ShowViewParameters.TargetWindow = TargetWindow.NewModalWindow;
                     e.ShowViewParameters.Controllers.Add(Application.CreateController<DialogController>());
@@ -590,7 +588,6 @@ namespace Ixlatro.Calculation.Module.Controllers
                     nonPersistentOS.CommitChanges();
                     DetailView dw = Application.CreateDetailView(nonPersistentOS, testlist);
                     dw.ViewEditMode = ViewEditMode.View;
-                    var lav = Application.FindDetailViewId(typeof(Ixlatro.Calculation.Module.BusinessObjects.ListAppUniJournal));
                     e.ShowViewParameters.CreatedView = dw;
                     e.ShowViewParameters.TargetWindow = TargetWindow.NewModalWindow;
                     e.ShowViewParameters.Controllers.Add(Application.CreateController<DialogController>());

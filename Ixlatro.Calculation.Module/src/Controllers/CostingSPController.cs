@@ -218,9 +218,6 @@ namespace Ixlatro.Calculation.Module.Controllers
                 DetailView LocalDetailView = Application.CreateDetailView(iobjectspace, dclistdcelementd3f10);
                 LocalDetailView.ViewEditMode = ViewEditMode.Edit;
 
-                // Получим Id нужного детального вида
-                string Id_Param = Application.FindDetailViewId(typeof(dcListdcElementD3F10));
-
                 // The breakdown opens in a modal window with a dialog controller so the user can
                 // close it.
                 e.ShowViewParameters.CreatedView = LocalDetailView;

@@ -202,7 +202,6 @@ namespace Ixlatro.Calculation.Module.Controllers
 				
 				objectSpace_listappunijournal.CommitChanges();
 
-				string id = Application.FindDetailViewId(typeof(ListAppUniJournal));
 				e.ShowViewParameters.CreatedView = det_appjournal;
 				e.ShowViewParameters.TargetWindow = TargetWindow.NewModalWindow;
 				e.ShowViewParameters.Controllers.Add(Application.CreateController<DialogController>());

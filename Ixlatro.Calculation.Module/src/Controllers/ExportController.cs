@@ -1160,8 +1160,6 @@ namespace Ixlatro.Calculation.Module.Controllers
             DetailView detailView = Application.CreateDetailView(objectSpace, ListAppUniJournals);
             detailView.ViewEditMode = ViewEditMode.View;
 
-            string listViewId = Application.FindDetailViewId(typeof(Ixlatro.Calculation.Module.BusinessObjects.ListAppUniJournal));
-
             e.ShowViewParameters.CreatedView = detailView;
             e.ShowViewParameters.TargetWindow = TargetWindow.NewModalWindow;
             e.ShowViewParameters.Controllers.Add(Application.CreateController<DialogController>());

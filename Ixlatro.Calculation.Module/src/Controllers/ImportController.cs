@@ -1454,7 +1454,6 @@ namespace Ixlatro.Calculation.Module.Controllers {
             fnobjectspace.CommitChanges();
             DetailView dtviewL = Application.CreateDetailView(fnobjectspace, listAppUniJnrl);
             dtviewL.ViewEditMode = DevExpress.ExpressApp.Editors.ViewEditMode.View;
-            string cdetailviewidL = Application.FindDetailViewId(typeof(ListAppUniJournal));
             e.ShowViewParameters.CreatedView = dtviewL;
             // The journal opens as a modal read-only window with a DialogController, which gives
             // the user a button to close the result.

@@ -92,7 +92,7 @@ namespace Ixlatro.Calculation.Module.Integration
                         // A comma is swapped for a dot and the value parsed with the invariant
                         // culture. For example, "10,25" becomes "10.25", which gives 10.25 in any
                         // thread culture. A missing attribute gives 0.
-                        el.doSumma = node.Attributes.GetNamedItem("doSumma") == null ? (decimal)0 : decimal.Parse(node.Attributes.GetNamedItem("doSumma").Value.Replace(",", "."), CultureInfo.InvariantCulture);
+                        el.doSumma = node.Attributes.GetNamedItem("doSumma") == null ? 0 : decimal.Parse(node.Attributes.GetNamedItem("doSumma").Value.Replace(",", "."), CultureInfo.InvariantCulture);
                         el.KatArtCalc_Code = (node.Attributes.GetNamedItem("KatArtCalc_Code") == null ? "" : node.Attributes.GetNamedItem("KatArtCalc_Code").Value);
                         el.KatCipherCost_Code = KatCipherCost_Code;
 

@@ -125,7 +125,7 @@ namespace Ixlatro.Calculation.Module.Integration
                         // A comma is swapped for a dot before parsing with the invariant culture.
                         // For example, "1234,50" becomes "1234.50", which parses as 1234.5 in
                         // any thread culture.
-                        el.doSumma = node.Attributes.GetNamedItem("doSumma") == null ? (decimal)0 : decimal.Parse(node.Attributes.GetNamedItem("doSumma").Value.Replace(",", "."), CultureInfo.InvariantCulture);
+                        el.doSumma = node.Attributes.GetNamedItem("doSumma") == null ? 0 : decimal.Parse(node.Attributes.GetNamedItem("doSumma").Value.Replace(",", "."), CultureInfo.InvariantCulture);
 
                         resultlist.Add(el);
                     }
