@@ -114,7 +114,7 @@ namespace Ixlatro.Calculation.Module.BusinessObjects
             // on the outermost commit.
             if (!IsDeleted && !(Session is DevExpress.Xpo.NestedUnitOfWork))
             {
-                using (UnitOfWork danos = new UnitOfWork(this.Session.DataLayer))
+                using (UnitOfWork uow = new UnitOfWork(this.Session.DataLayer))
                 {
                     if (Parent != null)
                     {

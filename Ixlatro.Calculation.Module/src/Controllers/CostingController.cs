@@ -82,7 +82,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                 // The processing log lives in its own object space and is shown as a modal detail
                 // view at the end of the branches that fill it.
                 IObjectSpace nonPersistentOS = Application.CreateObjectSpace(typeof(Ixlatro.Calculation.Module.BusinessObjects.ListAppUniJournal));
-                BusinessObjects.ListAppUniJournal testlist = nonPersistentOS.CreateObject<BusinessObjects.ListAppUniJournal>();
+                BusinessObjects.ListAppUniJournal listappunijournal = nonPersistentOS.CreateObject<BusinessObjects.ListAppUniJournal>();
 
                 if (e.SelectedChoiceActionItem.Id == "function_d3f2")
                 {
@@ -169,10 +169,10 @@ namespace Ixlatro.Calculation.Module.Controllers
                             i.Save();
                         }
                         this.ObjectSpace.CommitChanges();
-                        var doKol = BusinessObjects.OrderSP.GetOrderSPValue(costing.KatCipherCost != null ? costing.KatCipherCost.Code : "", cursession);
-                        var red = "";
-                        red += "Кол-во (ШПЗ) = " + doKol.doKol.ToString("n2") + "\n";
-                        red += "Коэфф. (Ед. изм.)= " + doKol.doKoeff.ToString("n2") + "\n";
+                        var orderSPValue = BusinessObjects.OrderSP.GetOrderSPValue(costing.KatCipherCost != null ? costing.KatCipherCost.Code : "", cursession);
+                        var message = "";
+                        message += "Кол-во (ШПЗ) = " + orderSPValue.doKol.ToString("n2") + "\n";
+                        message += "Коэфф. (Ед. изм.)= " + orderSPValue.doKoeff.ToString("n2") + "\n";
                         if (exeData.Count != 0)
                         {
                             foreach (var i in exeData)
@@ -187,8 +187,8 @@ namespace Ixlatro.Calculation.Module.Controllers
                                     // the unit coefficient. Example: 1200 / 4 × 1.5 = 450. If
                                     // either value is 0, nothing is added. Several rows for the
                                     // same item are added together.
-                                    ssd.doAppSum_Fact = ssd.doAppSum_Fact + ((doKol.doKoeff) != 0 && doKol.doKol != 0 ? doSumma / doKol.doKol * doKol.doKoeff : 0);
-                                    red += ssd.SpCode + ", " + ssd.SpName + ": " + doSumma.ToString("n2") + " => " + ssd.doAppSum_Fact.ToString("n2") + "\n";
+                                    ssd.doAppSum_Fact = ssd.doAppSum_Fact + ((orderSPValue.doKoeff) != 0 && orderSPValue.doKol != 0 ? doSumma / orderSPValue.doKol * orderSPValue.doKoeff : 0);
+                                    message += ssd.SpCode + ", " + ssd.SpName + ": " + doSumma.ToString("n2") + " => " + ssd.doAppSum_Fact.ToString("n2") + "\n";
                                     ssd.Save();
                                 }
                             }
@@ -196,19 +196,19 @@ namespace Ixlatro.Calculation.Module.Controllers
                         }
                         else
                         {
-                            red = "Нет данных по ШПЗ: " + (costing.KatCipherCost == null ? "" : costing.KatCipherCost.Code);
+                            message = "Нет данных по ШПЗ: " + (costing.KatCipherCost == null ? "" : costing.KatCipherCost.Code);
                         }
                         Costing_ReCalcSum(costing.Oid, "Plan", ((XPObjectSpace)this.ObjectSpace).Session);
                         Costing_ReCalcSum(costing.Oid, "Fact", ((XPObjectSpace)this.ObjectSpace).Session);
                         this.ObjectSpace.CommitChanges();
                         this.ObjectSpace.Refresh();
 
-                        if (!string.IsNullOrEmpty(red))
+                        if (!string.IsNullOrEmpty(message))
                         {
                             MessageOptions options = new MessageOptions();
                             options.Duration = 60000;
                             options.Win.Caption = "Информация";
-                            options.Message = UserSettings.Content + "\n" + red;
+                            options.Message = UserSettings.Content + "\n" + message;
                             options.Type = InformationType.Info;
                             options.Web.Position = InformationPosition.Right;
                             options.Win.Type = WinMessageType.Flyout;
@@ -300,7 +300,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         costingappunijournal.Message = "Расчет значений табличной части расшифровки [D3.F19]";
                         costingappunijournal.Name = "Функция";
                         costingappunijournal.JournalMsgType = BusinessObjects.Enu_JournalMsgType.Ok;
-                        testlist.BiList.Add(costingappunijournal);
+                        listappunijournal.BiList.Add(costingappunijournal);
 
                         EnumDescriptor ed = new EnumDescriptor(typeof(BusinessObjects.KatGlobalEnum.Enu_MethodCalc));
                         BusinessObjects.AppUniJournal tempData = nonPersistentOS.CreateObject<BusinessObjects.AppUniJournal>();
@@ -308,7 +308,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         tempData.Name = "Метод";
                         tempData.JournalMsgType = BusinessObjects.Enu_JournalMsgType.Ok;
                         tempData.Parent = costingappunijournal;
-                        testlist.BiList.Add(tempData);
+                        listappunijournal.BiList.Add(tempData);
 
 
                         // Method None asks for the load source in a popup. The cancel flag is set
@@ -327,7 +327,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                             tempData.Name = "Выбор";
                             tempData.JournalMsgType = iscancel_d3f19 ? BusinessObjects.Enu_JournalMsgType.Error : BusinessObjects.Enu_JournalMsgType.Ok;
                             tempData.Parent = costingappunijournal;
-                            testlist.BiList.Add(tempData);
+                            listappunijournal.BiList.Add(tempData);
 
                             if (params_d3f19.EnuTypeCostingLoad == Enu_TypeCostingLoad.TypeCostingLoad_XML)
                             {
@@ -336,7 +336,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                                 tempData.Name = "Файл";
                                 tempData.JournalMsgType = params_d3f19.FileName != null ? BusinessObjects.Enu_JournalMsgType.Ok : BusinessObjects.Enu_JournalMsgType.Worning;
                                 tempData.Parent = costingappunijournal;
-                                testlist.BiList.Add(tempData);
+                                listappunijournal.BiList.Add(tempData);
                                 // An XML load without a file is treated as cancelled.
                                 if (params_d3f19.FileName == null)
                                 {
@@ -377,7 +377,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                                                            + (params_d3f19.LoadTP6 ? " ТЧ6}" : "}");
                                     tempData.Name = "Функция";
                                     tempData.JournalMsgType = BusinessObjects.Enu_JournalMsgType.Ok;
-                                    testlist.BiList.Add(tempData);
+                                    listappunijournal.BiList.Add(tempData);
 
                                     string InputParam = "<Item Name=\"Type\" Value=\"ImpUpdateSingleton\" />"; ;
                                     InputParam += "<Item Name=\"CostingOid\" Value=\"" + costing.Oid.ToString() + "\" />";
@@ -403,7 +403,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                                     }
 
 
-                                    Ixlatro.Calculation.Module.Controllers.ImportController.Import_Costing(params_d3f19.FileName.FullName, testlist, "<root>" + InputParam + "</root>", nonPersistentOS, this.ObjectSpace);
+                                    Ixlatro.Calculation.Module.Controllers.ImportController.Import_Costing(params_d3f19.FileName.FullName, listappunijournal, "<root>" + InputParam + "</root>", nonPersistentOS, this.ObjectSpace);
                                     this.ObjectSpace.CommitChanges();
                                 }
                                 // Loading from the base sheet always clears all five tables,
@@ -420,16 +420,16 @@ namespace Ixlatro.Calculation.Module.Controllers
                                     tempData.Message = "Удаление ТЧ2, ТЧ3, ТЧ4, ТЧ5, ТЧ6";
                                     tempData.Name = "Функция";
                                     tempData.JournalMsgType = BusinessObjects.Enu_JournalMsgType.Ok;
-                                    testlist.BiList.Add(tempData);
+                                    listappunijournal.BiList.Add(tempData);
 
-                                    string red = CostingSp_FunD3F24(costing.Oid, nonPersistentOS, testlist, ((XPObjectSpace)View.ObjectSpace).Session);
-                                    if (!string.IsNullOrEmpty(red))
+                                    string message = CostingSp_FunD3F24(costing.Oid, nonPersistentOS, listappunijournal, ((XPObjectSpace)View.ObjectSpace).Session);
+                                    if (!string.IsNullOrEmpty(message))
                                     {
                                         tempData = nonPersistentOS.CreateObject<BusinessObjects.AppUniJournal>();
-                                        tempData.Message = red;
+                                        tempData.Message = message;
                                         tempData.Name = "Расчёт";
                                         tempData.JournalMsgType = BusinessObjects.Enu_JournalMsgType.Error;
-                                        testlist.BiList.Add(tempData);
+                                        listappunijournal.BiList.Add(tempData);
                                     }
 
                                 }
@@ -450,16 +450,16 @@ namespace Ixlatro.Calculation.Module.Controllers
                             tempData.Message = "Удаление ТЧ2, ТЧ3, ТЧ4, ТЧ5, ТЧ6";
                             tempData.Name = "Функция";
                             tempData.JournalMsgType = BusinessObjects.Enu_JournalMsgType.Ok;
-                            testlist.BiList.Add(tempData);
+                            listappunijournal.BiList.Add(tempData);
 
-                            string red = CostingSp_FunD3F25(costing.Oid, nonPersistentOS, testlist, ((XPObjectSpace)View.ObjectSpace).Session);
-                            if (!string.IsNullOrEmpty(red))
+                            string message = CostingSp_FunD3F25(costing.Oid, nonPersistentOS, listappunijournal, ((XPObjectSpace)View.ObjectSpace).Session);
+                            if (!string.IsNullOrEmpty(message))
                             {
                                 tempData = nonPersistentOS.CreateObject<BusinessObjects.AppUniJournal>();
-                                tempData.Message = red;
+                                tempData.Message = message;
                                 tempData.Name = "Расчёт";
                                 tempData.JournalMsgType = BusinessObjects.Enu_JournalMsgType.Error;
-                                testlist.BiList.Add(tempData);
+                                listappunijournal.BiList.Add(tempData);
                             }
                         }
 
@@ -475,7 +475,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                     }
                     nonPersistentOS.CommitChanges();
                     e.ShowViewParameters.Controllers.Clear();
-                    DetailView dw = Application.CreateDetailView(nonPersistentOS, testlist);
+                    DetailView dw = Application.CreateDetailView(nonPersistentOS, listappunijournal);
                     dw.ViewEditMode = ViewEditMode.View;
                     nonPersistentOS.CommitChanges();
                     e.ShowViewParameters.CreatedView = dw;
@@ -533,7 +533,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         costingappunijournal.Message = "Заполнение Калькуляции [D3.F22]";
                         costingappunijournal.Name = "Функция";
                         costingappunijournal.JournalMsgType = BusinessObjects.Enu_JournalMsgType.Ok;
-                        testlist.BiList.Add(costingappunijournal);
+                        listappunijournal.BiList.Add(costingappunijournal);
 
                         if (costing.EnuMethodCalc == BusinessObjects.KatGlobalEnum.Enu_MethodCalc.TypeMethod_None || costing.EnuMethodCalc == BusinessObjects.KatGlobalEnum.Enu_MethodCalc.TypeMethod_BU)
                         {
@@ -548,7 +548,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                     }
 
                     nonPersistentOS.CommitChanges();
-                    DetailView dw = Application.CreateDetailView(nonPersistentOS, testlist);
+                    DetailView dw = Application.CreateDetailView(nonPersistentOS, listappunijournal);
                     dw.ViewEditMode = ViewEditMode.View;
                     e.ShowViewParameters.CreatedView = dw;
                     e.ShowViewParameters.TargetWindow = TargetWindow.NewModalWindow;
@@ -574,7 +574,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         costingappunijournal.Message = "Заполнение заключения [D3.F23]";
                         costingappunijournal.Name = "Функция";
                         costingappunijournal.JournalMsgType = BusinessObjects.Enu_JournalMsgType.Ok;
-                        testlist.BiList.Add(costingappunijournal);
+                        listappunijournal.BiList.Add(costingappunijournal);
 
 
                         if (costing.EnuMethodCalc == BusinessObjects.KatGlobalEnum.Enu_MethodCalc.TypeMethod_None || costing.EnuMethodCalc == BusinessObjects.KatGlobalEnum.Enu_MethodCalc.TypeMethod_BU)
@@ -586,7 +586,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         this.ObjectSpace.Refresh();
                     }
                     nonPersistentOS.CommitChanges();
-                    DetailView dw = Application.CreateDetailView(nonPersistentOS, testlist);
+                    DetailView dw = Application.CreateDetailView(nonPersistentOS, listappunijournal);
                     dw.ViewEditMode = ViewEditMode.View;
                     e.ShowViewParameters.CreatedView = dw;
                     e.ShowViewParameters.TargetWindow = TargetWindow.NewModalWindow;

@@ -166,10 +166,10 @@ namespace Ixlatro.Calculation.Module.Controllers
 
                 if (Array.IndexOf(new string[] { "0201" }, costingsp.SpCode) != -1)
                 {
-                    bool boTyoMoreThenOne = false;
+                    bool boHasWorkLines = false;
                     foreach (CostingSP_WorkCost crt in lcosting.CostingSP_WorkCostCollection.Where(t => String.Equals(t.KatArtCalc_Code, costingsp.SpCode)))
                     {
-                        boTyoMoreThenOne = true;
+                        boHasWorkLines = true;
 
                         dcElementD3F10 dcelementd3f10 = iobjectspace.CreateObject<dcElementD3F10>();
 
@@ -196,7 +196,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                   // With no matching work lines a single row still shows the hours and, under
                   // management accounting, the norm rate; under accounting its price stays at the
                   // default.
-                  if (!boTyoMoreThenOne)
+                  if (!boHasWorkLines)
               {
                         dcElementD3F10 dcelementd3f10 = iobjectspace.CreateObject<dcElementD3F10>();
                         dcelementd3f10.doCostsFact = ValueGetNorm * dVrM != 0.00M ? dVrM : dVrCHel;

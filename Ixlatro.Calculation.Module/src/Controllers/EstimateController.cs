@@ -106,12 +106,12 @@ namespace Ixlatro.Calculation.Module.Controllers {
                         List<ElementD8F4> collectionElementD8F4 = tupleResult.Item1;
 						// Item totals are cleared first because the transactions they were built
 						// from are about to be replaced.
-						foreach (var procurementresourcefinancingparameter in mycurrentObject.EstimateSPCollection)
+						foreach (var estimatesp in mycurrentObject.EstimateSPCollection)
                         {
-                            procurementresourcefinancingparameter.doSum_FAll = decimal.Zero;
-                            procurementresourcefinancingparameter.doSum_FGoz = decimal.Zero;
-                            procurementresourcefinancingparameter.doSum_PlGoz = decimal.Zero;
-                            procurementresourcefinancingparameter.Save();
+                            estimatesp.doSum_FAll = decimal.Zero;
+                            estimatesp.doSum_FGoz = decimal.Zero;
+                            estimatesp.doSum_PlGoz = decimal.Zero;
+                            estimatesp.Save();
                         }
 						ObjectSpace.CommitChanges();
 						// Earlier loaded transactions for this estimate are deleted and committed
@@ -175,12 +175,12 @@ namespace Ixlatro.Calculation.Module.Controllers {
                     else {
 						// Totals are reset and committed before re-summing, so running the
 						// function again recomputes rather than accumulates.
-						foreach (var procurementresourcefinancingparameter in mycurrentObject.EstimateSPCollection)
+						foreach (var estimatesp in mycurrentObject.EstimateSPCollection)
                         {
-                            procurementresourcefinancingparameter.doSum_FAll = decimal.Zero;
-                            procurementresourcefinancingparameter.doSum_FGoz = decimal.Zero;
-                            procurementresourcefinancingparameter.doSum_PlGoz = decimal.Zero;
-                            procurementresourcefinancingparameter.Save();
+                            estimatesp.doSum_FAll = decimal.Zero;
+                            estimatesp.doSum_FGoz = decimal.Zero;
+                            estimatesp.doSum_PlGoz = decimal.Zero;
+                            estimatesp.Save();
                         }
                         ObjectSpace.CommitChanges();
 						foreach (var estimatesp in mycurrentObject.EstimateSPCollection)
@@ -251,22 +251,22 @@ namespace Ixlatro.Calculation.Module.Controllers {
 								}
 							}
 							decimal doPlAll = 0;
-							foreach (var procurementresourcefinancingparameter in mycurrentObject.EstimateSPCollection)
+							foreach (var estimatesp in mycurrentObject.EstimateSPCollection)
 							{
-								doPlAll = doPlAll + procurementresourcefinancingparameter.doSum_PlAll;
+								doPlAll = doPlAll + estimatesp.doSum_PlAll;
 							}
 							// With a zero planned total nothing is distributed, which avoids
 							// division by zero, and every doSum_PlGoz stays at the zero set above.
 							if (doPlAll != 0)
 							{
-								foreach (var procurementresourcefinancingparameter in mycurrentObject.EstimateSPCollection)
+								foreach (var estimatesp in mycurrentObject.EstimateSPCollection)
 								{
 									// Planned defense-order total is spread in proportion to each
 									// item's planned total. With a total of 1000 across items of
 									// 600 and 400, the items get 600 and 400. The sum of shares
 									// equals the total up to decimal rounding.
-									procurementresourcefinancingparameter.doSum_PlGoz = doGODistribution * procurementresourcefinancingparameter.doSum_PlAll / doPlAll;
-									procurementresourcefinancingparameter.Save();
+									estimatesp.doSum_PlGoz = doGODistribution * estimatesp.doSum_PlAll / doPlAll;
+									estimatesp.Save();
 								}
 							}
 							ObjectSpace.CommitChanges();

@@ -140,13 +140,13 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                          new XAttribute("Code", Item.Code == null ? "" : Item.Code)
                          , new XAttribute("Name", Item.Name == null ? "" : Item.Name)
                          , new XAttribute("Abbr", Item.Abbr == null ? "" : Item.Abbr)
                          );
 
-                    root.Add(IIte);
+                    root.Add(xItemElement);
                 }
             }
 
@@ -176,7 +176,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                         new XAttribute("Code", Item.Code == null ? "" : Item.Code),
                         new XAttribute("Name", Item.Name == null ? "" : Item.Name),
                         new XAttribute("EnuTypeMCUsl", enu_TypeMCUsl.GetCaption(Item.EnuTypeMCUsl)),
@@ -201,19 +201,19 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP1.Add(xSPId1);
 
                     //Создадим специфкацию
-                    foreach (KatMCUslSP_KatEd SSpository in ObjectSpace.GetObjects<KatMCUslSP_KatEd>(DevExpress.Data.Filtering.CriteriaOperator.Parse("KatMCUsl = ?", Item)))
+                    foreach (KatMCUslSP_KatEd SpItem in ObjectSpace.GetObjects<KatMCUslSP_KatEd>(DevExpress.Data.Filtering.CriteriaOperator.Parse("KatMCUsl = ?", Item)))
                         {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("KatEd_Code", SSpository.KatEd == null ? "" : SSpository.KatEd.Code),
-                             new XAttribute("doKoeff", SSpository.doKoeff)
+                             new XAttribute("KatEd_Code", SpItem.KatEd == null ? "" : SpItem.KatEd.Code),
+                             new XAttribute("doKoeff", SpItem.doKoeff)
                             );
 
                         //Строка
                         xItemSP1.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP1);
+                    xItemElement.Add(xItemSP1);
                     
 
                     //Спецификация SPID="KatMCUslSP_KatDocReq"
@@ -225,24 +225,24 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP.Add(xSPId);
 
                     //Создадим специфкацию
-                    foreach (KatMCUslSP_KatDocReq SSpository in ObjectSpace.GetObjects<KatMCUslSP_KatDocReq>(DevExpress.Data.Filtering.CriteriaOperator.Parse("KatMCUsl = ?", Item)))
+                    foreach (KatMCUslSP_KatDocReq SpItem in ObjectSpace.GetObjects<KatMCUslSP_KatDocReq>(DevExpress.Data.Filtering.CriteriaOperator.Parse("KatMCUsl = ?", Item)))
                         {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("KatDocReq_Code", SSpository.KatDocReq == null ? "" : SSpository.KatDocReq.Code),
-                             new XAttribute("doValue", SSpository.doValue)
+                             new XAttribute("KatDocReq_Code", SpItem.KatDocReq == null ? "" : SpItem.KatDocReq.Code),
+                             new XAttribute("doValue", SpItem.doValue)
                             );
 
                         //Строка
                         xItemSP.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP);
+                    xItemElement.Add(xItemSP);
                     
 
 
                     //Добавим в Номенклатуру КонецСпецификации        
-                    MasterItem.Add(IIte);
+                    MasterItem.Add(xItemElement);
 
                 }
 
@@ -267,7 +267,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                          new XAttribute("Code", Item.Code == null ? "" : Item.Code)
                          , new XAttribute("Name", Item.Name == null ? "" : Item.Name)
                          , new XAttribute("INN", Item.INN == null ? "" : Item.INN)
@@ -275,7 +275,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                          , new XAttribute("OGRN", Item.OGRN == null ? "" : Item.OGRN)
                          );
 
-                    root.Add(IIte);
+                    root.Add(xItemElement);
                 }
             }
 
@@ -299,7 +299,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                      new XAttribute("Code", Item.Code == null ? "" : Item.Code),
                     new XAttribute("Name", Item.Name == null ? "" : Item.Name),
                     new XAttribute("FormulaPercent", Item.FormulaPercent == null ? "" : Item.FormulaPercent),
@@ -308,7 +308,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                     new XAttribute("KatArtCalc_Code", Item.Parent == null ? "" : Item.Parent.Code)
                     );
 
-                    MasterItem.Add(IIte);
+                    MasterItem.Add(xItemElement);
                 }
             }
             return new Tuple<XElement, string>(MasterItem, i.ToString());
@@ -341,12 +341,12 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                          new XAttribute("MinYear", Min_Year)
                          , new XAttribute("MaxYear", Max_Year)
                          );
 
-                    MasterItem.Add(IIte);
+                    MasterItem.Add(xItemElement);
 
 
             return new Tuple<XElement, string>(MasterItem, i.ToString());
@@ -369,10 +369,10 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                          new XAttribute("Code", Item.Code == null ? "" : Item.Code));
 
-                    root.Add(IIte);
+                    root.Add(xItemElement);
                 }
             }
 
@@ -397,12 +397,12 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                           new XAttribute("NoDoc", Item.NoDoc == null ? "" : Item.NoDoc),
                          new XAttribute("dDoc", Item.dDoc.ToShortDateString())
                          );
 
-                    MasterItem.Add(IIte);
+                    MasterItem.Add(xItemElement);
                 }
             }
             return new Tuple<XElement, string>(MasterItem, i.ToString());
@@ -430,7 +430,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                          new XAttribute("Code", Item.Code == null ? "" : Item.Code),
                          new XAttribute("Name", Item.Name == null ? "" : Item.Name)
                          );
@@ -444,21 +444,21 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP.Add(xSPId);
 
                     //Создадим специфкацию
-                    foreach (KatEcoNormSP SSpository in ObjectSpace.GetObjects<KatEcoNormSP>(DevExpress.Data.Filtering.CriteriaOperator.Parse("KatEcoNorm = ?", Item)))
+                    foreach (KatEcoNormSP SpItem in ObjectSpace.GetObjects<KatEcoNormSP>(DevExpress.Data.Filtering.CriteriaOperator.Parse("KatEcoNorm = ?", Item)))
                     {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("dStart", SSpository.dStart.ToShortDateString()),
-                             new XAttribute("doValue", SSpository.doValue)
+                             new XAttribute("dStart", SpItem.dStart.ToShortDateString()),
+                             new XAttribute("doValue", SpItem.doValue)
                             );
 
                         //Строка
                         xItemSP.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP);
+                    xItemElement.Add(xItemSP);
 
-                    MasterItem.Add(IIte);
+                    MasterItem.Add(xItemElement);
                 }
             }
             return new Tuple<XElement, string>(MasterItem, i.ToString());
@@ -481,12 +481,12 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                      new XAttribute("Code", Item.Code == null ? "" : Item.Code),
                     new XAttribute("Name", Item.Name == null ? "" : Item.Name)
                     );
 
-                    MasterItem.Add(IIte);
+                    MasterItem.Add(xItemElement);
                 }
             }
             return new Tuple<XElement, string>(MasterItem, i.ToString());
@@ -518,7 +518,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                          new XAttribute("NoDoc", Item.NoDoc == null ? "" : Item.NoDoc)
                          , new XAttribute("dDoc", Item.dDoc.ToShortDateString())
                          , new XAttribute("KatCipherCost_Code", Item.KatCipherCost == null ? "" : Item.KatCipherCost.Code)
@@ -545,22 +545,22 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP.Add(xSPId);
 
                     //Создадим специфкацию
-                    foreach (CostingSP SSpository in ObjectSpace.GetObjects<CostingSP>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
+                    foreach (CostingSP SpItem in ObjectSpace.GetObjects<CostingSP>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
                     {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("SpCode", SSpository.SpCode == null ? "" : SSpository.SpCode),
-                             new XAttribute("SpName", SSpository.SpName == null ? "" : SSpository.SpName),
-                             new XAttribute("doPercent_Fact", SSpository.doPercent_Fact),
-                             new XAttribute("doAppSum_Plan", SSpository.doAppSum_Plan),
-                             new XAttribute("doAppSum_Fact", SSpository.doAppSum_Fact)
+                             new XAttribute("SpCode", SpItem.SpCode == null ? "" : SpItem.SpCode),
+                             new XAttribute("SpName", SpItem.SpName == null ? "" : SpItem.SpName),
+                             new XAttribute("doPercent_Fact", SpItem.doPercent_Fact),
+                             new XAttribute("doAppSum_Plan", SpItem.doAppSum_Plan),
+                             new XAttribute("doAppSum_Fact", SpItem.doAppSum_Fact)
                             );
 
                         //Строка
                         xItemSP.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP);
+                    xItemElement.Add(xItemSP);
 
 
 
@@ -573,19 +573,19 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP1.Add(xSPId1);
 
                     //Создадим специфкацию
-                    foreach (CostingSP_Trans SSpository in ObjectSpace.GetObjects<CostingSP_Trans>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
+                    foreach (CostingSP_Trans SpItem in ObjectSpace.GetObjects<CostingSP_Trans>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
                     {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("KatArtCalc_Code", SSpository.KatArtCalc_Code == null ? "" : SSpository.KatArtCalc_Code),
-                             new XAttribute("Tidk", SSpository.Tidk == null ? "" : SSpository.Tidk),
-                             new XAttribute("KatMCUsl_Code", SSpository.KatMCUsl == null ? "" : SSpository.KatMCUsl.Code),
-                             new XAttribute("KatOrg_Name", SSpository.KatOrg_Name == null ? "" : SSpository.KatOrg_Name),
-                             new XAttribute("Document01", SSpository.Document01 == null ? "" : SSpository.Document01),
-                             new XAttribute("Document02", SSpository.Document02 == null ? "" : SSpository.Document02),
-                             new XAttribute("SchetSubSch", SSpository.SchetSubSch == null ? "" : SSpository.SchetSubSch),
-                             new XAttribute("doKol", SSpository.doKol),
-                             new XAttribute("doPrice", SSpository.doPrice)
+                             new XAttribute("KatArtCalc_Code", SpItem.KatArtCalc_Code == null ? "" : SpItem.KatArtCalc_Code),
+                             new XAttribute("Tidk", SpItem.Tidk == null ? "" : SpItem.Tidk),
+                             new XAttribute("KatMCUsl_Code", SpItem.KatMCUsl == null ? "" : SpItem.KatMCUsl.Code),
+                             new XAttribute("KatOrg_Name", SpItem.KatOrg_Name == null ? "" : SpItem.KatOrg_Name),
+                             new XAttribute("Document01", SpItem.Document01 == null ? "" : SpItem.Document01),
+                             new XAttribute("Document02", SpItem.Document02 == null ? "" : SpItem.Document02),
+                             new XAttribute("SchetSubSch", SpItem.SchetSubSch == null ? "" : SpItem.SchetSubSch),
+                             new XAttribute("doKol", SpItem.doKol),
+                             new XAttribute("doPrice", SpItem.doPrice)
 
                             );
 
@@ -593,7 +593,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         xItemSP1.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP1);
+                    xItemElement.Add(xItemSP1);
 
 
 
@@ -607,19 +607,19 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP2.Add(xSPId2);
 
                     //Создадим специфкацию
-                    foreach (CostingSP_Products SSpository in ObjectSpace.GetObjects<CostingSP_Products>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
+                    foreach (CostingSP_Products SpItem in ObjectSpace.GetObjects<CostingSP_Products>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
                     {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("KatArtCalc_Code", SSpository.KatArtCalc_Code == null ? "" : SSpository.KatArtCalc_Code),
-                             new XAttribute("Tidk", SSpository.Tidk == null ? "" : SSpository.Tidk),
-                             new XAttribute("KatMCUsl_Code", SSpository.KatMCUsl == null ? "" : SSpository.KatMCUsl.Code),
-                             new XAttribute("KatOrg_Name", SSpository.KatOrg_Name == null ? "" : SSpository.KatOrg_Name),
-                             new XAttribute("Document01", SSpository.Document01 == null ? "" : SSpository.Document01),
-                             new XAttribute("Document02", SSpository.Document02 == null ? "" : SSpository.Document02),
-                             new XAttribute("SchetSubSch", SSpository.SchetSubSch == null ? "" : SSpository.SchetSubSch),
-                             new XAttribute("doKol", SSpository.doKol),
-                             new XAttribute("doPrice", SSpository.doPrice)
+                             new XAttribute("KatArtCalc_Code", SpItem.KatArtCalc_Code == null ? "" : SpItem.KatArtCalc_Code),
+                             new XAttribute("Tidk", SpItem.Tidk == null ? "" : SpItem.Tidk),
+                             new XAttribute("KatMCUsl_Code", SpItem.KatMCUsl == null ? "" : SpItem.KatMCUsl.Code),
+                             new XAttribute("KatOrg_Name", SpItem.KatOrg_Name == null ? "" : SpItem.KatOrg_Name),
+                             new XAttribute("Document01", SpItem.Document01 == null ? "" : SpItem.Document01),
+                             new XAttribute("Document02", SpItem.Document02 == null ? "" : SpItem.Document02),
+                             new XAttribute("SchetSubSch", SpItem.SchetSubSch == null ? "" : SpItem.SchetSubSch),
+                             new XAttribute("doKol", SpItem.doKol),
+                             new XAttribute("doPrice", SpItem.doPrice)
 
                             );
 
@@ -627,7 +627,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         xItemSP2.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP2);
+                    xItemElement.Add(xItemSP2);
                     
 
                     //Спецификация SPID="CostingSP_Goods"
@@ -639,20 +639,20 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP3.Add(xSPId3);
 
                     //Создадим специфкацию
-                    foreach (CostingSP_Goods SSpository in ObjectSpace.GetObjects<CostingSP_Goods>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
+                    foreach (CostingSP_Goods SpItem in ObjectSpace.GetObjects<CostingSP_Goods>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
                     {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("KatArtCalc_Code", SSpository.KatArtCalc_Code == null ? "" : SSpository.KatArtCalc_Code),
-                             new XAttribute("Tidk", SSpository.Tidk == null ? "" : SSpository.Tidk),
-                             new XAttribute("KatMCUsl_Code", SSpository.KatMCUsl == null ? "" : SSpository.KatMCUsl.Code),
-                             new XAttribute("KatOrg_Name", SSpository.KatOrg_Name == null ? "" : SSpository.KatOrg_Name),
-                             new XAttribute("Document01", SSpository.Document01 == null ? "" : SSpository.Document01),
-                             new XAttribute("Document02", SSpository.Document02 == null ? "" : SSpository.Document02),
-                             new XAttribute("SchetSubSch", SSpository.SchetSubSch == null ? "" : SSpository.SchetSubSch),
-                             new XAttribute("doKol", SSpository.doKol),
-                             new XAttribute("doPrice", SSpository.doPrice),
-                             new XAttribute("Costing_NoDoc_Basis", SSpository.CostingBasis == null ? "" : SSpository.CostingBasis.NoDoc)
+                             new XAttribute("KatArtCalc_Code", SpItem.KatArtCalc_Code == null ? "" : SpItem.KatArtCalc_Code),
+                             new XAttribute("Tidk", SpItem.Tidk == null ? "" : SpItem.Tidk),
+                             new XAttribute("KatMCUsl_Code", SpItem.KatMCUsl == null ? "" : SpItem.KatMCUsl.Code),
+                             new XAttribute("KatOrg_Name", SpItem.KatOrg_Name == null ? "" : SpItem.KatOrg_Name),
+                             new XAttribute("Document01", SpItem.Document01 == null ? "" : SpItem.Document01),
+                             new XAttribute("Document02", SpItem.Document02 == null ? "" : SpItem.Document02),
+                             new XAttribute("SchetSubSch", SpItem.SchetSubSch == null ? "" : SpItem.SchetSubSch),
+                             new XAttribute("doKol", SpItem.doKol),
+                             new XAttribute("doPrice", SpItem.doPrice),
+                             new XAttribute("Costing_NoDoc_Basis", SpItem.CostingBasis == null ? "" : SpItem.CostingBasis.NoDoc)
 
 
                             );
@@ -661,7 +661,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         xItemSP3.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP3);
+                    xItemElement.Add(xItemSP3);
 
 
 
@@ -674,17 +674,17 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP4.Add(xSPId4);
 
                     //Создадим специфкацию
-                    foreach (CostingSP_WorkCost SSpository in ObjectSpace.GetObjects<CostingSP_WorkCost>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
+                    foreach (CostingSP_WorkCost SpItem in ObjectSpace.GetObjects<CostingSP_WorkCost>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
                     {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("KatArtCalc_Code", SSpository.KatArtCalc_Code == null ? "" : SSpository.KatArtCalc_Code),
-                             new XAttribute("Tidk", SSpository.Tidk == null ? "" : SSpository.Tidk),
-                             new XAttribute("Name", SSpository.Name == null ? "" : SSpository.Name),
-                             new XAttribute("Document01", SSpository.Document01 == null ? "" : SSpository.Document01),
-                             new XAttribute("Document02", SSpository.Document02 == null ? "" : SSpository.Document02),
-                             new XAttribute("doKol", SSpository.doKol),
-                             new XAttribute("doPrice", SSpository.doPrice)
+                             new XAttribute("KatArtCalc_Code", SpItem.KatArtCalc_Code == null ? "" : SpItem.KatArtCalc_Code),
+                             new XAttribute("Tidk", SpItem.Tidk == null ? "" : SpItem.Tidk),
+                             new XAttribute("Name", SpItem.Name == null ? "" : SpItem.Name),
+                             new XAttribute("Document01", SpItem.Document01 == null ? "" : SpItem.Document01),
+                             new XAttribute("Document02", SpItem.Document02 == null ? "" : SpItem.Document02),
+                             new XAttribute("doKol", SpItem.doKol),
+                             new XAttribute("doPrice", SpItem.doPrice)
 
                             );
 
@@ -692,7 +692,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         xItemSP4.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP4);
+                    xItemElement.Add(xItemSP4);
 
 
                     //Спецификация SPID="CostingSP_Expense"
@@ -704,23 +704,23 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP5.Add(xSPId5);
 
                     //Создадим специфкацию
-                    foreach (CostingSP_Expense SSpository in ObjectSpace.GetObjects<CostingSP_Expense>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
+                    foreach (CostingSP_Expense SpItem in ObjectSpace.GetObjects<CostingSP_Expense>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
                     {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("KatArtCalc_Code", SSpository.KatArtCalc_Code == null ? "" : SSpository.KatArtCalc_Code),
-                             new XAttribute("Tidk", SSpository.Tidk == null ? "" : SSpository.Tidk),
-                             new XAttribute("Name", SSpository.Name == null ? "" : SSpository.Name),
-                             new XAttribute("Document01", SSpository.Document01 == null ? "" : SSpository.Document01),
-                             new XAttribute("SchetSubSch", SSpository.SchetSubSch == null ? "" : SSpository.SchetSubSch),
-                             new XAttribute("doSumma", SSpository.doSumma)
+                             new XAttribute("KatArtCalc_Code", SpItem.KatArtCalc_Code == null ? "" : SpItem.KatArtCalc_Code),
+                             new XAttribute("Tidk", SpItem.Tidk == null ? "" : SpItem.Tidk),
+                             new XAttribute("Name", SpItem.Name == null ? "" : SpItem.Name),
+                             new XAttribute("Document01", SpItem.Document01 == null ? "" : SpItem.Document01),
+                             new XAttribute("SchetSubSch", SpItem.SchetSubSch == null ? "" : SpItem.SchetSubSch),
+                             new XAttribute("doSumma", SpItem.doSumma)
                             );
 
                         //Строка
                         xItemSP5.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP5);
+                    xItemElement.Add(xItemSP5);
 
 
                     //Спецификация SPID="CostingSP_KatDocReq"
@@ -732,23 +732,23 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP6.Add(xSPId6);
 
                     //Создадим специфкацию
-                    foreach (CostingSP_KatDocReq SSpository in ObjectSpace.GetObjects<CostingSP_KatDocReq>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
+                    foreach (CostingSP_KatDocReq SpItem in ObjectSpace.GetObjects<CostingSP_KatDocReq>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Costing = ?", Item)))
                     {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("KatDocReq_Code", SSpository.KatDocReq == null ? "" : SSpository.KatDocReq.Code),
-                             new XAttribute("doValue", SSpository.doValue)
+                             new XAttribute("KatDocReq_Code", SpItem.KatDocReq == null ? "" : SpItem.KatDocReq.Code),
+                             new XAttribute("doValue", SpItem.doValue)
                             );
 
                         //Строка
                         xItemSP6.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP6);                    
+                    xItemElement.Add(xItemSP6);                    
 
 
                     //Добавим документ       
-                    MasterItem.Add(IIte);
+                    MasterItem.Add(xItemElement);
 
                 }
 
@@ -778,7 +778,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                          new XAttribute("NoDoc", Item.NoDoc == null ? "" : Item.NoDoc)
                          , new XAttribute("dDoc", Item.dDoc.ToShortDateString())
                          , new XAttribute("KatOrg_Code", Item.KatOrg == null ? "" : Item.KatOrg.Code)
@@ -799,30 +799,30 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP.Add(xSPId);
 
                     //Создадим специфкацию
-                    foreach (OrderSP SSpository in ObjectSpace.GetObjects<OrderSP>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Order = ?", Item)))
+                    foreach (OrderSP SpItem in ObjectSpace.GetObjects<OrderSP>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Order = ?", Item)))
                     {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("KatMCUsl_Code", SSpository.KatMCUsl == null ? "" : SSpository.KatMCUsl.Code),
-                             new XAttribute("DDelivery", SSpository.DDelivery.ToShortDateString()),
-                             new XAttribute("KatEd_Code", SSpository.KatMCUslSP_KatEd == null || SSpository.KatMCUslSP_KatEd.KatEd == null ? "" : SSpository.KatMCUslSP_KatEd.KatEd.Code),
-                             new XAttribute("doKol", SSpository.doKol),
-                             new XAttribute("KatCipherCost_Code", SSpository.KatCipherCost == null ? "" : SSpository.KatCipherCost.Code),
-                             new XAttribute("Costing_NoDoc_Fact", SSpository.Costing_Fact == null ? "" : SSpository.Costing_Fact.NoDoc),
-                             new XAttribute("doPrice_Fact", SSpository.doPrice_Fact),
-                             new XAttribute("Costing_NoDoc_Plan", SSpository.Costing_Plan == null ? "" : SSpository.Costing_Plan.NoDoc),
-                             new XAttribute("doPrice_Plan", SSpository.doPrice_Plan)               
+                             new XAttribute("KatMCUsl_Code", SpItem.KatMCUsl == null ? "" : SpItem.KatMCUsl.Code),
+                             new XAttribute("DDelivery", SpItem.DDelivery.ToShortDateString()),
+                             new XAttribute("KatEd_Code", SpItem.KatMCUslSP_KatEd == null || SpItem.KatMCUslSP_KatEd.KatEd == null ? "" : SpItem.KatMCUslSP_KatEd.KatEd.Code),
+                             new XAttribute("doKol", SpItem.doKol),
+                             new XAttribute("KatCipherCost_Code", SpItem.KatCipherCost == null ? "" : SpItem.KatCipherCost.Code),
+                             new XAttribute("Costing_NoDoc_Fact", SpItem.Costing_Fact == null ? "" : SpItem.Costing_Fact.NoDoc),
+                             new XAttribute("doPrice_Fact", SpItem.doPrice_Fact),
+                             new XAttribute("Costing_NoDoc_Plan", SpItem.Costing_Plan == null ? "" : SpItem.Costing_Plan.NoDoc),
+                             new XAttribute("doPrice_Plan", SpItem.doPrice_Plan)               
                             );
 
                         //Строка
                         xItemSP.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP);   
+                    xItemElement.Add(xItemSP);   
 
                     
                     //Добавим документ       
-                    MasterItem.Add(IIte);
+                    MasterItem.Add(xItemElement);
 
                 }
 
@@ -855,7 +855,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                          new XAttribute("NoDoc", Item.NoDoc == null ? "" : Item.NoDoc)
                          , new XAttribute("dDoc", Item.dDoc.ToShortDateString())
                          , new XAttribute("KatOrg_Code_MA", Item.KatOrg_MA == null ? "" : Item.KatOrg_MA.Code)
@@ -869,7 +869,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                          );
 
                     //Добавим документ       
-                    MasterItem.Add(IIte);
+                    MasterItem.Add(xItemElement);
 
                 }
 
@@ -898,7 +898,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                     i++;
 
                     //Строка
-                    XElement IIte = new XElement("Item",
+                    XElement xItemElement = new XElement("Item",
                          new XAttribute("NoDoc", Item.NoDoc == null ? "" : Item.NoDoc)
                          , new XAttribute("dDoc", Item.dDoc.ToShortDateString())
                          , new XAttribute("KatPeriod_DStart", Item.KatPeriod == null ? "" : Item.KatPeriod.DStart.ToShortDateString())
@@ -918,16 +918,16 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP.Add(xSPId);
 
                     //Создадим специфкацию
-                    foreach (EstimateSP SSpository in ObjectSpace.GetObjects<EstimateSP>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Estimate = ?", Item)))
+                    foreach (EstimateSP SpItem in ObjectSpace.GetObjects<EstimateSP>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Estimate = ?", Item)))
                     {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("SpCode", SSpository.SpCode == null ? "" : SSpository.SpCode),
-                             new XAttribute("SpName", SSpository.SpName == null ? "" : SSpository.SpName),
-                             new XAttribute("doSum_PlAll", SSpository.doSum_PlAll),
-                             new XAttribute("doSum_PlGoz", SSpository.doSum_PlGoz),                             
-                             new XAttribute("doSum_FAll", SSpository.doSum_FAll),
-                             new XAttribute("doSum_FGoz", SSpository.doSum_FGoz)
+                             new XAttribute("SpCode", SpItem.SpCode == null ? "" : SpItem.SpCode),
+                             new XAttribute("SpName", SpItem.SpName == null ? "" : SpItem.SpName),
+                             new XAttribute("doSum_PlAll", SpItem.doSum_PlAll),
+                             new XAttribute("doSum_PlGoz", SpItem.doSum_PlGoz),                             
+                             new XAttribute("doSum_FAll", SpItem.doSum_FAll),
+                             new XAttribute("doSum_FGoz", SpItem.doSum_FGoz)
 
                             );
 
@@ -935,7 +935,7 @@ namespace Ixlatro.Calculation.Module.Controllers
                         xItemSP.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP);   
+                    xItemElement.Add(xItemSP);   
 
 
                     //Спецификация SPID="EstimateSP_Trans"
@@ -947,25 +947,25 @@ namespace Ixlatro.Calculation.Module.Controllers
                     xItemSP1.Add(xSPId1);
 
                     //Создадим специфкацию
-                    foreach (EstimateSP_Trans SSpository in ObjectSpace.GetObjects<EstimateSP_Trans>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Estimate = ?", Item)))
+                    foreach (EstimateSP_Trans SpItem in ObjectSpace.GetObjects<EstimateSP_Trans>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Estimate = ?", Item)))
                     {
                         //Строка
                         XElement xItem = new XElement("Item",
-                             new XAttribute("SpCode", SSpository.SpCode == null ? "" : SSpository.SpCode),
-                             new XAttribute("Document01", SSpository.Document01 == null ? "" : SSpository.Document01),
-                             new XAttribute("sType", SSpository.sType == null ? "" : SSpository.sType),
-                             new XAttribute("dDoc", SSpository.dDoc.ToShortDateString()),
-                             new XAttribute("doSumma", SSpository.doSumma)
+                             new XAttribute("SpCode", SpItem.SpCode == null ? "" : SpItem.SpCode),
+                             new XAttribute("Document01", SpItem.Document01 == null ? "" : SpItem.Document01),
+                             new XAttribute("sType", SpItem.sType == null ? "" : SpItem.sType),
+                             new XAttribute("dDoc", SpItem.dDoc.ToShortDateString()),
+                             new XAttribute("doSumma", SpItem.doSumma)
                             );
 
                         //Строка
                         xItemSP1.Add(xItem);
                     }
                     //Добавим в Номенклатуру
-                    IIte.Add(xItemSP1);
+                    xItemElement.Add(xItemSP1);
 
                     //Добавим документ       
-                    MasterItem.Add(IIte);
+                    MasterItem.Add(xItemElement);
 
                 }
 

@@ -28,7 +28,7 @@ namespace Ixlatro.Calculation.Module.Integration
         {
             string result = "";
             string outputData = "";
-            string teststr = "";
+            string commandText = "";
 
             var userSettings = currentSession.FindObject<UserSettings>(CriteriaOperator.Parse("MnemonicCode == 'Setting.ConnectionString.HD'"));
             using (SqlConnection connection = new SqlConnection(userSettings.Content))
@@ -50,7 +50,7 @@ namespace Ixlatro.Calculation.Module.Integration
                     resultParam.Direction = ParameterDirection.Output;
                     command.Parameters.Add(resultParam);
 
-                    teststr = command.CommandText;
+                    commandText = command.CommandText;
 
                     // запускаем процедуру
                     command.ExecuteNonQuery();
@@ -61,7 +61,7 @@ namespace Ixlatro.Calculation.Module.Integration
                 }
                 catch
                 {
-                    outputData = String.Concat(userSettings.Content, "\nНеверная строка подключения или отсутствует функция ", teststr);
+                    outputData = String.Concat(userSettings.Content, "\nНеверная строка подключения или отсутствует функция ", commandText);
                 }
             }
 

@@ -30,7 +30,7 @@ namespace Ixlatro.Calculation.Module.Integration
         {
             string result = "";
             string outputData = "";
-            string teststr = "";
+            string commandText = "";
 
             var userSettings = currentSession.FindObject<UserSettings>(CriteriaOperator.Parse("MnemonicCode == 'Setting.ConnectionString.HD'"));
 
@@ -62,7 +62,7 @@ namespace Ixlatro.Calculation.Module.Integration
 
                     // Captured before execution so the error message can name the procedure. It
                     // stays empty if Open fails.
-                    teststr = command.CommandText;
+                    commandText = command.CommandText;
 
                     // запускаем процедуру
                     command.ExecuteNonQuery();
@@ -73,7 +73,7 @@ namespace Ixlatro.Calculation.Module.Integration
                 }
                 catch
                 {
-                    outputData = String.Concat(userSettings.Content, "\nНеверная строка подключения или отсутствует функция ", teststr);
+                    outputData = String.Concat(userSettings.Content, "\nНеверная строка подключения или отсутствует функция ", commandText);
                 }
             }
 

@@ -31,7 +31,7 @@ namespace Ixlatro.Calculation.Module.Integration
         {
             string result = "";
             string outputData = "";
-            string teststr = "";
+            string commandText = "";
 
             // The connection string is stored as a UserSettings record under this mnemonic code.
             // All four integration classes read the same record.
@@ -73,7 +73,7 @@ namespace Ixlatro.Calculation.Module.Integration
                     // Kept outside the try so that the catch block can name the procedure in its
                     // message. It stays empty if the failure happens before this line, for example
                     // in Open.
-                    teststr = command.CommandText;
+                    commandText = command.CommandText;
 
                     // запускаем процедуру
                     command.ExecuteNonQuery();
@@ -85,7 +85,7 @@ namespace Ixlatro.Calculation.Module.Integration
                 }
                 catch
                 {
-                    outputData = String.Concat(userSettings.Content, "\nНеверная строка подключения или отсутствует функция ", teststr);
+                    outputData = String.Concat(userSettings.Content, "\nНеверная строка подключения или отсутствует функция ", commandText);
                 }
             }
 

@@ -27,7 +27,7 @@ namespace Ixlatro.Calculation.Module.Integration
         {
             string result = "";
             string outputData = "";
-            string teststr = "";
+            string commandText = "";
 
 
             var userSettings = currentSession.FindObject<UserSettings>(CriteriaOperator.Parse("MnemonicCode == 'Setting.ConnectionString.HD'"));
@@ -50,7 +50,7 @@ namespace Ixlatro.Calculation.Module.Integration
                     resultParam.Direction = ParameterDirection.Output;
                     command.Parameters.Add(resultParam);
 
-                    teststr = command.CommandText;
+                    commandText = command.CommandText;
 
                     // запускаем процедуру
                     command.ExecuteNonQuery();
@@ -61,7 +61,7 @@ namespace Ixlatro.Calculation.Module.Integration
                 {
                     // Unlike the other integrations, this message has no newline between the
                     // connection string and the text.
-                    outputData = userSettings.Content+"Неверная строка подключения или отсутствует функция " + teststr;
+                    outputData = userSettings.Content+"Неверная строка подключения или отсутствует функция " + commandText;
                 }
             }
 
