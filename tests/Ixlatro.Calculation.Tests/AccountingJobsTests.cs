@@ -15,7 +15,7 @@ using DialogResult = System.Windows.Forms.DialogResult;
 namespace Ixlatro.Calculation.Tests
 {
     /// <summary>
-    /// The jobs that call the accounting server (J47-J50 through J03, J05, J10, J12, J13), with its stand-in running on
+    /// The jobs that call the accounting server, with its stand-in running on
     /// a free port and the settings pointed at it in the settings editor; the rows are those of stubs/HD/hd.xml.
     /// </summary>
     public class AccountingJobsTests : IDisposable
@@ -95,7 +95,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J47_FillCostsTakesTheCiphersTotalsPerArticle()
+        public void FillCostsTakesTheCiphersTotalsPerArticle()
         {
             Window window = OpenCosting(KatGlobalEnum.Enu_MethodCalc.TypeMethod_BU, new[] { "0101", "0201", "0300" }, out Costing costing);
 
@@ -107,7 +107,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J47_UnreachableServerIsReportedAndNothingIsAdded()
+        public void UnreachableServerIsReportedAndNothingIsAdded()
         {
             Window window = OpenCosting(KatGlobalEnum.Enu_MethodCalc.TypeMethod_BU, new[] { "0101" }, out Costing costing);
             string connection = "Data Source=127.0.0.1," + server.Port + "; Initial Catalog=HD; User ID=calc; Password=calc;";
@@ -121,7 +121,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J48_BreakdownOfAnAccountingCostingComesFromThePostings()
+        public void BreakdownOfAnAccountingCostingComesFromThePostings()
         {
             Window window = OpenCosting(KatGlobalEnum.Enu_MethodCalc.TypeMethod_BU, new[] { "0101", "0800" }, out Costing costing);
 
@@ -135,7 +135,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J49_EstimateLoadTakesThePostingsOfItsTypeInItsPeriod()
+        public void EstimateLoadTakesThePostingsOfItsTypeInItsPeriod()
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(Estimate));
             var estimate = os.CreateObject<Estimate>();
@@ -154,7 +154,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J50_PriceFlagsComeFromTheAccountingPrices()
+        public void PriceFlagsComeFromTheAccountingPrices()
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(KatMCUsl));
             foreach (string code in new[] { "М-001", "М-004", "М-005", "М-009" })
@@ -170,7 +170,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J10_MatchingAMaterialLineSetsItsBaseAndThePriceFlags()
+        public void MatchingAMaterialLineSetsItsBaseAndThePriceFlags()
         {
             KatMCUsl basis = null;
             Window window = OpenCosting(KatGlobalEnum.Enu_MethodCalc.TypeMethod_BU, new[] { "0101" }, out Costing costing, (os, fact, line) =>

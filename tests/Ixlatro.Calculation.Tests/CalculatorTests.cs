@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Ixlatro.Calculation.Tests
 {
-    /// <summary>The costing calculators the Costing functions call (jobs J52-J58), on stored data.</summary>
+    /// <summary>The costing calculators the Costing functions call, on stored data.</summary>
     public class CalculatorTests
     {
         private readonly XpoStore store = new XpoStore();
@@ -43,7 +43,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J52_FormulaTokensAreResolvedFromCommittedData()
+        public void FormulaTokensAreResolvedFromCommittedData()
         {
             var item = Line("0101", plan: 10);
             Line("0102", fact: 3);
@@ -61,7 +61,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J53_TablesAreSummedIntoTheItems()
+        public void TablesAreSummedIntoTheItems()
         {
             Norm("ИД", 1.2m);
             foreach (string code in new[] { "0101", "0201", "0800" })
@@ -84,7 +84,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J54_PlanTablesAreFilledFromTheBaseCosting()
+        public void PlanTablesAreFilledFromTheBaseCosting()
         {
             Norm("СтЧелМ", 500);
             var top = os.New<KatMCUsl>(m => m.Code = "Y");
@@ -109,7 +109,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J56_ProductPricesComeFromValidDecisions()
+        public void ProductPricesComeFromValidDecisions()
         {
             var item = os.New<KatMCUsl>(m => m.Name = "Болт");
             var org = os.New<KatOrg>(o => o.Name = "Завод");
@@ -126,7 +126,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J57_CodeProposalTakesTheNextSequence()
+        public void CodeProposalTakesTheNextSequence()
         {
             var item = os.New<KatMCUsl>(m => m.Code = "12345");
             var period = os.New<KatPeriod>(p => p.iYear = 2024);
@@ -141,7 +141,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J58_ItemsOfATableByPriceFlag()
+        public void ItemsOfATableByPriceFlag()
         {
             var top = os.New<KatMCUsl>(m => { m.Code = "B"; m.boHavePrice = true; });
             var priced = os.New<KatMCUsl>(m => { m.Code = "A"; m.boHavePrice = true; m.KatMCUslBasis = top; });

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Ixlatro.Calculation.Tests
 {
-    /// <summary>The catalogue calculators (jobs J60-J66), on stored data.</summary>
+    /// <summary>The catalogue calculators, on stored data.</summary>
     public class CatalogTests
     {
         private readonly XpoStore store = new XpoStore();
@@ -30,7 +30,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J60_BasesAreRelinkedToTheTopOfTheChain()
+        public void BasesAreRelinkedToTheTopOfTheChain()
         {
             Item("A", basis: Item("B", basis: Item("C")));
             os.CommitChanges();
@@ -41,7 +41,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J62_PriceFlagGoesOneLevelUpThenOneLevelDown()
+        public void PriceFlagGoesOneLevelUpThenOneLevelDown()
         {
             Item("A", priced: true, basis: Item("B"));
             Item("F", basis: Item("E", basis: Item("D", priced: true)));
@@ -53,7 +53,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J63_NormValidOnADate()
+        public void NormValidOnADate()
         {
             var norm = os.New<KatEcoNorm>(n => n.Code = "ИД");
             foreach (var (start, value) in new[] { (new DateTime(2024, 1, 1), 1.1m), (new DateTime(2024, 3, 1), 1.2m) })
@@ -70,7 +70,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J64_FirstOrderLineOfACipher()
+        public void FirstOrderLineOfACipher()
         {
             var contract = os.New<KatDogovor>(d => d.NoDoc = "Д-1");
             var plan = os.New<Costing>(c => c.NoDoc = "0001");
@@ -88,7 +88,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J65_ItemByCodeBaseTopOrNew()
+        public void ItemByCodeBaseTopOrNew()
         {
             Item("A", basis: Item("B", basis: Item("C")));
             os.CommitChanges();
@@ -104,7 +104,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J66_PeriodTreeIsMadeOnceAMonth()
+        public void PeriodTreeIsMadeOnceAMonth()
         {
             KatPeriod.CteateKatPeriod(new DateTime(2024, 2, 1), new DateTime(2024, 4, 1), os.Session);
             KatPeriod.CteateKatPeriod(new DateTime(2024, 4, 1), new DateTime(2024, 4, 1), os.Session);

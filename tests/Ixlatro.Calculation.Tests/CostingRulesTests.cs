@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Ixlatro.Calculation.Tests
 {
-    /// <summary>What the business objects do by themselves when a value is edited or saved (jobs J26-J40).</summary>
+    /// <summary>What the business objects do by themselves when a value is edited or saved.</summary>
     public class CostingRulesTests
     {
         private readonly XpoStore store = new XpoStore();
@@ -19,7 +19,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J26_CipherFillsTheContractOfItsOrder()
+        public void CipherFillsTheContractOfItsOrder()
         {
             var os = store.NewSpace();
             var contract = os.New<KatDogovor>(d => d.NoDoc = "Д-1");
@@ -34,7 +34,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J27_ItemFillsUnitAndRequirementsAndSavesTheDocument()
+        public void ItemFillsUnitAndRequirementsAndSavesTheDocument()
         {
             var os = store.NewSpace();
             var unit = os.New<KatEd>(e => e.Code = "шт");
@@ -57,7 +57,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J31_BaseCostingGivesTheGoodsPrice()
+        public void BaseCostingGivesTheGoodsPrice()
         {
             var os = store.NewSpace();
             var basis = os.New<Costing>(c => c.KatMCUslSP_KatEd = os.New<KatMCUslSP_KatEd>(u => u.doKoeff = 4));
@@ -70,7 +70,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J32_ComputedValues()
+        public void ComputedValues()
         {
             var os = store.NewSpace();
             var trans = os.New<CostingSP_Trans>(t => { t.doKol = 2; t.doPrice = 30; });
@@ -84,7 +84,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J33_CostingGivesTheOrderLinePrice()
+        public void CostingGivesTheOrderLinePrice()
         {
             var os = store.NewSpace();
             var costing = os.New<Costing>(c => c.KatMCUslSP_KatEd = os.New<KatMCUslSP_KatEd>(u => u.doKoeff = 1000));
@@ -99,7 +99,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J34_TypeChangeReplacesTheStandardLines()
+        public void TypeChangeReplacesTheStandardLines()
         {
             var os = store.NewSpace();
             var estimate = os.New<Estimate>(e => e.NoDoc = "С-1");
@@ -116,7 +116,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J36_DseAddsTheMissingRequirementRows()
+        public void DseAddsTheMissingRequirementRows()
         {
             var os = store.NewSpace();
             var reqs = new[] { "ТВрМ", "ТВрЧПов", "ТВрЧСд" }.Select(code => os.New<KatDocReq>(r => r.Code = code)).ToList();
@@ -134,7 +134,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J37_CyclicParentIsRefusedAndNothingIsStored()
+        public void CyclicParentIsRefusedAndNothingIsStored()
         {
             var os = store.NewSpace();
             var top = os.New<KatArtCalc>(a => a.Code = "0100");
@@ -149,7 +149,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J40_SavingAConnectionRowRebuildsTheHeader()
+        public void SavingAConnectionRowRebuildsTheHeader()
         {
             var os = store.NewSpace();
             var header = os.New<UserSettings>(h => h.MnemonicCode = "Setting.ConnectionString.HD");

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Ixlatro.Calculation.Tests
 {
-    /// <summary>The XML exchange file (J16-J18): Export and Import from a root list, their popups answered through the host's hooks.</summary>
+    /// <summary>The XML exchange file: Export and Import from a root list, their popups answered through the host's hooks.</summary>
     public class ExchangeJobsTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "ixlatro-exchange-" + Guid.NewGuid().ToString("N"));
@@ -92,7 +92,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J16_J17_WhatIsExportedIsImportedIntoAnEmptyStore()
+        public void WhatIsExportedIsImportedIntoAnEmptyStore()
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(KatEd));
             var ed = os.New<KatEd>(e => { e.Code = "796"; e.Name = "шт"; });
@@ -123,7 +123,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J17_J18_TickingTheCurrentElementOnlyExportsItAndWhatItReferences()
+        public void TickingTheCurrentElementOnlyExportsItAndWhatItReferences()
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(KatMCUsl));
             var ed = os.New<KatEd>(e => e.Code = "796");
@@ -149,7 +149,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J16_AnItemWithoutAKeyIsAnErrorLineOfTheJournal()
+        public void AnItemWithoutAKeyIsAnErrorLineOfTheJournal()
         {
             string file = Path.Combine(folder, "import.xml");
             File.WriteAllText(file, "<root><Catalogs><Catalog CatalogId='KatMCUsl'><Item Name='Без кода'/><Item Code='И1'/></Catalog></Catalogs></root>");

@@ -18,7 +18,7 @@ using Method = Ixlatro.Calculation.Module.BusinessObjects.KatGlobalEnum.Enu_Meth
 namespace Ixlatro.Calculation.Tests
 {
     /// <summary>
-    /// The "Функции" of costings, their lines, estimates and catalogues (J01-J15 without the accounting server), each run from its
+    /// The "Функции" of costings, their lines, estimates and catalogues, each run from its
     /// action in its view, through the application class as Program makes it.
     /// </summary>
     public class FunctionJobsTests : IDisposable
@@ -88,7 +88,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J01_CodeIsProposedAndSetOnYes()
+        public void CodeIsProposedAndSetOnYes()
         {
             var item = os.New<KatMCUsl>(m => m.Code = "12345");
             var period = os.New<KatPeriod>(p => { p.Name = "2026"; p.iYear = 2026; });
@@ -108,7 +108,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J02_EditsAreSavedThenPlanAndThenFactFormulasApplied()
+        public void EditsAreSavedThenPlanAndThenFactFormulasApplied()
         {
             Costing costing = NewCosting("0001", Method.TypeMethod_Z);
             Line(costing, "0101", plan: 10, fact: 3);
@@ -139,7 +139,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J04_PlanIsCopiedFromThePlanCostingOfTheCipher()
+        public void PlanIsCopiedFromThePlanCostingOfTheCipher()
         {
             Costing plan = NewCosting("0002", Method.TypeMethod_Z);
             Line(plan, "0101", plan: 40, percent: 5);
@@ -158,7 +158,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J05_XmlLoadReplacesTheChosenTablesAndSumsThemIntoTheItems()
+        public void XmlLoadReplacesTheChosenTablesAndSumsThemIntoTheItems()
         {
             Costing costing = NewCosting("0001", Method.TypeMethod_None);
             costing.KatMCUslSP_KatEd = Unit(1);
@@ -197,7 +197,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J06_PercentsAreResetAndRecalculated()
+        public void PercentsAreResetAndRecalculated()
         {
             Costing costing = NewCosting("0001", Method.TypeMethod_None);
             Line(costing, "0101", percent: 3);
@@ -210,7 +210,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J07_ProductPriceComesFromTheValidDecision()
+        public void ProductPriceComesFromTheValidDecision()
         {
             Costing costing = NewCosting("0001", Method.TypeMethod_None);
             var item = os.New<KatMCUsl>(m => { m.Code = "М-1"; m.Name = "Болт"; });
@@ -225,7 +225,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J08_TablesAreSummedThenFormulasApplied()
+        public void TablesAreSummedThenFormulasApplied()
         {
             Costing costing = NewCosting("0001", Method.TypeMethod_BU);
             Line(costing, "0101");
@@ -240,7 +240,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J09_TranscriptOfALineOpenedFromTheCosting()
+        public void TranscriptOfALineOpenedFromTheCosting()
         {
             Costing costing = NewCosting("0001", Method.TypeMethod_None);
             Line(costing, "0101");
@@ -258,7 +258,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J09_ManHoursOfACostingWithoutAUnitArePricedAtTheManHourRate()
+        public void ManHoursOfACostingWithoutAUnitArePricedAtTheManHourRate()
         {
             Costing costing = NewCosting("0001", Method.TypeMethod_UU);
             Line(costing, "0201");
@@ -275,7 +275,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J10_BaseChosenFromTheLookupIsAppliedOnOk()
+        public void BaseChosenFromTheLookupIsAppliedOnOk()
         {
             Costing costing = NewCosting("0001", Method.TypeMethod_VU);
             var item = os.New<KatMCUsl>(m => { m.Code = "М-1"; m.Name = "Болт"; });
@@ -301,7 +301,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J11_EstimateGetsActualTotalsAndTheDistributedPlan()
+        public void EstimateGetsActualTotalsAndTheDistributedPlan()
         {
             var period = os.New<KatPeriod>(p => { p.Name = "2026"; p.DStart = new DateTime(2026, 1, 1); p.DEnd = new DateTime(2026, 12, 31); });
             var estimate = os.New<Estimate>(e => { e.IsImport = true; e.NoDoc = "С-1"; e.KatPeriod = period; });
@@ -322,7 +322,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J14_HierarchyIsFlattenedAfterConfirmation()
+        public void HierarchyIsFlattenedAfterConfirmation()
         {
             var item = os.New<KatMCUsl>(m => { m.Code = "A"; m.KatMCUslBasis = os.New<KatMCUsl>(b => { b.Code = "B"; b.KatMCUslBasis = os.New<KatMCUsl>(c => c.Code = "C"); }); });
             Window window = OpenList<KatMCUsl>();
@@ -338,7 +338,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J15_PeriodsOfTheChosenDatesAreCreated()
+        public void PeriodsOfTheChosenDatesAreCreated()
         {
             ShowViewStrategyBase.PopupAnswer = view =>
             {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Ixlatro.Calculation.Tests
 {
-    /// <summary>The application model the model assembly's node classes make, as the application class Program creates builds it (J30, J67).</summary>
+    /// <summary>The application model the model assembly's node classes make, as the application class Program creates builds it.</summary>
     public class ModelTests
     {
         private readonly IxlatroCalculationWindowsFormsApplication app = new IxlatroCalculationWindowsFormsApplication();
@@ -21,7 +21,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J30_ArticleLinesOfACostingAreSortedBySpCode()
+        public void ArticleLinesOfACostingAreSortedBySpCode()
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(Costing));
             var costing = os.CreateObject<Costing>();
@@ -40,7 +40,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J67_LayoutGroupCaptionIsItsId()
+        public void LayoutGroupCaptionIsItsId()
         {
             var detailView = (ModelNode)app.Model.Views.Single(v => v.Id == "Costing_DetailView");
             var group = (ModelLayoutGroup)detailView["Layout"].FindNode("Main").FindNode("SimpleEditors").FindNode("Costing");

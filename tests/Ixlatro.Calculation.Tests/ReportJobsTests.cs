@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Ixlatro.Calculation.Tests
 {
-    /// <summary>The reports of a costing and of an order, picked in their "Отчёты" actions (J19-J24): the document each one shows.</summary>
+    /// <summary>The reports of a costing and of an order, picked in their "Отчёты" actions: the document each one shows.</summary>
     public class ReportJobsTests : IDisposable
     {
         private readonly IxlatroCalculationWindowsFormsApplication app = new IxlatroCalculationWindowsFormsApplication();
@@ -68,7 +68,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J19_ReportingCostingListsTheStoredArticleLinesOfTheCosting()
+        public void ReportingCostingListsTheStoredArticleLinesOfTheCosting()
         {
             Costing costing = NewCosting("0001", KatGlobalEnum.Enu_MethodCalc.TypeMethod_BU);
             os.New<CostingSP>(l => { l.Costing = costing; l.SpCode = "0200"; l.SpName = "Оплата труда"; l.doAppSum_Plan = 10; l.doAppSum_Fact = 12; });
@@ -83,7 +83,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J20_MaterialsAreGroupedByAccount()
+        public void MaterialsAreGroupedByAccount()
         {
             Costing costing = NewCosting("0001", KatGlobalEnum.Enu_MethodCalc.TypeMethod_UU);
             costing.KatPeriod = os.New<KatPeriod>(p => { p.Name = "2026"; p.iYear = 2026; });
@@ -100,7 +100,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J21_WagesByPieceAndTimeAreListedAndTheOtherGroupsCollapsed()
+        public void WagesByPieceAndTimeAreListedAndTheOtherGroupsCollapsed()
         {
             Costing costing = NewCosting("0001", KatGlobalEnum.Enu_MethodCalc.TypeMethod_UU);
             foreach (var (article, code, name, sum) in new[] { ("0201", "SDEL", "Токарь", 200m), ("0201", "stim", "Премия", 30m), ("0201", "POVR", "Слесарь", 50m),
@@ -114,7 +114,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J22_SemiFinishedGoodsOfABuCostingGetThePlanCostingsRows()
+        public void SemiFinishedGoodsOfABuCostingGetThePlanCostingsRows()
         {
             KatMCUsl block = os.New<KatMCUsl>(m => { m.Code = "А"; m.Name = "Блок"; });
             KatMCUsl body = os.New<KatMCUsl>(m => { m.Code = "Б"; m.Name = "Корпус"; });
@@ -140,7 +140,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J23_ComponentsAreListedInOneGroup()
+        public void ComponentsAreListedInOneGroup()
         {
             Costing costing = NewCosting("0001", KatGlobalEnum.Enu_MethodCalc.TypeMethod_UU);
             AddProduct(costing, "0104", os.New<KatMCUsl>(m => { m.Code = "А"; m.Name = "Блок"; }), "10.01", 2, 10);
@@ -155,7 +155,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J24_NoticeListsTheStoredLinesOfTheOrder()
+        public void NoticeListsTheStoredLinesOfTheOrder()
         {
             Order order = os.New<Order>(o => { o.NoDoc = "З-1"; o.KatOrg = os.New<KatOrg>(k => { k.Code = "1"; k.Name = "Заказчик"; }); });
             foreach (var (cipher, name, kol) in new[] { ("Ш-1", "Блок", 5m), ("Ш-2", "Корпус", 2m) })

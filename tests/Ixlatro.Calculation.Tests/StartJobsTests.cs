@@ -20,7 +20,7 @@ using Xunit;
 
 namespace Ixlatro.Calculation.Tests
 {
-    /// <summary>The jobs that run from the program's start, through the application class as Program makes it (J25, J28, J34, J35, J38, J39, J41-J45).</summary>
+    /// <summary>The jobs that run from the program's start, through the application class as Program makes it.</summary>
     public class StartJobsTests : IDisposable
     {
         private readonly IxlatroCalculationWindowsFormsApplication app = new IxlatroCalculationWindowsFormsApplication();
@@ -55,7 +55,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J25_NewCostingIsNumberedAndGetsItsArticleLines()
+        public void NewCostingIsNumberedAndGetsItsArticleLines()
         {
             CreateAndCommit<KatArtCalc>(a => { a.Code = "0100"; a.Name = "Материалы"; });
             CreateAndCommit<KatArtCalc>(a => { a.Code = "0200"; a.Name = "Оплата труда"; });
@@ -70,7 +70,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J28_StatusLocksTheDocumentAndRulesRefuseASave()
+        public void StatusLocksTheDocumentAndRulesRefuseASave()
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(Costing));
             var costing = os.CreateObject<Costing>();
@@ -96,7 +96,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J34_NewEstimateGetsTheStandardLinesOfItsType()
+        public void NewEstimateGetsTheStandardLinesOfItsType()
         {
             OpenList<Estimate>(out _).GetController<NewObjectViewController>().NewObjectAction.DoExecute();
 
@@ -107,7 +107,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J35_NewItemIsTheMainItem()
+        public void NewItemIsTheMainItem()
         {
             OpenList<KatMCUsl>(out _).GetController<NewObjectViewController>().NewObjectAction.DoExecute();
 
@@ -115,7 +115,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J38_ArticlesCannotBeCreatedOrDeleted()
+        public void ArticlesCannotBeCreatedOrDeleted()
         {
             Window window = OpenList<KatArtCalc>(out _);
 
@@ -125,7 +125,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J38_ReferencedPeriodAndUnitAreNotDeleted()
+        public void ReferencedPeriodAndUnitAreNotDeleted()
         {
             var used = CreateAndCommit<KatPeriod>(p => { p.Name = "2026"; p.DStart = new DateTime(2026, 1, 1); p.DEnd = new DateTime(2026, 12, 31); });
             var unused = CreateAndCommit<KatPeriod>(p => p.Name = "2027");
@@ -153,7 +153,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J38_TwoNewRecordsWithOneCodeAreRefused()
+        public void TwoNewRecordsWithOneCodeAreRefused()
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(KatEd));
             os.New<KatEd>(e => e.Code = "796");
@@ -164,7 +164,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J39_JournalOfAFunctionIsShownInAModalWindow()
+        public void JournalOfAFunctionIsShownInAModalWindow()
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(Costing));
             var costing = os.CreateObject<Costing>();
@@ -182,13 +182,13 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J41_UsersFontIsAppliedAtStart()
+        public void UsersFontIsAppliedAtStart()
         {
             Assert.Equal(10f, AppearanceObject.DefaultFont.Size);
         }
 
         [Fact]
-        public void J42_SettingRowShowsItsCaptionAndOnlyItsValueField()
+        public void SettingRowShowsItsCaptionAndOnlyItsValueField()
         {
             IObjectSpace os = app.CreateObjectSpace(typeof(UserSettings));
             DetailView settings = app.CreateDetailView(os, os.FindObject<UserSettings>(CriteriaOperator.Parse("MnemonicCode == 'Setting.AppSettings.Font'")));
@@ -201,7 +201,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J43_SignInAndSignOutAreJournalledWhileTheSettingIsOn()
+        public void SignInAndSignOutAreJournalledWhileTheSettingIsOn()
         {
             app.LogOff();
             IObjectSpace os = app.CreateObjectSpace(typeof(UserSettingsSP));
@@ -215,7 +215,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J44_MainWindowCaptionShowsTheVersion()
+        public void MainWindowCaptionShowsTheVersion()
         {
             Window main = app.CreateWindow(true, null, null);
             Assert.Equal("Ixlatro.Calculation (1.0.0.0)", main.Caption);
@@ -227,7 +227,7 @@ namespace Ixlatro.Calculation.Tests
         }
 
         [Fact]
-        public void J45_DefaultAndHiddenGroupsAreHidden()
+        public void DefaultAndHiddenGroupsAreHidden()
         {
             Window main = app.CreateWindow(true, null, null);
 
