@@ -107,8 +107,8 @@ namespace Ixlatro.Calculation.Module.Integration
                         // a dot before a culture-invariant parse, for example "3,5" becomes
                         // "3.5", which gives 3.5. A missing attribute gives 0, and a malformed one
                         // throws and ends the loop.
-                        el.doKol = node.Attributes.GetNamedItem("doKol") == null ? 0 : decimal.Parse(node.Attributes.GetNamedItem("doKol").Value.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture);
-                        el.doSumma = node.Attributes.GetNamedItem("doSumma") == null ? 0 : decimal.Parse(node.Attributes.GetNamedItem("doSumma").Value.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture);
+                        el.doKol = node.Attributes.GetNamedItem("doKol") == null ? 0 : decimal.Parse(node.Attributes.GetNamedItem("doKol").Value.Replace(",", "."), CultureInfo.InvariantCulture);
+                        el.doSumma = node.Attributes.GetNamedItem("doSumma") == null ? 0 : decimal.Parse(node.Attributes.GetNamedItem("doSumma").Value.Replace(",", "."), CultureInfo.InvariantCulture);
                         el.Document01 = node.Attributes.GetNamedItem("Document01") == null ? "" : node.Attributes.GetNamedItem("Document01").Value;
                         el.Document02 = node.Attributes.GetNamedItem("Document02") == null ? "" : node.Attributes.GetNamedItem("Document02").Value;
                         el.KatOrg_Name = node.Attributes.GetNamedItem("KatOrg_Name") == null ? "" : node.Attributes.GetNamedItem("KatOrg_Name").Value;
